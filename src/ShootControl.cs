@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class ShootControl : MonoBehaviour {
+    ClientGameProcessor processor;
+
+    void Awake() {
+        GameObject o = GameObject.Find("Code");
+        processor = o.GetComponent<ClientGameProcessor>();
+    }
+
+    /// <summary>
+    /// Fires on press, not release, unlike the pass handles.
+    /// </summary>
+    void OnMouseDown() {
+        processor.clientMoveCollector.HandleShootClick ();
+    }
+}

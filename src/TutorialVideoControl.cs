@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no fields or behaviour.
+/// </summary>
+public class TutorialVideoControl : MonoBehaviour
+{
+	public TutorialVideoControl ()
+	{
+	}
+}
