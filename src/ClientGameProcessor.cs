@@ -355,7 +355,7 @@ public class ClientGameProcessor : MonoBehaviour {
 			// non-combo movements for the same id would make Dictionary.Add throw.
 			foreach(JSONObject movement in gameData.GetField("mo").list){ //generate a lookup table based on the array of available movement reset data
 				int moveTypeCheck = (int)movement.GetField("mvt").f;
-				if(moveTypeCheck == MoveIntention.MOVE_TYPE_COMBO_KICK){
+				if(moveTypeCheck == MoveIntention.MOVE_TYPE_COMBO){
 					activeKickingPlayerId = (int)movement.GetField("pi").f;
 				}else{
 					mvmData.Add((int)movement.GetField("pi").f, movement);
@@ -534,21 +534,21 @@ public class ClientGameProcessor : MonoBehaviour {
 			GameObject playerToken = null;
 			// The type must be defence, forward or midfield. Any other value leaves playerToken
 			// null, and the parent assignment below dereferences it.
-			if(playerType == PlayerControl.PLAYER_TYPE_DEFENSE || playerType == PlayerControl.PLAYER_TYPE_FORWARD){
+			if(playerType == PlayerControl.PLAYER_TYPE_DEFENDER || playerType == PlayerControl.PLAYER_TYPE_ATTACKER){
 				playerToken = Instantiate(tokenSqrPrefab) as GameObject;
 			}
-			if(playerType == PlayerControl.PLAYER_TYPE_MID_FIELD){
+			if(playerType == PlayerControl.PLAYER_TYPE_CENTER){
 				playerToken = Instantiate(tokenCirPrefab) as GameObject;
 			}
 			playerToken.transform.parent = newPlayer.transform;
 			playerToken.transform.position = newPlayer.transform.position;
 
 			TokenControl tokenControl = playerToken.GetComponent<TokenControl>();
-			if(playerType == PlayerControl.PLAYER_TYPE_DEFENSE){
+			if(playerType == PlayerControl.PLAYER_TYPE_DEFENDER){
 				tokenControl.yRot = 45.0f;
 				tokenControl.needsRotFixed = true;
 			}
-			if(playerType == PlayerControl.PLAYER_TYPE_FORWARD){
+			if(playerType == PlayerControl.PLAYER_TYPE_ATTACKER){
 				tokenControl.needsRotFixed = true;
 			}
 			currentPlayerControl.tokenControl = tokenControl;
@@ -649,20 +649,20 @@ public class ClientGameProcessor : MonoBehaviour {
 			}
 
 			GameObject playerToken = null;
-			if(playerType == PlayerControl.PLAYER_TYPE_DEFENSE || playerType == PlayerControl.PLAYER_TYPE_FORWARD){
+			if(playerType == PlayerControl.PLAYER_TYPE_DEFENDER || playerType == PlayerControl.PLAYER_TYPE_ATTACKER){
 				playerToken = Instantiate(tokenSqrPrefab) as GameObject;
 			}
-			if(playerType == PlayerControl.PLAYER_TYPE_MID_FIELD){
+			if(playerType == PlayerControl.PLAYER_TYPE_CENTER){
 				playerToken = Instantiate(tokenCirPrefab) as GameObject;
 			}
 			playerToken.transform.parent = newPlayer.transform;
 			playerToken.transform.position = newPlayer.transform.position;
 			TokenControl tokenControl = playerToken.GetComponent<TokenControl>();
-			if(playerType == PlayerControl.PLAYER_TYPE_DEFENSE){
+			if(playerType == PlayerControl.PLAYER_TYPE_DEFENDER){
 				tokenControl.yRot = 45.0f;
 				tokenControl.needsRotFixed = true;
 			}
-			if(playerType == PlayerControl.PLAYER_TYPE_FORWARD){
+			if(playerType == PlayerControl.PLAYER_TYPE_ATTACKER){
 				tokenControl.needsRotFixed = true;
 			}
 			currentPlayerControl.tokenControl = tokenControl;
@@ -1605,7 +1605,7 @@ public class ClientGameProcessor : MonoBehaviour {
 			foreach(JSONObject movement in playersMoving){
 				int moveType = (int)movement.GetField ("mvt").f;
 
-				if(moveType == MoveIntention.MOVE_TYPE_REGULAR){
+				if(moveType == MoveIntention.MOVE_TYPE_MOVE){
 					int col = (int)movement.GetField("tc").f;
 					int row = (int)movement.GetField("tr").f;
 
@@ -1617,7 +1617,7 @@ public class ClientGameProcessor : MonoBehaviour {
 					Vector3 endPos = gridManager.getPositionVectorForGrid(col, row);
 					pc.setCurrentDestination(endPos, row, col);
 				}
-				if(moveType == MoveIntention.MOVE_TYPE_COMBO_KICK){
+				if(moveType == MoveIntention.MOVE_TYPE_COMBO){
 					int playerId = (int)movement.GetField("pi").f;
 					GameObject playerObj = allPlayersMap[playerId];
 					soccerBallControl.playerWaitingForComboShot = playerObj.GetComponent<PlayerControl>();
@@ -1736,7 +1736,7 @@ public class ClientGameProcessor : MonoBehaviour {
 		if(forceKeeperThrowInMoveIfNotFound){ //if the player didn't make a keeper throw-in move, force add it
 			bool noThrowInMoveTypeFound = true;
 			foreach(MoveIntention moveIntent in clientMoveCollector.playerMoves.Values){
-				if(moveIntent.moveType == MoveIntention.MOVE_TYPE_THROW_IN){
+				if(moveIntent.moveType == MoveIntention.MOVE_TYPE_KEEPER_THROW_IN){
 					noThrowInMoveTypeFound = false;
 				}
 			}
@@ -1749,14 +1749,14 @@ public class ClientGameProcessor : MonoBehaviour {
 		foreach(MoveIntention moveIntent in clientMoveCollector.playerMoves.Values){
 
 			movements.Add(moveIntent.GetJSONForTransport());
-			if(moveIntent.moveType == MoveIntention.MOVE_TYPE_KICK){
+			if(moveIntent.moveType == MoveIntention.MOVE_TYPE_SHOOT){
 				hasKickingMove = true;
 			}
 		}
 		if(clientMoveCollector.activeComboMoveConfirmed){
 			JSONObject comboMoveHolderJsonObj = new JSONObject();
 
-			comboMoveHolderJsonObj.AddField("mvt", MoveIntention.MOVE_TYPE_COMBO_KICK);
+			comboMoveHolderJsonObj.AddField("mvt", MoveIntention.MOVE_TYPE_COMBO);
 			comboMoveHolderJsonObj.AddField("pi", clientMoveCollector.activeComboKickingPlayer);
 			comboMoveHolderJsonObj.AddField("pt", clientMoveCollector.activeComboKickingPlayerType);
 			comboMoveHolderJsonObj.AddField("dtg", clientMoveCollector.activeComboMoveDistanceToGoal);
@@ -1828,7 +1828,7 @@ public class ClientGameProcessor : MonoBehaviour {
 			JSONObject aiMovements = aiMessages.GetField("moves");
 			hasKickingMove = false;
 			foreach(JSONObject aiMov in aiMovements.list){
-				if((int)aiMov.GetField("mvt").f == MoveIntention.MOVE_TYPE_KICK){
+				if((int)aiMov.GetField("mvt").f == MoveIntention.MOVE_TYPE_SHOOT){
 					hasKickingMove = true;
 				}
 			}
@@ -1917,7 +1917,7 @@ public class ClientGameProcessor : MonoBehaviour {
 		int throwingKeeperId = -1;
 
 		if(throwInKeeper != null){
-			PlayerControl forwardOrTMoveCapable = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_DEFENSE, aiTeamPlayers, null);
+			PlayerControl forwardOrTMoveCapable = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_DEFENDER, aiTeamPlayers, null);
 
 			// Keeper codes match the start-up rule: -3 is the home keeper and -2 the away keeper.
 			int throwKickingKeeperId = -2;
@@ -1998,7 +1998,7 @@ public class ClientGameProcessor : MonoBehaviour {
 							mi.moveType = MoveIntention.MOVE_TYPE_MARK;
 							allMoves.Add(mi.GetJSONForTransport());
 						}else{
-							if(pc.playerType == PlayerControl.PLAYER_TYPE_FORWARD){
+							if(pc.playerType == PlayerControl.PLAYER_TYPE_ATTACKER){
 								if(!isThrowSupporterDefined){
 									isThrowSupporterDefined = true;
 									MoveIntention mi2 = aiCreateMoveTowardsGrid(pc.getCurrentCol(), pc.getCurrentRow(), soccerBallControl.currentCol, soccerBallControl.currentRow, pc.GetMovementRange(), pc, 1, true, -1);
@@ -2008,11 +2008,11 @@ public class ClientGameProcessor : MonoBehaviour {
 									allMoves.Add(mi2.GetJSONForTransport());
 								}
 							}
-							if(pc.playerType == PlayerControl.PLAYER_TYPE_MID_FIELD){
+							if(pc.playerType == PlayerControl.PLAYER_TYPE_CENTER){
 								MoveIntention mi2 = aiCreateMoveTowardsGrid(pc.getCurrentCol(), pc.getCurrentRow(), soccerBallControl.currentCol, soccerBallControl.currentRow, pc.GetMovementRange(), pc, 1, true, -1);
 								allMoves.Add(mi2.GetJSONForTransport());
 							}
-							if(pc.playerType == PlayerControl.PLAYER_TYPE_DEFENSE){
+							if(pc.playerType == PlayerControl.PLAYER_TYPE_DEFENDER){
 								int targetBlockCol = -1;
 								int targetBlockRow = -1;
 								bool rushingBall = false;
@@ -2063,7 +2063,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				possessingPlayerControl = allPlayersMap[soccerBallControl.possessingPlayer.id].GetComponent<PlayerControl>();
 				PlayerControl pcKicking = possessingPlayerControl;
 				switch(pcKicking.playerType){
-				case PlayerControl.PLAYER_TYPE_FORWARD:
+				case PlayerControl.PLAYER_TYPE_ATTACKER:
 					bool didFindTargetTarget = false;
 					if(pcKicking.getCurrentRow() >= 3 && pcKicking.getCurrentRow() <= 10 ){
 						if(aiTeamShootingAway && pcKicking.getCurrentCol() > GridManager.GRID_SIZE_X - AI_SHOOT_RANGE - 1 && pcKicking.getCurrentCol() < GridManager.GRID_SIZE_X - 2){
@@ -2100,7 +2100,7 @@ public class ClientGameProcessor : MonoBehaviour {
 						}else{
 							mi.distanceToGoal = pcKicking.getCurrentCol() + 1;
 						}
-						mi.moveType = MoveIntention.MOVE_TYPE_KICK;
+						mi.moveType = MoveIntention.MOVE_TYPE_SHOOT;
 						mi.player = pcKicking;
 						// A float range of 0 to 2.5 truncated gives 0, 1 or 2. 2 comes up only
 						// about 20% of the time (0.5 of 2.5).
@@ -2131,19 +2131,19 @@ public class ClientGameProcessor : MonoBehaviour {
 							allMoves.Add(mi.GetJSONForTransport());
 							aiConsectiveSprints++;
 						}else{
-							int passToPlayerType = PlayerControl.PLAYER_TYPE_FORWARD;
+							int passToPlayerType = PlayerControl.PLAYER_TYPE_ATTACKER;
 							if(Random.Range(0,100) <= 25){
-								passToPlayerType = PlayerControl.PLAYER_TYPE_MID_FIELD;
+								passToPlayerType = PlayerControl.PLAYER_TYPE_CENTER;
 							}
 							if(ballSector == AI_SECTOR_HOME && !aiTeamShootingAway && ballSector == AI_SECTOR_AWAY && aiTeamShootingAway){
-								passToPlayerType = PlayerControl.PLAYER_TYPE_FORWARD;
+								passToPlayerType = PlayerControl.PLAYER_TYPE_ATTACKER;
 							}
 							
 							midFielderToThrowBall =  getPlayerOfTYpe(passToPlayerType, aiTeamPlayers, pcKicking);
 						}
 					}
 					break;
-				case PlayerControl.PLAYER_TYPE_MID_FIELD:
+				case PlayerControl.PLAYER_TYPE_CENTER:
 					//mid fielder will always goal rush or pass to a forward
 					bool willSprint = true; 
 					int aiSprintChanceMid = 45;
@@ -2162,11 +2162,11 @@ public class ClientGameProcessor : MonoBehaviour {
 						allMoves.Add(mi.GetJSONForTransport());
 						aiConsectiveSprints++;
 					}else{
-						int passToPlayerTypeMid = PlayerControl.PLAYER_TYPE_FORWARD;
+						int passToPlayerTypeMid = PlayerControl.PLAYER_TYPE_ATTACKER;
 						midFielderToThrowBall =  getPlayerOfTYpe(passToPlayerTypeMid, aiTeamPlayers, pcKicking);
 					}
 					break;
-				case PlayerControl.PLAYER_TYPE_DEFENSE:
+				case PlayerControl.PLAYER_TYPE_DEFENDER:
 					bool willSprintDefender = false; 
 					if(ballSector == AI_SECTOR_HOME && aiTeamShootingAway && ballSector == AI_SECTOR_AWAY && !aiTeamShootingAway && Random.Range(0,100) <= 60){
 						willSprintDefender = true;
@@ -2187,7 +2187,7 @@ public class ClientGameProcessor : MonoBehaviour {
 						allMoves.Add(mi.GetJSONForTransport());
 						aiConsectiveSprints++;
 					}else{
-						midFielderToThrowBall = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_MID_FIELD, aiTeamPlayers, pcKicking);
+						midFielderToThrowBall = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_CENTER, aiTeamPlayers, pcKicking);
 					}
 					
 					break;
@@ -2199,7 +2199,7 @@ public class ClientGameProcessor : MonoBehaviour {
 					//Support Idle Player Routine:
 					if (pc.id != possessingPlayerControl.id){
 						
-						if(pc.playerType == PlayerControl.PLAYER_TYPE_FORWARD){
+						if(pc.playerType == PlayerControl.PLAYER_TYPE_ATTACKER){
 							targetBlockCol = AI_GRID_SHOOT_HOME_COL;
 							targetBlockRow = AI_GRID_SHOOT_HOME_ROW;
 							if(aiTeamShootingAway){
@@ -2213,7 +2213,7 @@ public class ClientGameProcessor : MonoBehaviour {
 							targetBlockRow = mi.finalRow;
 							
 						}
-						if(pc.playerType == PlayerControl.PLAYER_TYPE_MID_FIELD){
+						if(pc.playerType == PlayerControl.PLAYER_TYPE_CENTER){
 							targetBlockCol = AI_GRID_CENTER_SUPPORT_HOME_COL;
 							targetBlockRow = AI_GRID_CENTER_SUPPORT_HOME_ROW;
 							if(aiTeamShootingAway){
@@ -2227,7 +2227,7 @@ public class ClientGameProcessor : MonoBehaviour {
 							targetBlockRow = mi.finalRow;
 						}
 						
-						if(pc.playerType == PlayerControl.PLAYER_TYPE_DEFENSE){
+						if(pc.playerType == PlayerControl.PLAYER_TYPE_DEFENDER){
 							//pick a default starting position on the field
 							targetBlockCol = (int)player.GetField("rc").f;
 							targetBlockRow = (int)player.GetField("rr").f;
@@ -2260,7 +2260,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				PlayerControl pc = allPlayersMap[1].GetComponent<PlayerControl>();
 				int middle = pc.currentCol - 2;
 				int row = pc.currentRow;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2268,7 +2268,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[2].GetComponent<PlayerControl>();
 				middle = pc.currentCol - 1;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2276,7 +2276,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
 				middle = pc.currentCol + 2;
 				row = pc.currentRow - 2;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2285,7 +2285,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				PlayerControl pc = allPlayersMap[1].GetComponent<PlayerControl>();
 				int middle = pc.currentCol;
 				int row = pc.currentRow + 3;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2293,7 +2293,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[2].GetComponent<PlayerControl>();
 				middle = pc.currentCol;
 				row = pc.currentRow - 2;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2301,7 +2301,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
 				middle = pc.currentCol - 2;
 				row = pc.currentRow - 1;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2309,7 +2309,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[4].GetComponent<PlayerControl>();
 				middle = pc.currentCol - 2;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2318,7 +2318,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[5].GetComponent<PlayerControl>();
 				middle = pc.currentCol - 3;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2329,7 +2329,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				PlayerControl pc = allPlayersMap[4].GetComponent<PlayerControl>();
 				int middle = pc.currentCol + 4;
 				int row = pc.currentRow;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2337,7 +2337,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[5].GetComponent<PlayerControl>();
 				middle = pc.currentCol + 4;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2354,7 +2354,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
 				middle = pc.currentCol + 1;
 				row = pc.currentRow +2;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2366,7 +2366,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				
 				int middle = pc.currentCol - 3;
 				int row = pc.currentRow;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2375,7 +2375,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[2].GetComponent<PlayerControl>();
 				middle = pc.currentCol - 3;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2384,7 +2384,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
 				middle = pc.currentCol - 1;
 				row = pc.currentRow + 2;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				mi.finalCol = middle;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
@@ -2633,7 +2633,7 @@ public class ClientGameProcessor : MonoBehaviour {
 			}
 		}
 
-		return new MoveIntention(MoveIntention.MOVE_TYPE_REGULAR, pc, gridManager.gridArray[actualCol][actualRow].GetComponentInChildren<GridBlock>()){finalCol = actualCol, finalRow = actualRow};
+		return new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[actualCol][actualRow].GetComponentInChildren<GridBlock>()){finalCol = actualCol, finalRow = actualRow};
 	}
 
 	public void selectPenaltyShootoutData(){

@@ -87,7 +87,7 @@ public class ClientMoveCollector : MonoBehaviour {
 
     public void AddMoveTypeLobPassForPlayer(GridBlock gridBlock, PlayerControl playerControl) {
 
-        MoveIntention newLobPassMove = new MoveIntention(MoveIntention.MOVE_TYPE_LOB, playerControl, gridBlock);
+        MoveIntention newLobPassMove = new MoveIntention(MoveIntention.MOVE_TYPE_LOB_PASS, playerControl, gridBlock);
 
         if (playerMoves.ContainsKey(playerControl.id)) {
             playerMoves[playerControl.id] = newLobPassMove;
@@ -95,13 +95,13 @@ public class ClientMoveCollector : MonoBehaviour {
             playerMoves.Add(playerControl.id, newLobPassMove);
         }
 
-        playerControl.setCurrenntWaypoint(gridBlock.row, gridBlock.col, MoveIntention.MOVE_TYPE_LOB);
+        playerControl.setCurrenntWaypoint(gridBlock.row, gridBlock.col, MoveIntention.MOVE_TYPE_LOB_PASS);
 
     }
 
     public void AddMoveTypeGroundPassForPlayer(GridBlock gridBlock, PlayerControl playerControl) {
 
-        MoveIntention newGroundPassMove = new MoveIntention(MoveIntention.MOVE_TYPE_GROUND, playerControl, gridBlock);
+        MoveIntention newGroundPassMove = new MoveIntention(MoveIntention.MOVE_TYPE_GROUND_PASS, playerControl, gridBlock);
 
         if (playerMoves.ContainsKey(playerControl.id)) {
             playerMoves[playerControl.id] = newGroundPassMove;
@@ -109,7 +109,7 @@ public class ClientMoveCollector : MonoBehaviour {
             playerMoves.Add(playerControl.id, newGroundPassMove);
         }
 
-        playerControl.setCurrenntWaypoint(gridBlock.row, gridBlock.col, MoveIntention.MOVE_TYPE_GROUND);
+        playerControl.setCurrenntWaypoint(gridBlock.row, gridBlock.col, MoveIntention.MOVE_TYPE_GROUND_PASS);
 
         // Changing one member of a valid combo to a move that no longer forms it tears down the
         // whole combo and its aim line.
@@ -186,7 +186,7 @@ public class ClientMoveCollector : MonoBehaviour {
 
     public void HandleComboButtonShootDirSelection() {
         
-        processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.FX_NEXT);
+        processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_PLAYER_SHOOTING_MOVE);
         processor.masterCameraControls.setCamMode(processor.myTargetShootSelectorControl.v2CamModeKey);
         processor.myTargetShootSelectorControl.comboMove = true;
         processor.myTargetShootSelectorControl.ShowControls(true);
@@ -195,7 +195,7 @@ public class ClientMoveCollector : MonoBehaviour {
 
     public void HandleShootClick() {
 
-        processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.FX_NEXT);
+        processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_PLAYER_SHOOTING_MOVE);
         processor.inGameMenu.comboBoostBtn.setStateActive(false);
         processor.clientMoveCollector.resetActiveComboMove();
         processor.clientMoveCollector.resetActiveComboMoveWaypointLine();
@@ -393,7 +393,7 @@ public class ClientMoveCollector : MonoBehaviour {
 
                         // A combo needs one ground pass and one plain move onto the same square;
                         // the mover becomes the kicker.
-                        if ((existingMove.moveType == MoveIntention.MOVE_TYPE_MOVE && newMove.moveType == MoveIntention.MOVE_TYPE_GROUND) || (existingMove.moveType == MoveIntention.MOVE_TYPE_GROUND && newMove.moveType == MoveIntention.MOVE_TYPE_MOVE)) {
+                        if ((existingMove.moveType == MoveIntention.MOVE_TYPE_MOVE && newMove.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS) || (existingMove.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS && newMove.moveType == MoveIntention.MOVE_TYPE_MOVE)) {
                             
                             if (existingMove.dest.col == newMove.dest.col && existingMove.dest.row == newMove.dest.row) {
                                 
@@ -401,7 +401,7 @@ public class ClientMoveCollector : MonoBehaviour {
                                 MoveIntention movingMove = existingMove;
                                 PlayerControl playerThatWouldKick = existingMove.player;
 
-                                if (existingMove.moveType == MoveIntention.MOVE_TYPE_GROUND) {
+                                if (existingMove.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS) {
                                     passingMove = existingMove;
                                     movingMove = newMove;
                                     playerThatWouldKick = newMove.player;
@@ -425,7 +425,7 @@ public class ClientMoveCollector : MonoBehaviour {
 
             // A ground pass to a teammate who has no planned move also forms a combo, with that
             // teammate kicking from where he stands.
-            if (newMove.moveType == MoveIntention.MOVE_TYPE_GROUND) {
+            if (newMove.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS) {
                 foreach (int myPlayerId in processor.myPlayerIds) {
                     PlayerControl pc = processor.allPlayersMap[myPlayerId].GetComponent<PlayerControl>();
                     if (pc.id != newMove.player.id) {

@@ -82,7 +82,16 @@ public class EvvarexClient : MonoBehaviour {
 
 	public TextTranslator textTranslator;
 
-	public static readonly string activeIp = "203.0.113.10";
+	public static readonly string activeIp = System.Environment.GetEnvironmentVariable("GAME_SERVER_IP") ?? "203.0.113.10";
+
+	// Menu pages named by the network replies; apart from the literal states -1, 1, 3, 7, 10, 11 and 16.
+	public enum menuStates { WATCHABLE_GAMES_PAGE = 20, POST_GAME_SCREEN_FROM_REWATCHABLE, POST_GAME_FOR_RESUMABLE_REPLAY_WATCH, ONLINE_RESUMABLE_GAMES_PAGE, LEADERS_BOARD_PAGE, FRIENDS_PAGE, RECOVER_PAGE, CUSTOM_PLAYER_PAGE }
+
+	// Server "se" codes beside ClientGameProcessor's SPECIAL_EVENT_* (1, 4).
+	public enum SHOT_EVENT_TYPE { VIRTUAL_GAME_ALL_TURNS_COMPLETED_SHOT_FIRED_GOAL_SCORED = 5 }
+
+	// Ball data "mt" beside BallControl's MOVEMENT_TYPE_* (0-6).
+	public enum MATCH_TYPE { SETUP_NEW_TURN = 7 }
 		
 	public bool purchaseStoreActivated = false;
 

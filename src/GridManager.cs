@@ -182,7 +182,7 @@ public class GridManager : MonoBehaviour {
         highlightActive = true;
         currentMoveType = moveType;
 
-        if (currentMoveType == MoveIntention.MOVE_TYPE_THROW_IN) {
+        if (currentMoveType == MoveIntention.MOVE_TYPE_KEEPER_THROW_IN) {
             int startCol = GRID_SIZE_X - 1; //right side, away player
             // A throw-in is measured from the middle of the goal-line column, with squares within
             // 2 left out.
