@@ -110,9 +110,9 @@ public class PreGameMenu : MonoBehaviour {
 	public Button sendRecoverEmailButton, sendRecoverCodeButton;
 
 	// my team (3), custom players, formation
-	public Text myTeamText, customizePlayersPointsAvailableValue, customPlayerNameText, customPlayerErrorText, formationText;
+	public Text myTeamText, customizePlayersPointsAvailableValue, customPlayerErrorText, formationText;
 	public List<PlayerSkillSlider> skillSliders;
-	public Button customizePlayersButton, formationButton, resetPointsButton, saveCustomPlayersButton, customPlayerNameButton,
+	public Button customizePlayersButton, formationButton, resetPointsButton, saveCustomPlayersButton,
 		customPlayersHelpButton, formationWithBallButton, formationWithoutBallButton, saveFormationButton;
 
 	// settings and store
@@ -161,70 +161,70 @@ public class PreGameMenu : MonoBehaviour {
 	public void shiftToMenuForState(int newState) {
 		currentMenuState = newState;
 		clearRows();
-		GameObject activePanel = panelForState(newState);
-		GameObject[] panels = { connectingPanel, signupPanel, mainMenuPanel, myTeamPanel, preGamePanel, errorPanel,
-			postGamePanel, resumableGamesPanel, watchableGamesPanel, leaderboardPanel, friendsPanel, recoverPanel,
-			customPlayersPanel, settingsPanel, storePanel, formationPanel };
-		foreach (GameObject panel in panels) {
-			if (panel != null) {
-				panel.SetActive(panel == activePanel);
-			}
-		}
-		if (backButton != null) {
-			backButton.gameObject.SetActive(newState != -1 && newState != 1 && newState != 7 && newState != 10 && newState != 11 && newState != 16);
-			label(backButton, "TK_BTN_BACK");
-		}
-
+		backButton.gameObject.SetActive(newState != -1 && newState != 1 && newState != 7 && newState != 10 && newState != 11 && newState != 16);
+		label(backButton, "TK_BTN_BACK");
+		GameObject activePanel = null;
 		switch (newState) {
 		case -1:
 			showingPreSoloPopup = false;
 			changeTheLights(false);
 			break;
 		case 1:
+			activePanel = mainMenuPanel;
 			showingPreSoloPopup = false;
 			gameProcessor.replayMode = false;
 			showMainMenu();
 			break;
 		case 3:
+			activePanel = myTeamPanel;
 			showMyTeamPage();
 			break;
 		case 7:
+			activePanel = preGamePanel;
 			gameProcessor.replayMode = false;
 			showPreGamePage();
 			break;
 		case 10:
+			activePanel = signupPanel;
 			titleText.text = T("TK_BTN_CREATE_ACCOUNT");
 			signupErrorText.text = T("TK_TYPE_USERNAME");
 			label(createAccountButton, "TK_BTN_CREATE_ACCOUNT");
 			label(recoverAccountButton, "TK_BTN_RECOVER_ACCOUNT");
 			break;
 		case 11:
+			activePanel = connectingPanel;
 			titleText.text = string.Empty;
 			connectingText.text = T("TK_WAITING_ON_SERVER");
 			loginError.text = string.Empty;
 			break;
 		case 16:
+			activePanel = errorPanel;
 			titleText.text = string.Empty;
 			label(retryButton, "TK_BTN_RETRY");
 			break;
 		case POST_GAME_PAGE:
 		case (int)EvvarexClient.menuStates.POST_GAME_SCREEN_FROM_REWATCHABLE:
 		case (int)EvvarexClient.menuStates.POST_GAME_FOR_RESUMABLE_REPLAY_WATCH:
+			activePanel = postGamePanel;
 			titleText.text = T("TK_RECAP");
 			label(postGameWatchReplayButton, "TK_BTN_WATCH_REPLAY");
 			postGameWatchReplayButton.gameObject.SetActive(newState != POST_GAME_PAGE);
 			break;
 		case (int)EvvarexClient.menuStates.ONLINE_RESUMABLE_GAMES_PAGE:
+			activePanel = resumableGamesPanel;
 			selectedResumableIndex = -1;
 			updateResumableGamesPage();
 			break;
 		case (int)EvvarexClient.menuStates.WATCHABLE_GAMES_PAGE:
+			activePanel = watchableGamesPanel;
 			updateRewatchableGamesListPanel();
 			break;
 		case (int)EvvarexClient.menuStates.LEADERS_BOARD_PAGE:
+			activePanel = leaderboardPanel;
 			updateLeaderboard();
 			break;
 		case (int)EvvarexClient.menuStates.FRIENDS_PAGE:
+			activePanel = friendsPanel;
 			selectedFriendIndex = -1;
 			searchedFriendId = -1;
 			friendSearchResultText.text = T("TK_ENTER_FRIEND_NAME");
@@ -232,18 +232,23 @@ public class PreGameMenu : MonoBehaviour {
 			updateFriendsPage();
 			break;
 		case (int)EvvarexClient.menuStates.RECOVER_PAGE:
+			activePanel = recoverPanel;
 			showRecoverPage();
 			break;
 		case (int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE:
+			activePanel = customPlayersPanel;
 			showCustomPlayersPage();
 			break;
 		case SETTINGS_PAGE:
+			activePanel = settingsPanel;
 			showSettingsPage();
 			break;
 		case STORE_PAGE:
+			activePanel = storePanel;
 			showStorePage();
 			break;
 		case FORMATION_PAGE:
+			activePanel = formationPanel;
 			titleText.text = T("TK_TITLE_FORMATIONS_PAGE");
 			formationText.text = T("TK_TEXT_FORMATIONS_PAGE");
 			label(formationWithBallButton, "TK_BTN_FORMATION_WITH_BALL");
@@ -251,30 +256,12 @@ public class PreGameMenu : MonoBehaviour {
 			label(saveFormationButton, "TK_BTN_SAVE");
 			break;
 		}
-	}
-
-	private GameObject panelForState(int state) {
-		switch (state) {
-		case 1: return mainMenuPanel;
-		case 3: return myTeamPanel;
-		case 7: return preGamePanel;
-		case 10: return signupPanel;
-		case 11: return connectingPanel;
-		case 16: return errorPanel;
-		case POST_GAME_PAGE: return postGamePanel;
-		case SETTINGS_PAGE: return settingsPanel;
-		case STORE_PAGE: return storePanel;
-		case FORMATION_PAGE: return formationPanel;
-		case (int)EvvarexClient.menuStates.POST_GAME_SCREEN_FROM_REWATCHABLE: return postGamePanel;
-		case (int)EvvarexClient.menuStates.POST_GAME_FOR_RESUMABLE_REPLAY_WATCH: return postGamePanel;
-		case (int)EvvarexClient.menuStates.ONLINE_RESUMABLE_GAMES_PAGE: return resumableGamesPanel;
-		case (int)EvvarexClient.menuStates.WATCHABLE_GAMES_PAGE: return watchableGamesPanel;
-		case (int)EvvarexClient.menuStates.LEADERS_BOARD_PAGE: return leaderboardPanel;
-		case (int)EvvarexClient.menuStates.FRIENDS_PAGE: return friendsPanel;
-		case (int)EvvarexClient.menuStates.RECOVER_PAGE: return recoverPanel;
-		case (int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE: return customPlayersPanel;
+		GameObject[] panels = { connectingPanel, signupPanel, mainMenuPanel, myTeamPanel, preGamePanel, errorPanel,
+			postGamePanel, resumableGamesPanel, watchableGamesPanel, leaderboardPanel, friendsPanel, recoverPanel,
+			customPlayersPanel, settingsPanel, storePanel, formationPanel };
+		foreach (GameObject panel in panels) {
+			panel.SetActive(panel == activePanel);
 		}
-		return null;
 	}
 
 	// Goes up one page: custom players and formation to my team, recovery to signup, the post-game page of
@@ -282,7 +269,7 @@ public class PreGameMenu : MonoBehaviour {
 	public void handleBackButton() {
 		switch (currentMenuState) {
 		case (int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE:
-			if (customPlayersChanged()) {
+			if (pointsSpent() != 0) {
 				popupManager.showCustomizePlayerBackConfirmPopup(pointsSpent());
 				return;
 			}
@@ -568,8 +555,8 @@ public class PreGameMenu : MonoBehaviour {
 	}
 
 	// The result page of a finished game (SGE), a quit one (SGQ) or a listed one (SPGDRG). Every field is
-	// optional: names and score fall back to the last match. A new rank key (rk) goes to client.setRank,
-	// which shows the level-up popup.
+	// optional: res is this side's result (1 win, 0 loss, 2 draw, 3 forfeited), pts the points earned, names
+	// and score fall back to the last match. A new rank key (rk) goes to client.setRank (level-up popup).
 	public void updatePostGameScreen(JSONObject message) {
 		int state = POST_GAME_PAGE;
 		if (currentMenuState == (int)EvvarexClient.menuStates.ONLINE_RESUMABLE_GAMES_PAGE) {
@@ -579,38 +566,24 @@ public class PreGameMenu : MonoBehaviour {
 		}
 		shiftToMenuForState(state);
 
-		string type = strField(message, "ty", string.Empty);
 		string homeName = strField(message, "htn", gameProcessor.homeTeamName);
 		string awayName = strField(message, "atn", gameProcessor.awayTeamName);
 		int homeScore = intField(message, "hs", gameProcessor.homeTeamScore);
 		int awayScore = intField(message, "as", gameProcessor.awayTeamScore);
-		bool amHome = message != null && message.HasField("htpi") ? intField(message, "htpi", -1) == client.myHumanId : homeName == client.teamName;
 		postGameGameId = intField(message, "gi", gameProcessor.gameId);
-
-		int mine = amHome ? homeScore : awayScore;
-		int theirs = amHome ? awayScore : homeScore;
-		int quitter = intField(message, "qi", -1);
-		string result;
-		if (type == "SGQ" || (quitter != -1 && quitter != client.myHumanId)) {
-			result = T("TK_OPPONENT_FORFIETED_SHORT");
-		} else if (quitter == client.myHumanId) {
-			result = T("TK_YOU_FORFEIT");
+		if (strField(message, "ty", string.Empty) == "SGQ") {
+			postGameResultText.text = T("TK_OPPONENT_FORFIETED_SHORT");
 		} else {
-			// A drawn game settled on penalties is decided by the shoot-out goals.
-			if (mine == theirs && message != null && message.HasField("hps")) {
-				int homePens = intField(message, "hps", 0);
-				int awayPens = intField(message, "aps", 0);
-				mine = amHome ? homePens : awayPens;
-				theirs = amHome ? awayPens : homePens;
-			}
-			result = T(mine > theirs ? "TK_YOU_WIN" : mine < theirs ? "TK_DEFEAT" : "TK_DRAW");
+			int mine = homeName == client.teamName ? homeScore : awayScore;
+			int theirs = homeName == client.teamName ? awayScore : homeScore;
+			int result = intField(message, "res", mine > theirs ? 1 : mine < theirs ? 0 : 2);
+			string[] results = { "TK_DEFEAT", "TK_YOU_WIN", "TK_DRAW", "TK_YOU_FORFEIT" };
+			postGameResultText.text = T(results[result < 0 || result > 3 ? 2 : result]);
 		}
-		postGameResultText.text = result;
-		postGameScoreText.text = homeName + " " + homeScore + " - " + awayScore + " " + awayName;
-
+		postGameScoreText.text = homeName + " " + homeScore + " - " + awayScore + " " + awayName
+			+ (message != null && message.HasField("hps") ? " (" + intField(message, "hps", 0) + " - " + intField(message, "aps", 0) + " " + T("TK_PENALTYS") + ")" : string.Empty);
 		int total = intField(message, "" + client.myHumanId, client.prestiegePoints);
-		postGamePointsText.text = T("TK_TITLE_POINTS_EARNED") + ": " + intField(message, "pe", 0) + "\n" + T("TK_TITLE_POINTS_TOTAL") + ": " + total;
-
+		postGamePointsText.text = T("TK_TITLE_POINTS_EARNED") + ": " + intField(message, "pts", 0) + "\n" + T("TK_TITLE_POINTS_TOTAL") + ": " + total;
 		if (message != null && message.HasField("rk")) {
 			client.setRank(message.GetField("rk").str);
 		}
@@ -809,7 +782,7 @@ public class PreGameMenu : MonoBehaviour {
 		for (int i = 0; i < client.friends.Count; i++) {
 			JSONObject friend = client.friends[i];
 			bool online = friend.HasField("on") && friend.GetField("on").b;
-			addChoiceRow(friendsPanel, strField(friend, "n", "?") + (online ? " - " + T("TK_ONLINE_FRIENDS") : string.Empty), i, handleSelectFriendButton);
+			addChoiceRow(friendsPanel, nameOf(friend) + (online ? " - " + T("TK_ONLINE_FRIENDS") : string.Empty), i, handleSelectFriendButton);
 		}
 		if (selectedFriendIndex >= client.friends.Count) {
 			selectedFriendIndex = -1;
@@ -820,7 +793,7 @@ public class PreGameMenu : MonoBehaviour {
 
 	public void handleSelectFriendButton(int index) {
 		selectedFriendIndex = index;
-		selectedFriendText.text = strField(client.friends[index], "n", "?");
+		selectedFriendText.text = nameOf(client.friends[index]);
 		challengeFriendButton.gameObject.SetActive(true);
 	}
 
@@ -838,16 +811,21 @@ public class PreGameMenu : MonoBehaviour {
 		send(message);
 	}
 
-	// SSR: {i, n} for the player found, i -1 (or missing) when nobody has that name.
+	// A player as the server lists it (friends, search): hi, un (user name), tmn (team name).
+	private static string nameOf(JSONObject player) {
+		return strField(player, "un", "?") + " (" + strField(player, "tmn", "?") + ")";
+	}
+
+	// SSR: the player found (hi, un, tmn), or no hi when nobody has that name.
 	public void updateFriendsPageWithSearchedResult(JSONObject message) {
-		searchedFriendId = intField(message, "i", -1);
+		searchedFriendId = intField(message, "hi", -1);
 		if (searchedFriendId == -1) {
 			friendSearchResultText.text = T("TK_TITLE_FRIEND_NOT_FOUND");
 		} else if (searchedFriendId == client.myHumanId) {
 			friendSearchResultText.text = T("TK_TITLE_FRIEND_IS_YOU");
 			searchedFriendId = -1;
 		} else {
-			friendSearchResultText.text = strField(message, "n", "?");
+			friendSearchResultText.text = nameOf(message);
 		}
 		addFriendButton.gameObject.SetActive(searchedFriendId != -1);
 	}
@@ -869,8 +847,8 @@ public class PreGameMenu : MonoBehaviour {
 		}
 		JSONObject friend = client.friends[selectedFriendIndex];
 		gameStartMessage = null;
-		pollForOnlineGame(intField(friend, "i", -1));
-		popupManager.showPopupWaitingForPlayer(strField(friend, "n", "?"));
+		pollForOnlineGame(intField(friend, "hi", -1));
+		popupManager.showPopupWaitingForPlayer(strField(friend, "un", "?"));
 	}
 
 	/****************************************** account recovery ******************************************/
@@ -954,7 +932,6 @@ public class PreGameMenu : MonoBehaviour {
 	private void showCustomPlayersPage() {
 		titleText.text = T("TK_CUSTOMIZE_PLAYER_TITLE");
 		label(saveCustomPlayersButton, "TK_BTN_SAVE");
-		label(customPlayerNameButton, "TK_CUSTOMIZE_PLAYER_NAME");
 		label(customPlayersHelpButton, "TK_BTN_HELP");
 		customPlayerErrorText.text = T("TK_CUSTOMIZE_PLAYER_SELECT_A_PLAYER");
 		activeUpgradePoints = client.upgradePoints;
@@ -998,7 +975,6 @@ public class PreGameMenu : MonoBehaviour {
 	public void handleSelectCustomPlayerButton(int index) {
 		activePlayerCustomizationData = customPlayers[index];
 		activePlayerNameBlock = customPlayerBlocks[index];
-		customPlayerNameText.text = activePlayerCustomizationData.modifiedName;
 		customPlayerErrorText.text = string.Empty;
 		gameProcessor.masterCameraControls.setCamMode(V2CameraPosition.V2CameraPositionKey_CustomPlayers1 + Mathf.Min(index, 5));
 
@@ -1037,22 +1013,6 @@ public class PreGameMenu : MonoBehaviour {
 		}
 	}
 
-	public void handleCustomPlayerNameButton() {
-		if (activePlayerCustomizationData == null) {
-			return;
-		}
-		string name = customPlayerNameText.text.Trim();
-		if (name.Length < MIN_USERNAME_LENGTH || name.Length > MAX_USERNAME_LENGTH || !bannedWordChecker.validate(name)) {
-			customPlayerErrorText.text = T("TK_CUSTOM_PLAYER_NAME_NOT_ALLOWED");
-			return;
-		}
-		customPlayerErrorText.text = string.Empty;
-		activePlayerCustomizationData.modifiedName = name;
-		if (activePlayerNameBlock != null) {
-			activePlayerNameBlock.playerNameText.text = name;
-		}
-	}
-
 	public void handleCustomPlayersHelpButton() {
 		customPlayersHelpTextLevel = 1;
 		popupManager.showGeneralTextPopup(T("TK_CUSTOM_PLAYERS_HELP_TEXT_1"));
@@ -1060,18 +1020,12 @@ public class PreGameMenu : MonoBehaviour {
 
 	private int pointsSpent() {
 		int spent = 0;
-		bool renamed = false;
 		foreach (PlayerCustomizationData data in customPlayers) {
 			foreach (int change in data.changedPoints) {
 				spent += change;
 			}
-			renamed = renamed || data.modifiedName != data.pName;
 		}
-		return renamed ? -1 : spent;
-	}
-
-	private bool customPlayersChanged() {
-		return pointsSpent() != 0;
+		return spent;
 	}
 
 	// Saves every player's changes (CSCP -> SCPFD); the page keeps the saved values.
@@ -1091,7 +1045,6 @@ public class PreGameMenu : MonoBehaviour {
 				data.startingPoints[k] += data.changedPoints[k];
 				data.changedPoints[k] = 0;
 			}
-			data.pName = data.modifiedName;
 		}
 		client.upgradePoints = activeUpgradePoints;
 	}

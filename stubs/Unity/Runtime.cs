@@ -55,19 +55,17 @@ namespace UnityEngine
             Input.EndFrame();
         }
 
-        public static void RunFor(float gameSeconds)
-        {
-            double end = Time.timeD + gameSeconds;
-            while (Time.timeD < end - 1e-6 && !Application.quitRequested) Step();
-        }
+        /// <summary>Steps as fast as possible until Time.time has advanced by gameSeconds.</summary>
+        public static void RunFor(float gameSeconds) => RunUntil(() => false, gameSeconds);
 
-        /// <summary>Steps until done() is true (checked before each frame); false when maxGameSeconds pass first.</summary>
+        /// <summary>Steps as fast as possible until done() is true (checked before each frame); false when maxGameSeconds pass first
+        /// (or 100 times as many unscaled seconds, so a time scale of 0 cannot hang).</summary>
         public static bool RunUntil(Func<bool> done, float maxGameSeconds)
         {
-            double end = Time.timeD + maxGameSeconds;
+            double end = Time.timeD + maxGameSeconds, realEnd = Time.realD + maxGameSeconds * 100.0;
             while (!done())
             {
-                if (Time.timeD >= end - 1e-6 || Application.quitRequested) return false;
+                if (Time.timeD >= end - 1e-6 || Time.realD >= realEnd || Application.quitRequested) return false;
                 Step();
             }
             return true;
@@ -283,7 +281,7 @@ namespace UnityEngine
                 }
                 else if (Fillable(t) && !(v is Object ov && ov))
                 {
-                    if (t == typeof(GameObject) && (LeaveNullName(f.Name))) continue;
+                    if (t == typeof(GameObject) && LeaveNullName(f.Name)) continue;
                     f.SetValue(b, Placeholder(t, b, f.Name));
                 }
             }
@@ -300,8 +298,11 @@ namespace UnityEngine
             if (t == typeof(GameObject)) { g.SetActive(false); return g; }
             if (t == typeof(RectTransform)) return g.transform;
             var c = g.AddComponent(t);
-            if (c is Button) new GameObject("Text", true).AddComponent<Text>().transform.SetParent(g.transform, false);
-            if (c is Selectable s && s.image == null && c is Button) s.image = g.AddComponent<Image>();
+            if (c is Button button)
+            {
+                button.image = g.AddComponent<Image>();
+                new GameObject("Text", true).AddComponent<Text>().transform.SetParent(g.transform, false);
+            }
             return c;
         }
 
