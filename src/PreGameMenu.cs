@@ -405,17 +405,13 @@ public class PreGameMenu : MonoBehaviour {
 		teamNameText.text = client.teamName;
 		rankText.text = client.rank;
 		pointsText.text = T("TK_TITLE_POINTS") + ": " + client.prestiegePoints;
-		label(playSoloButton, "TK_BTN_PLAY_SOLO");
-		label(playOnlineButton, "TK_BTN_PLAY_ONLINE");
-		label(tutorialButton, "TK_BTN_TUTORIAL");
-		label(resumableGamesButton, "TK_BTN_RESUMABLE");
-		label(watchButton, "TK_BTN_REPLAYS");
-		label(leadersButton, "TK_BTN_LEADERS");
-		label(friendsButton, "TK_BTN_FRIENDS");
-		label(myTeamButton, "TK_BTN_MANAGE");
-		label(settingsButton, "TK_BTN_SETTINGS");
-		label(storeButton, "TK_BTN_BOOST_STORE");
-		label(quitButton, "TK_BTN_MM_QUIT");
+		Button[] buttons = { playSoloButton, playOnlineButton, tutorialButton, resumableGamesButton, watchButton, leadersButton,
+			friendsButton, myTeamButton, settingsButton, storeButton, quitButton };
+		string[] keys = { "TK_BTN_PLAY_SOLO", "TK_BTN_PLAY_ONLINE", "TK_BTN_TUTORIAL", "TK_BTN_RESUMABLE", "TK_BTN_REPLAYS", "TK_BTN_LEADERS",
+			"TK_BTN_FRIENDS", "TK_BTN_MANAGE", "TK_BTN_SETTINGS", "TK_BTN_BOOST_STORE", "TK_BTN_MM_QUIT" };
+		for (int i = 0; i < buttons.Length; i++) {
+			label(buttons[i], keys[i]);
+		}
 		UpdatePendingGamesArea();
 		UpdateOnlineFriendsLabel();
 	}
@@ -1237,11 +1233,6 @@ public class PreGameMenu : MonoBehaviour {
 
 	public void OpenPurchasePage() {
 		shiftToMenuForState(STORE_PAGE);
-	}
-
-	public void handleStorePurchaseTypeButton(int type) {
-		selectedPurchaseType = type;
-		showStorePage();
 	}
 
 	private void showStorePage() {
