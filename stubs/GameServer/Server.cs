@@ -1,0 +1,153 @@
+// Stand-in for the game's server: TCP transport and dispatch, one JSON line in and one line out per connection.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.Json.Nodes;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace GameServer
+{
+	public static class Server
+	{
+		public const int DefaultPort = 12358;
+
+		/// <summary>Listens on 127.0.0.1:port and answers in the background until the result is stopped.</summary>
+		public static Running Start(int port = DefaultPort, string accountsFile = null)
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+			listener.Start();
+			Running running = new Running(listener, new State(accountsFile));
+			Task.Run(running.AcceptLoop);
+			return running;
+		}
+
+		/// <summary>Usage: GameServer [--port N] [--accounts file.json]; GAME_SERVER_PORT also sets the port (for tests).</summary>
+		public static void Main(string[] args)
+		{
+			int port = DefaultPort;
+			string file = null;
+			string envPort = Environment.GetEnvironmentVariable("GAME_SERVER_PORT");
+			if (!string.IsNullOrEmpty(envPort)) port = int.Parse(envPort, CultureInfo.InvariantCulture);
+			for (int i = 0; i + 1 < args.Length; i += 2) {
+				if (args[i] == "--port") port = int.Parse(args[i + 1], CultureInfo.InvariantCulture);
+				else if (args[i] == "--accounts") file = args[i + 1];
+			}
+			using (Running running = Start(port, file)) {
+				Console.WriteLine("Game server stand-in listening on 127.0.0.1:" + port + (file != null ? ", accounts in " + file : ""));
+				Thread.Sleep(Timeout.Infinite);
+			}
+		}
+	}
+
+	public sealed class Running : IDisposable
+	{
+		readonly TcpListener listener;
+		volatile bool stopped;
+		public readonly State State;
+
+		internal Running(TcpListener listener, State state)
+		{
+			this.listener = listener;
+			State = state;
+		}
+
+		internal async Task AcceptLoop()
+		{
+			while (!stopped) {
+				TcpClient client;
+				try { client = await listener.AcceptTcpClientAsync(); } catch { break; }
+				_ = Task.Run(() => Serve(client));
+			}
+		}
+
+		async Task Serve(TcpClient client)
+		{
+			using (client) {
+				try {
+					client.NoDelay = true;
+					NetworkStream ns = client.GetStream();
+					StreamReader reader = new StreamReader(ns, new UTF8Encoding(false));
+					using (CancellationTokenSource cts = new CancellationTokenSource(TimeSpan.FromSeconds(10))) {
+						string line = await reader.ReadLineAsync(cts.Token);
+						if (line == null || stopped) return;
+						string reply = State.Handle(line);
+						byte[] bytes = Encoding.UTF8.GetBytes(reply + "\n");
+						await ns.WriteAsync(bytes, cts.Token);
+						await ns.FlushAsync(cts.Token);
+						client.Client.Shutdown(SocketShutdown.Send);
+					}
+				} catch (Exception) {
+				}
+			}
+		}
+
+		public void Stop()
+		{
+			stopped = true;
+			listener.Stop();
+		}
+
+		public void Dispose() { Stop(); }
+	}
+
+	/// <summary>Reading the client's JSONObject text: numbers may come as numbers, strings or bools.</summary>
+	static class J
+	{
+		public static int I(JsonNode n, string key, int def = 0)
+		{
+			JsonValue v = n?[key] as JsonValue;
+			if (v == null) return def;
+			if (v.TryGetValue(out double d)) return (int)Math.Round(d);
+			if (v.TryGetValue(out bool b)) return b ? 1 : 0;
+			if (v.TryGetValue(out string s) && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return (int)Math.Round(d);
+			return def;
+		}
+
+		public static double D(JsonNode n, string key, double def = 0)
+		{
+			JsonValue v = n?[key] as JsonValue;
+			if (v == null) return def;
+			if (v.TryGetValue(out double d)) return d;
+			if (v.TryGetValue(out string s) && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return d;
+			return def;
+		}
+
+		public static bool B(JsonNode n, string key)
+		{
+			JsonValue v = n?[key] as JsonValue;
+			if (v == null) return false;
+			if (v.TryGetValue(out bool b)) return b;
+			if (v.TryGetValue(out double d)) return d != 0;
+			if (v.TryGetValue(out string s)) return s == "true" || s == "1";
+			return false;
+		}
+
+		public static string S(JsonNode n, string key, string def = "")
+		{
+			JsonValue v = n?[key] as JsonValue;
+			if (v == null) return def;
+			if (v.TryGetValue(out string s)) return s;
+			return v.ToJsonString();
+		}
+
+		public static JsonArray A(JsonNode n, string key)
+		{
+			return n?[key] as JsonArray ?? new JsonArray();
+		}
+
+		public static int Num(JsonNode n)
+		{
+			JsonValue v = n as JsonValue;
+			if (v == null) return 0;
+			if (v.TryGetValue(out double d)) return (int)Math.Round(d);
+			if (v.TryGetValue(out string s) && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return (int)Math.Round(d);
+			return 0;
+		}
+
+		public static JsonObject Msg(string ty) { return new JsonObject { ["ty"] = ty }; }
+	}
+}
