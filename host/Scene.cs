@@ -1,0 +1,342 @@
+// The scene the editor would load: the objects the scripts reference, wired as the editor would, and the prefabs (UI and art are left to EngineLoop.Begin's blanks).
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class Scene {
+	public static Camera mainCamera;
+	public static ClientGameProcessor processor;
+	public static EvvarexClient client;
+	public static TTSNetworkManager networkManager;
+	public static PreGameMenu preGameMenu;
+	public static PopupManager popupManager;
+	public static InGameMenu inGameMenu;
+	public static MasterCameraControl cameraControl;
+	public static MusicManager musicManager;
+
+	/// <summary>Forgets any earlier scene (EngineLoop.Reset) and builds this one; EngineLoop.Begin() starts it.</summary>
+	public static void Build() {
+		EngineLoop.Reset();
+		mainCamera = Make<Camera>("Main Camera");
+		mainCamera.tag = "MainCamera";
+
+		processor = Make<ClientGameProcessor>("Code");
+		GridManager grid = processor.gameObject.AddComponent<GridManager>();
+		ClientMoveCollector moves = processor.gameObject.AddComponent<ClientMoveCollector>();
+		SelectedManager selected = Make<SelectedManager>("SelectedManager");
+
+		// The menu comes before the client, so its Awake and Start run first.
+		popupManager = Make<PopupManager>("PopupManager");
+		preGameMenu = Make<PreGameMenu>("PreGameMenu");
+		BannedWordChecker names = preGameMenu.gameObject.AddComponent<BannedWordChecker>();
+		preGameMenu.skillSliders = new List<PlayerSkillSlider>();
+		for (int i = 0; i < 5; i++) {
+			PlayerSkillSlider slider = Make<PlayerSkillSlider>("SkillSlider" + i, preGameMenu);
+			slider.preGameMenu = preGameMenu;
+			slider.skillIndex = i;
+			preGameMenu.skillSliders.Add(slider);
+		}
+		preGameMenu.storePurchaseTypeHighlights = Sized<GameObject>(3);
+
+		client = Make<EvvarexClient>("EvvarexClient");
+		networkManager = client.gameObject.AddComponent<TTSNetworkManager>();
+		TextTranslator translator = client.gameObject.AddComponent<TextTranslator>();
+		SocialManager social = client.gameObject.AddComponent<SocialManager>();
+		musicManager = Make<MusicManager>("MusicManager");
+		musicManager.gameMusic = Sized<AudioClip>(3);
+		musicManager.boostUsedFx = Sized<AudioClip>(6); // indexed by boost type 0-5
+		musicManager.menuButtonsFx = Sized<AudioClip>(4);
+		musicManager.whistleFx = Sized<AudioClip>(4);
+		SteamAchievementManger steam = Make<SteamAchievementManger>("Steam");
+		steam.gameObject.AddComponent<SteamManager>();
+
+		inGameMenu = Make<InGameMenu>("InGameMenu");
+		inGameMenu.allBoostButtons = new List<BoostButtonGroup>();
+		for (int type = 0; type <= EvvarexClient.BOOST_TYPE_DELAY; type++) {
+			BoostButtonGroup boost = Make<BoostButtonGroup>("Boost" + type, inGameMenu);
+			boost.boostType = type;
+			boost.client = client;
+			inGameMenu.allBoostButtons.Add(boost);
+		}
+		inGameMenu.comboBoostBtn = inGameMenu.allBoostButtons[EvvarexClient.BOOST_TYPE_COMBOSHOT];
+		inGameMenu.accuracyBoostBtn = inGameMenu.allBoostButtons[EvvarexClient.BOOST_TYPE_ACCURACY];
+		inGameMenu.opponentUsedBoostsImages = Sized<UnityEngine.UI.Image>(EvvarexClient.BOOST_TYPE_DELAY + 1);
+		inGameMenu.iconMap = Sized<Sprite>(InGameMenu.ICON_TYPE_REWATCH + 1);
+
+		// Camera presets, indexed by key (V2CameraPosition's constants); the turn and rendering views look down on the pitch.
+		cameraControl = Make<MasterCameraControl>("MasterCameraControl");
+		cameraControl.topDownCam = mainCamera;
+		cameraControl.v2CamPositions = new List<V2CameraPosition>();
+		for (int key = 0; key <= V2CameraPosition.V2CameraPositionKey_InGameShootAwayCam; key++) {
+			V2CameraPosition preset = Make<V2CameraPosition>("CamPosition" + key, cameraControl);
+			preset.key = key;
+			Place(preset, new Vector3(0, 70, 0), new Vector3(90, 0, 0), 55);
+			cameraControl.v2CamPositions.Add(preset);
+		}
+		Place(cameraControl.v2CamPositions[V2CameraPosition.V2CameraPositionKey_MenuCam], new Vector3(-25, 8, -15), new Vector3(15, 45, 0), 60);
+		for (int key = V2CameraPosition.V2CameraPositionKey_CustomPlayers1; key <= V2CameraPosition.V2CameraPositionKey_CustomPlayers6; key++) {
+			Place(cameraControl.v2CamPositions[key], new Vector3(-20, 3, -8), new Vector3(10, 0, 0), 40);
+		}
+		Place(cameraControl.v2CamPositions[V2CameraPosition.V2CameraPositionKey_InGameShootHomeCam], new Vector3(0, 5, -20), new Vector3(10, 180, 0), 55);
+		Place(cameraControl.v2CamPositions[V2CameraPosition.V2CameraPositionKey_InGameShootAwayCam], new Vector3(0, 5, 20), new Vector3(10, 0, 0), 55);
+		Place(mainCamera, cameraControl.v2CamPositions[0]);
+
+		GoalZone goalZone = Make<GoalZone>("GoalZone");
+		goalZone.homeShootButton = ShootButton("HomeShootButton", -26);
+		goalZone.awayShootButton = ShootButton("AwayShootButton", 26);
+
+		BoxCollider floor = Make<BoxCollider>("Floor");
+		floor.tag = "floor";
+		floor.size = new Vector3(80, 0.1f, 100);
+		BoxCollider hardFloor = Make<BoxCollider>("HardFloor");
+		hardFloor.tag = "hardFloor";
+		hardFloor.center = new Vector3(0, -0.5f, 0);
+		hardFloor.size = new Vector3(80, 1, 100);
+		// Double click on the pitch, then drag: the ball holder's pass (or the keeper's throw).
+		MagicPassSelector magic = Clickable<MagicPassSelector>("MagicPassSelector", null, new Vector3(0, 0.1f, 0), new Vector3(48, 0.2f, 72));
+
+		TurnTimerControl timer = Make<TurnTimerControl>("TurnTimerControl");
+		BallProcessingModule ballProcessor = Make<BallProcessingModule>("BallProcessingModule");
+		BoostManager boosts = Make<BoostManager>("BoostManager");
+		AILogic ai = Make<AILogic>("AILogic");
+		EffectsManager effects = Make<EffectsManager>("EffectsManager");
+		ConfettiControl confetti = Make<ConfettiControl>("ConfettiControl");
+		TutorialGuide tutorial = Make<TutorialGuide>("TutorialGuide");
+
+		// Prefabs sit under an inactive holder: no callbacks, not found, and their clones are active at the root.
+		Transform prefabs = Make<Transform>("Prefabs");
+		prefabs.gameObject.SetActive(false);
+		effects.kickEffectPrefab = Make<ParticleSystem>("KickEffect", prefabs).gameObject;
+		effects.interceptEffectPrefab = Make<ParticleSystem>("InterceptEffect", prefabs).gameObject;
+		processor.soccerPlayerPrefab = SoccerPlayer(prefabs);
+		processor.goalKeeperPrefab = Keeper(prefabs);
+		processor.soccerBallPrefab = Ball(prefabs);
+		processor.tokenSqrPrefab = Token("TokenSquare", prefabs).gameObject;
+		processor.tokenSqrPrefab.AddComponent<BoxCollider>().size = new Vector3(1.2f, 0.1f, 1.2f);
+		processor.tokenCirPrefab = Token("TokenCircle", prefabs).gameObject;
+		processor.tokenCirPrefab.AddComponent<SphereCollider>().radius = 0.6f;
+		processor.playerNameHolderPreFab = Make<PlayerNameHolder>("PlayerNameHolder", prefabs).gameObject;
+		grid.gridPrefab = GridCell(prefabs);
+		preGameMenu.choiceButtonPrefab = Make<GenericChoiceButton>("ChoiceRow", prefabs).gameObject;
+		preGameMenu.leaderboardRowPrefab = Make<LeaderboardRow>("LeaderboardRow", prefabs).gameObject;
+		preGameMenu.playerNameBlockPrefab = Make<PlayerNameBlock>("PlayerNameRow", prefabs).gameObject;
+
+		// Home defends the goal at z -33 (the left keeper in the first half), away the one at z 33.
+		ShootSelectorControl homeShoot = ShootSelector("HomeShootSelector", -1, V2CameraPosition.V2CameraPositionKey_InGameShootHomeCam);
+		ShootSelectorControl awayShoot = ShootSelector("AwayShootSelector", 1, V2CameraPosition.V2CameraPositionKey_InGameShootAwayCam);
+
+		// The references, as the editor would wire them.
+		processor.gridManager = grid;
+		processor.networkManager = networkManager;
+		processor.clientMoveCollector = moves;
+		processor.selectedManager = selected;
+		processor.homeShootSelectorControl = homeShoot;
+		processor.awayShootSelectorControl = awayShoot;
+		processor.turnTimerControl = timer;
+		processor.masterCameraControls = cameraControl;
+		processor.ballProcessor = ballProcessor;
+		processor.goalZone = goalZone;
+		processor.boostManager = boosts;
+		processor.confettiControl = confetti;
+		processor.inGameMenu = inGameMenu;
+		processor.preGameMenu = preGameMenu;
+		processor.tutorialGuide = tutorial;
+		processor.effectsManager = effects;
+		processor.aiLogic = ai;
+		processor.modelTypeMale1UniformChoices = Sized<Material>(4); // indexed by team colour 0-3
+		processor.modelTypeMale2UniformChoices = Sized<Material>(4);
+		processor.modelTypeMale3UniformChoices = Sized<Material>(4);
+		processor.modelTypeFeMale1UniformChoices = Sized<Material>(4);
+		processor.modelTypeFeMale2UniformChoices = Sized<Material>(4);
+		processor.modelTypeFeMale3UniformChoices = Sized<Material>(4);
+		grid.gridBag = Make<Transform>("GridBag").gameObject;
+		grid.selectedManager = selected;
+
+		client.gameProcessor = processor;
+		client.gridManager = grid;
+		client.networkManager = networkManager;
+		client.preGameMenu = preGameMenu;
+		client.textTranslator = translator;
+		client.steamAchievementManager = steam;
+		client.musicManager = musicManager;
+		networkManager.evvarexClient = client;
+		social.client = client;
+		popupManager.client = client;
+		popupManager.socialManger = social;
+		preGameMenu.client = client;
+		preGameMenu.popupManager = popupManager;
+		preGameMenu.networkManager = networkManager;
+		preGameMenu.gameProcessor = processor;
+		preGameMenu.tutorialGuide = tutorial;
+		preGameMenu.bannedWordChecker = names;
+
+		foreach (ShootSelectorControl selector in new[] { homeShoot, awayShoot }) {
+			selector.processor = processor;
+			selector.clientMoveCollector = moves;
+		}
+		magic.processor = processor;
+		goalZone.processor = processor;
+		inGameMenu.processor = processor;
+		tutorial.processor = processor;
+		cameraControl.processor = processor;
+		timer.processor = processor;
+		ballProcessor.processor = processor;
+		boosts.processor = processor;
+		ai.processor = processor;
+		confetti.processor = processor;
+	}
+
+	// The one helper: an object named name under parent, carrying a new T (or just its Transform).
+	static T Make<T>(string name, Component parent = null) where T : Component {
+		GameObject go = new GameObject(name);
+		if (parent != null) {
+			go.transform.SetParent(parent.transform, false);
+		}
+		return typeof(T) == typeof(Transform) ? (T)(Component)go.transform : go.AddComponent<T>();
+	}
+
+	// A list of count unassigned entries, which Begin fills with blanks.
+	static List<T> Sized<T>(int count) {
+		return new List<T>(new T[count]);
+	}
+
+	static void Place(Component target, Vector3 position, Vector3 euler, float fieldOfView) {
+		target.transform.position = position;
+		target.transform.rotation = Quaternion.Euler(euler);
+		if (target is V2CameraPosition preset) {
+			preset.targetFieldOfView = fieldOfView;
+		}
+	}
+
+	static void Place(Camera camera, V2CameraPosition preset) {
+		camera.transform.position = preset.transform.position;
+		camera.transform.rotation = preset.transform.rotation;
+		camera.fieldOfView = preset.targetFieldOfView;
+	}
+
+	// A box the mouse can click, carrying T.
+	static T Clickable<T>(string name, Component parent, Vector3 position, Vector3 size) where T : Component {
+		T clickable = Make<T>(name, parent);
+		clickable.transform.position = position;
+		clickable.gameObject.AddComponent<BoxCollider>().size = size;
+		return clickable;
+	}
+
+	// The shoot button in front of a goal; the tutorial flashes its material.
+	static GameObject ShootButton(string name, float z) {
+		ShootControl button = Clickable<ShootControl>(name, null, new Vector3(0, 1, z), new Vector3(6, 0.5f, 3));
+		button.gameObject.AddComponent<MeshRenderer>();
+		return button.gameObject;
+	}
+
+	static GameObject Marker(string name, Component parent, Vector3 position) {
+		Transform marker = Make<Transform>(name, parent);
+		marker.position = position;
+		return marker.gameObject;
+	}
+
+	// side -1: the home goal at z -33, 1: the away goal at z 33; left is the shooter's left as he faces the goal.
+	static ShootSelectorControl ShootSelector(string name, int side, int camKey) {
+		ShootSelectorControl selector = Make<ShootSelectorControl>(name);
+		selector.v2CamModeKey = camKey;
+		selector.shootCamera = Make<Camera>("ShootCamera", selector);
+		float left = -side, line = 33 * side, front = line - 2 * side, back = line + 2 * side;
+		GameObject[] choices = new GameObject[3];
+		for (int dir = ShootSelectorChoiceButton.DIRECTION_LEFT; dir <= ShootSelectorChoiceButton.DIRECTION_RIGHT; dir++) {
+			ShootSelectorChoiceButton choice = Clickable<ShootSelectorChoiceButton>("Choice" + dir, selector, new Vector3(4 * left * (1 - dir), 1.5f, front), new Vector3(3, 2, 0.5f));
+			choice.shootControl = selector;
+			choice.dir = dir;
+			choice.gameObject.SetActive(false);
+			choices[dir] = choice.gameObject;
+		}
+		selector.leftSideControl = choices[0];
+		selector.middleSideControl = choices[1];
+		selector.rightSideControl = choices[2];
+		selector.leftSideTargetForSave = Marker("LeftSave", selector, new Vector3(3 * left, 1, line));
+		selector.middleSideTargetForSave = Marker("MiddleSave", selector, new Vector3(0, 1.5f, line));
+		selector.rightSideTargetForSave = Marker("RightSave", selector, new Vector3(-3 * left, 1, line));
+		selector.leftSideTargetForGoal = Marker("LeftGoal", selector, new Vector3(3.5f * left, 1, back));
+		selector.middleSideTargetForGoal = Marker("MiddleGoal", selector, new Vector3(0, 1.5f, back));
+		selector.rightSideTargetForGoal = Marker("RightGoal", selector, new Vector3(-3.5f * left, 1, back));
+		selector.leftSideTargetForMiss = Marker("LeftMiss", selector, new Vector3(9 * left, 1, back));
+		selector.middleSideTargetForMiss = Marker("MiddleMiss", selector, new Vector3(0, 4.5f, back));
+		selector.rightSideTargetForMiss = Marker("RightMiss", selector, new Vector3(-9 * left, 1, back));
+		return selector;
+	}
+
+	static GameObject SoccerPlayer(Transform prefabs) {
+		PlayerControl player = Make<PlayerControl>("SoccerPlayer", prefabs);
+		GameObject root = player.gameObject;
+		root.tag = "soccerPlayer";
+		player.anim = root.AddComponent<Animator>();
+		player.anim.AddCurve("lobPass", "KickingBall", 0.4f, 0.1f);
+		player.anim.AddCurve("groundPass", "KickingBall", 0.4f, 0.1f);
+		player.triggerCollider = Capsule(root, true);
+		player.clickCollider = Capsule(root, false);
+		WaypointPathRendererControl path = root.AddComponent<WaypointPathRendererControl>();
+		path.playerControl = player;
+		path.cylinderLine = Make<MeshRenderer>("CylinderLine", root.transform).gameObject;
+		path.cylinderPoint = Make<MeshRenderer>("CylinderPoint", root.transform).gameObject;
+		player.waypointRenderer = path;
+		Make<MeshRenderer>("Body", root.transform).tag = "soccerPlayerBody";
+		return root;
+	}
+
+	static CapsuleCollider Capsule(GameObject root, bool trigger) {
+		CapsuleCollider capsule = root.AddComponent<CapsuleCollider>();
+		capsule.isTrigger = trigger;
+		capsule.center = new Vector3(0, 1, 0);
+		capsule.height = 2;
+		capsule.radius = 1;
+		return capsule;
+	}
+
+	static GameObject Keeper(Transform prefabs) {
+		KeeperControl keeper = Make<KeeperControl>("GoalKeeper", prefabs);
+		GameObject root = keeper.gameObject;
+		keeper.anim = root.AddComponent<Animator>();
+		foreach (string dive in new[] { "catchLeftFar", "catchFwdHigh", "catchRightFar" }) {
+			keeper.anim.AddCurve(dive, "SaveIKActive", 0.3f, 0.5f);
+			keeper.anim.AddCurve(dive, "SaveComplete", 1.0f, 0.1f);
+		}
+		keeper.anim.AddCurve("ThrowingBall", "BallThrown", 0.5f, 0.1f);
+		keeper.myLeftHand = Marker("LeftHand", root.transform, new Vector3(-0.5f, 1.2f, 0.3f));
+		keeper.myRightHand = Marker("RightHand", root.transform, new Vector3(0.5f, 1.2f, 0.3f));
+		KeeperWaypointPathRendererControl path = root.AddComponent<KeeperWaypointPathRendererControl>();
+		path.keeperControl = keeper;
+		Make<LineRenderer>("ThrowInLine", root.transform).tag = "throwInLineRenderer";
+		keeper.waypointRenderer = path;
+		Make<MeshRenderer>("Body", root.transform).tag = "soccerPlayerBody";
+		return root;
+	}
+
+	static GameObject Ball(Transform prefabs) {
+		BallControl ball = Make<BallControl>("SoccerBall", prefabs);
+		ball.gameObject.AddComponent<Rigidbody>().isKinematic = true;
+		SphereCollider trigger = ball.gameObject.AddComponent<SphereCollider>();
+		trigger.isTrigger = true;
+		trigger.radius = 0.25f;
+		ball.myCollider = trigger;
+		return ball.gameObject;
+	}
+
+	static TokenControl Token(string name, Transform prefabs) {
+		TokenControl token = Make<TokenControl>(name, prefabs);
+		token.meshRenderer = token.gameObject.AddComponent<MeshRenderer>();
+		return token;
+	}
+
+	// One pitch cell: the block and its selectable plane (a collider around y 0.5, hidden until highlighted).
+	static GameObject GridCell(Transform prefabs) {
+		GridBlock block = Make<GridBlock>("GridCell", prefabs);
+		GridBlockSelectablePlane plane = Make<GridBlockSelectablePlane>("SelectablePlane", block);
+		plane.tag = "selectablePlane";
+		plane.gridBlock = block;
+		plane.mesh = plane.gameObject.AddComponent<MeshRenderer>();
+		BoxCollider area = plane.gameObject.AddComponent<BoxCollider>();
+		area.center = new Vector3(0, 0.3f, 0);
+		area.size = new Vector3(3, 0.2f, 3);
+		plane.gameObject.SetActive(false);
+		block.selectablePlane = plane;
+		return block.gameObject;
+	}
+}

@@ -1,0 +1,38 @@
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+	[Fact]
+	public void NewDeviceSignsUpAndReachesTheMainMenu()
+	{
+		using Running server = Server.Start();
+		Harness.Launch("5001");
+		Harness.UntilMenu(10);
+
+		Scene.preGameMenu.signupNameText.text = "Rovers";
+		Scene.preGameMenu.handleCreateAccountButton();
+		Harness.UntilMenu(1);
+		Assert.Equal("Rovers", Scene.client.teamName);
+		Assert.NotEqual(-1, Scene.client.myHumanId);
+	}
+
+	[Fact]
+	public void KnownAccountLogsStraightIn()
+	{
+		using Running server = Server.Start();
+		lock (server.State) {
+			server.State.CreateAccount("5002", "5002", "Known");
+		}
+		Harness.Launch("5002");
+		Harness.UntilMenu(1);
+	}
+
+	[Fact]
+	public void NoServerShowsTheErrorPage()
+	{
+		Harness.Launch("5003");
+		Harness.UntilMenu(16);
+	}
+}
