@@ -1180,6 +1180,7 @@ public class PreGameMenu : MonoBehaviour {
 	// Applies a graphics level (0 fastest to 3 best) on this machine only.
 	public void handleQualitySettingsButton(int level) {
 		qualityLevel = level < 0 ? 0 : level >= QUALITY_LEVELS ? QUALITY_LEVELS - 1 : level;
+		QualitySettings.SetQualityLevel(qualityLevel);
 		showQualityLevel();
 	}
 

@@ -151,6 +151,8 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static int vSyncCount;
+        static int level;
+        public static void SetQualityLevel(int index) { level = index; }
     }
 
     public static class Security
