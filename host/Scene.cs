@@ -78,7 +78,8 @@ public static class Scene {
 		}
 		Place(cameraControl.v2CamPositions[V2CameraPosition.V2CameraPositionKey_InGameShootHomeCam], new Vector3(0, 5, -20), new Vector3(10, 180, 0), 55);
 		Place(cameraControl.v2CamPositions[V2CameraPosition.V2CameraPositionKey_InGameShootAwayCam], new Vector3(0, 5, 20), new Vector3(10, 0, 0), 55);
-		Place(mainCamera, cameraControl.v2CamPositions[0]);
+		mainCamera.transform.position = cameraControl.v2CamPositions[0].transform.position;
+		mainCamera.transform.rotation = cameraControl.v2CamPositions[0].transform.rotation;
 
 		GoalZone goalZone = Make<GoalZone>("GoalZone");
 		goalZone.homeShootButton = ShootButton("HomeShootButton", -26);
@@ -199,18 +200,10 @@ public static class Scene {
 		return new List<T>(new T[count]);
 	}
 
-	static void Place(Component target, Vector3 position, Vector3 euler, float fieldOfView) {
-		target.transform.position = position;
-		target.transform.rotation = Quaternion.Euler(euler);
-		if (target is V2CameraPosition preset) {
-			preset.targetFieldOfView = fieldOfView;
-		}
-	}
-
-	static void Place(Camera camera, V2CameraPosition preset) {
-		camera.transform.position = preset.transform.position;
-		camera.transform.rotation = preset.transform.rotation;
-		camera.fieldOfView = preset.targetFieldOfView;
+	static void Place(V2CameraPosition preset, Vector3 position, Vector3 euler, float fieldOfView) {
+		preset.transform.position = position;
+		preset.transform.rotation = Quaternion.Euler(euler);
+		preset.targetFieldOfView = fieldOfView;
 	}
 
 	// A box the mouse can click, carrying T.

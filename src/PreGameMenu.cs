@@ -126,6 +126,28 @@ public class PreGameMenu : MonoBehaviour {
 		if (networkManager == null && client != null) networkManager = client.networkManager;
 		if (tutorialGuide == null && gameProcessor != null) tutorialGuide = gameProcessor.tutorialGuide;
 		if (bannedWordChecker == null) bannedWordChecker = gameObject.AddComponent<BannedWordChecker>();
+
+		// Each page's buttons start its handle...Button method.
+		Button[] buttons = { backButton, createAccountButton, recoverAccountButton, retryButton, playSoloButton, tutorialButton,
+			playOnlineButton, quitButton, startGameButton, cancelSearchButton, resumableGamesButton, resumeGameButton, abandonGameButton,
+			watchButton, watchReplayButton, postGameWatchReplayButton, leadersButton, friendsButton, searchFriendButton, addFriendButton,
+			challengeFriendButton, sendRecoverEmailButton, sendRecoverCodeButton, myTeamButton, customizePlayersButton, resetPointsButton,
+			customPlayersHelpButton, saveCustomPlayersButton, formationButton, saveFormationButton, settingsButton, nextLanguageButton,
+			prevLanguageButton, tipsButton, saveEmailButton, storeButton };
+		UnityEngine.Events.UnityAction[] actions = { handleBackButton, handleCreateAccountButton, handleRecoverAccountButton, handleRetryButton,
+			handlePlaySoloButton, handleTutorialButton, handlePlayOnlineButton, handleQuitButton, handleStartGameButton, handleCancelSearchButton,
+			handleResumableGamesButton, handleResumeGameButton, handleAbandonGameButton, handleWatchMainButton, handleWatchReplayButton,
+			handleWatchReplayButton, handleLeaderboardButton, handleFriendsButton, handleSearchFriendButton, handleAddFriendButton,
+			handleChallengeFriendButton, handleSendRecoverEmailButton, handleSendRecoverCodeButton, handleMyTeamButton,
+			handleCustomizePlayersButton, handleResetPointsButton, handleCustomPlayersHelpButton, handleSaveCustomPlayersButton,
+			handleFormationButton, handleSaveFormationButton, handleSettingsButton, handleNextLanguageButton, handlePrevLanguageButton,
+			handleTipsButton, handleSaveEmailButton, HandleStorePageButton };
+		for (int i = 0; i < buttons.Length; i++) {
+			buttons[i].onClick.AddListener(actions[i]);
+		}
+		qualityButton.onClick.AddListener(delegate { handleQualitySettingsButton((qualityLevel + 1) % QUALITY_LEVELS); });
+		formationWithBallButton.onClick.AddListener(delegate { handleFormationBallButton(true); });
+		formationWithoutBallButton.onClick.AddListener(delegate { handleFormationBallButton(false); });
 	}
 
 	private string T(string key) {
@@ -466,6 +488,8 @@ public class PreGameMenu : MonoBehaviour {
 		gameProcessor.resumingGame = false;
 		gameProcessor.tutorialMode = false;
 		showingPreSoloPopup = true;
+		// No live-challenge polls during the match: a poll's reply would clear the turn's queued messages.
+		client.canRecieveChallenges = false;
 		popupManager.showPopupWaitingForServer(true);
 		JSONObject message = request("CSG");
 		message.AddField("tut", tutorial);

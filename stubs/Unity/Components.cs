@@ -43,13 +43,13 @@ namespace UnityEngine
         Dictionary<string, float> floats = new Dictionary<string, float>();
         Dictionary<string, double> causeTimes = new Dictionary<string, double>();
 
-        /// <summary>After the bool or trigger `cause` is set true, `curveFloat` reads 1 from `delay` game-seconds later for `length` seconds, else 0.</summary>
+        /// <summary>After the bool or trigger `cause` is set true (again, as a held bool re-enters its clip), `curveFloat` reads 1 from `delay` game-seconds later for `length` seconds, else 0.</summary>
         public void AddCurve(string cause, string curveFloat, float delay, float length) =>
             curves.Add(new Curve { cause = cause, name = curveFloat, delay = delay, length = length });
 
         public void SetBool(string name, bool value)
         {
-            if (value && !GetBool(name)) causeTimes[name] = Time.timeD;
+            if (value) causeTimes[name] = Time.timeD;
             bools[name] = value;
         }
         public bool GetBool(string name) => bools.TryGetValue(name, out var v) && v;
