@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using GameServer;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -19,9 +21,13 @@ static class Harness
 		EngineLoop.Begin();
 	}
 
+	/// <summary>Steps the frames until done; a slow reply on a busy machine gets up to 10 real seconds.</summary>
 	public static void Until(Func<bool> done, float gameSeconds = 30)
 	{
-		Assert.True(EngineLoop.RunUntil(done, gameSeconds));
+		Stopwatch clock = Stopwatch.StartNew();
+		while (!EngineLoop.RunUntil(done, gameSeconds)) {
+			Assert.True(clock.Elapsed.TotalSeconds < 10, "timed out");
+		}
 	}
 
 	public static void UntilMenu(int state)
@@ -32,5 +38,28 @@ static class Harness
 	public static bool Sent(string type)
 	{
 		return Scene.networkManager.outgoingMessages.Exists(m => m.GetField("ty").str == type);
+	}
+
+	public static Account NewAccount(Running server, string steamId, int points = 0)
+	{
+		lock (server.State) {
+			Account a = server.State.CreateAccount(steamId, steamId, "Team" + steamId);
+			a.Points = points;
+			return a;
+		}
+	}
+
+	public static Account LogIn(Running server, string steamId, int points = 0)
+	{
+		Account a = NewAccount(server, steamId, points);
+		Launch(steamId);
+		UntilMenu(1);
+		return a;
+	}
+
+	/// <summary>Until the client has read the reply to its last request (which would drop anything queued before it).</summary>
+	public static void UntilAnswered()
+	{
+		Until(() => Scene.networkManager.outgoingMessages.Count == 0 && !Scene.networkManager.dontPollForLiveChallenges);
 	}
 }

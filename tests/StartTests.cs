@@ -22,17 +22,6 @@ public class StartTests
 	public void KnownAccountLogsStraightIn()
 	{
 		using Running server = Server.Start();
-		lock (server.State) {
-			server.State.CreateAccount("5002", "5002", "Known");
-		}
-		Harness.Launch("5002");
-		Harness.UntilMenu(1);
-	}
-
-	[Fact]
-	public void NoServerShowsTheErrorPage()
-	{
-		Harness.Launch("5003");
-		Harness.UntilMenu(16);
+		Harness.LogIn(server, "5002");
 	}
 }

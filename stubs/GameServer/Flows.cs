@@ -112,6 +112,8 @@ namespace GameServer
 		/// <summary>PALG: a friend's waiting challenge (SLAGP), else the resumable list and the friends online (SRGIL).</summary>
 		JsonObject LivePoll(Account a)
 		{
+			// A challenger polls PALG only once it has stopped waiting: its cancel (CC) may have been dropped from the client's queue.
+			Challenges.RemoveAll(x => x.FromId == a.Id && x.State == 0);
 			Challenge c = Challenges.FirstOrDefault(x => x.ToId == a.Id && x.State == 0);
 			Account from = c == null ? null : ById(c.FromId);
 			if (from != null && Online(from)) return new JsonObject { ["ty"] = "SLAGP", ["ch"] = from.Team, ["chi"] = from.Hi };

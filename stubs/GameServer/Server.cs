@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.Json.Nodes;
 using System.Threading;
-using System.Threading.Tasks;
 
 namespace GameServer
 {
@@ -21,7 +20,8 @@ namespace GameServer
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
 			Running running = new Running(listener, new State(accountsFile));
-			Task.Run(running.AcceptLoop);
+			// Own threads, not the thread pool: in-process (tests) a busy pool delayed replies by up to a second.
+			new Thread(running.AcceptLoop) { IsBackground = true }.Start();
 			return running;
 		}
 
@@ -55,31 +55,26 @@ namespace GameServer
 			State = state;
 		}
 
-		internal async Task AcceptLoop()
+		internal void AcceptLoop()
 		{
 			while (!stopped) {
 				TcpClient client;
-				try { client = await listener.AcceptTcpClientAsync(); } catch { break; }
-				_ = Task.Run(() => Serve(client));
+				try { client = listener.AcceptTcpClient(); } catch { break; }
+				new Thread(() => Serve(client)) { IsBackground = true }.Start();
 			}
 		}
 
-		async Task Serve(TcpClient client)
+		void Serve(TcpClient client)
 		{
 			using (client) {
 				try {
 					client.NoDelay = true;
+					client.ReceiveTimeout = client.SendTimeout = 10000;
 					NetworkStream ns = client.GetStream();
-					StreamReader reader = new StreamReader(ns, new UTF8Encoding(false));
-					using (CancellationTokenSource cts = new CancellationTokenSource(TimeSpan.FromSeconds(10))) {
-						string line = await reader.ReadLineAsync(cts.Token);
-						if (line == null || stopped) return;
-						string reply = State.Handle(line);
-						byte[] bytes = Encoding.UTF8.GetBytes(reply + "\n");
-						await ns.WriteAsync(bytes, cts.Token);
-						await ns.FlushAsync(cts.Token);
-						client.Client.Shutdown(SocketShutdown.Send);
-					}
+					string line = new StreamReader(ns, new UTF8Encoding(false)).ReadLine();
+					if (line == null || stopped) return;
+					ns.Write(Encoding.UTF8.GetBytes(State.Handle(line) + "\n"));
+					client.Client.Shutdown(SocketShutdown.Send);
 				} catch (Exception) {
 				}
 			}

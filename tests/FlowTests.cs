@@ -1,0 +1,380 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The menu's server flows (issue 7): the host's scene against the stand-in server; a second player speaks the protocol's lines in-process.</summary>
+public class FlowTests
+{
+	static PreGameMenu Menu => Scene.preGameMenu;
+	static EvvarexClient Client => Scene.client;
+	static PopupManager Popups => Scene.popupManager;
+
+	static JsonNode Ask(State state, string line)
+	{
+		lock (state) return JsonNode.Parse(state.Handle(line));
+	}
+
+	static string T(string key) => Client.textTranslator.getTextForKey(key);
+
+	static bool Waiting => Popups.waitingOnServerPopup.activeSelf;
+
+	/// <summary>A game against the computer played to the given turn by the protocol's lines, the ball kept by the kick-off player.</summary>
+	static int PlaySolo(State s, Account a, int turns)
+	{
+		int h = a.Hi, holder = a.Id * 10 + 1;
+		int gi = (int)Ask(s, $$"""{"ty":"CSG","h":{{h}}}""")["gi"];
+		for (int tn = 0; tn <= turns; tn++) {
+			if (tn > 0) {
+				Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":{{h}},"h":{{h}},"mi":[]}""");
+				Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":1,"h":{{h}},"mi":[]}""");
+				Ask(s, $$"""{"ty":"PRTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
+			}
+			Ask(s, $$"""{"ty":"CRS","gi":{{gi}},"tn":{{tn}},"h":{{h}},"acpp":{{holder}},"acbc":10,"acbr":6}""");
+			Ask(s, $$"""{"ty":"PTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
+		}
+		return gi;
+	}
+
+	static void OpenResumableGames(int count)
+	{
+		Menu.handleResumableGamesButton();
+		Harness.Until(() => Client.resumableGamesList.Count == count && !Waiting);
+	}
+
+	[Fact]
+	public void ResumedGameGoesOnFromItsSavedTurnAndCanBePutOffAgain()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7001");
+		int gi = PlaySolo(server.State, a, 3);
+		OpenResumableGames(1);
+		Menu.handleSelectResumableGameButton(0);
+		Menu.handleResumeGameButton();
+
+		// Turns 2 and 3 are played again from the kept cells, then the player's turn 4 begins and is sent.
+		Harness.Until(() => Scene.processor.humanTurnInProgress);
+		Assert.Equal(4, Scene.processor.turnNumber);
+		Scene.inGameMenu.handleDoneButtonDown();
+		Harness.Until(() => server.State.Games[gi].Tn == 4);
+
+		Harness.Until(() => Scene.processor.humanTurnInProgress);
+		Scene.inGameMenu.handleMiniMenuResumeLaterButton();
+		Assert.Equal(1, Menu.currentMenuState);
+		Harness.Until(() => Client.resumableGamesList[0].GetField("tn").f == 4);
+	}
+
+	[Fact]
+	public void FinishedGameShowsItsResultAndAnAbandonedGameEnds()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7101"), b = Harness.NewAccount(server, "7102");
+		// An online game that the opponent forfeited at once, and an unfinished game against the computer.
+		Ask(server.State, $$"""{"ty":"PROGR","h":{{a.Hi}}}""");
+		int quit = (int)Ask(server.State, $$"""{"ty":"PROGR","h":{{b.Hi}}}""")["gi"];
+		Ask(server.State, $$"""{"ty":"CQ","gi":{{quit}},"h":{{b.Hi}}}""");
+		int open = PlaySolo(server.State, a, 0);
+		OpenResumableGames(2);
+
+		int finished = Client.resumableGamesList.FindIndex(g => (int)g.GetField("gi").f == quit);
+		Menu.handleSelectResumableGameButton(finished);
+		Assert.False(Menu.abandonGameButton.gameObject.activeSelf);
+		Menu.handleResumeGameButton();
+		Harness.UntilMenu((int)EvvarexClient.menuStates.POST_GAME_FOR_RESUMABLE_REPLAY_WATCH);
+		Assert.Equal(T("TK_YOU_WIN"), Menu.postGameResultText.text);
+		Assert.StartsWith(T("TK_TITLE_POINTS_EARNED") + ": 3\n", Menu.postGamePointsText.text);
+
+		// It ended before a turn was played: there is nothing to watch.
+		Menu.handleWatchReplayButton();
+		Harness.Until(() => Popups.generalTextPopup.activeSelf);
+		Assert.Equal(T("TK_REPLAY_NOT_CURRENTLY_AVAILABLE"), Popups.generalTextPopupText.text);
+
+		// Back on the list the seen result is gone; abandoning the other game ends it for this account.
+		Menu.handleBackButton();
+		Harness.Until(() => Client.resumableGamesList.Count == 1 && !Waiting);
+		Menu.handleSelectResumableGameButton(0);
+		Menu.handleAbandonGameButton();
+		Assert.True(Popups.abandonGameConfirmPopup.activeSelf);
+		Popups.handleConfirmAbandonGamePopup();
+		Harness.Until(() => server.State.Games[open].Phase == 2 && !Waiting);
+		Assert.Empty(Client.resumableGamesList);
+		Assert.Equal(a.Id, server.State.Games[open].QuitBy);
+	}
+
+	[Fact]
+	public void ReplayPlaysThroughAndReturnsToItsPage()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7201");
+		int gi = PlaySolo(server.State, a, 3);
+		Ask(server.State, $$"""{"ty":"CQ","gi":{{gi}},"h":{{a.Hi}}}""");
+
+		Menu.handleWatchMainButton();
+		Harness.Until(() => Client.rewatchableGameData.Count == 1 && Menu.watchReplayButton.gameObject.activeSelf);
+		Menu.handleWatchReplayButton();
+		int lastTurn = 0;
+		Harness.Until(() => Scene.processor.replayMode && Menu.currentMenuState == -1);
+		Harness.Until(() => {
+			lastTurn = Math.Max(lastTurn, Scene.processor.turnNumber);
+			return Menu.currentMenuState == (int)EvvarexClient.menuStates.WATCHABLE_GAMES_PAGE;
+		}, 120);
+		Assert.Equal(3, lastTurn);
+	}
+
+	[Fact]
+	public void LeaderboardListsTheAccountsByPoints()
+	{
+		using Running server = Server.Start();
+		Harness.NewAccount(server, "7302", 5);
+		Harness.NewAccount(server, "7303", 40);
+		Harness.NewAccount(server, "7304", 12);
+		Harness.LogIn(server, "7301");
+		Menu.handleLeaderboardButton();
+		Assert.True(Waiting);
+		Harness.Until(() => !Waiting);
+		Assert.Equal(new[] { "Team7303", "Team7304", "Team7302", "Team7301" }, Client.leaderBoardData.Select(l => l.GetField("tmn").str));
+		Assert.StartsWith("Team7303\n", Menu.leaderDetailsText.text);
+	}
+
+	[Fact]
+	public void FriendsAreFoundByNameAddedAndCountedOnline()
+	{
+		using Running server = Server.Start();
+		Account b = Harness.NewAccount(server, "7402");
+		Account a = Harness.LogIn(server, "7401");
+		Menu.handleFriendsButton();
+
+		Menu.friendSearchText.text = "Nobody";
+		Menu.handleSearchFriendButton();
+		Harness.Until(() => Menu.friendSearchResultText.text == T("TK_TITLE_FRIEND_NOT_FOUND"));
+		Assert.False(Menu.addFriendButton.gameObject.activeSelf);
+
+		Menu.friendSearchText.text = "team7402";
+		Menu.handleSearchFriendButton();
+		Harness.Until(() => Menu.addFriendButton.gameObject.activeSelf);
+		Menu.handleAddFriendButton();
+		Harness.Until(() => Client.friends.Count == 1);
+		Assert.Equal("Team7402", Client.friends[0].GetField("tmn").str);
+		Assert.Contains(a.Id, b.Friends);
+
+		// The live poll (PALG) counts the friends seen lately.
+		Harness.Until(() => Client.onlineFriends == 1);
+		Assert.EndsWith(": 1", Menu.onlineFriendsText.text);
+	}
+
+	[Fact]
+	public void FriendChallengeIsDeclinedOrAccepted()
+	{
+		using Running server = Server.Start();
+		Account b = Harness.NewAccount(server, "7502");
+		Account a = Harness.NewAccount(server, "7501");
+		a.Friends.Add(b.Id);
+		b.Friends.Add(a.Id);
+		Harness.Launch("7501");
+		Harness.UntilMenu(1);
+
+		// The friend challenges the player, whose live poll shows the challenge; the player declines.
+		Ask(server.State, $$"""{"ty":"PROGR","fi":{{a.Hi}},"h":{{b.Hi}}}""");
+		Harness.Until(() => Popups.challengedPopup.activeSelf);
+		Assert.Contains("Team7502", Popups.challengedPopupByName.text);
+		Popups.handleDeclineLiveChallengeButton();
+		Harness.UntilAnswered();
+		Assert.Equal("SLAGR", (string)Ask(server.State, $$"""{"ty":"PROGR","fi":{{a.Hi}},"h":{{b.Hi}}}""")["ty"]);
+
+		// The player challenges its friend, who sees it on the next live poll and accepts: both get the online game's start.
+		Menu.handleFriendsButton();
+		Menu.handleSelectFriendButton(0);
+		Menu.handleChallengeFriendButton();
+		Assert.True(Popups.waitingOnPlayerPopup.activeSelf);
+		Harness.Until(() => { lock (server.State) return server.State.Challenges.Any(c => c.FromId == a.Id && c.ToId == b.Id); });
+		JsonNode seen = Ask(server.State, $$"""{"ty":"PALG","h":{{b.Hi}}}""");
+		Assert.Equal(("SLAGP", a.Hi), ((string)seen["ty"], (int)seen["chi"]));
+		JsonNode start = Ask(server.State, $$"""{"ty":"CALC","h":{{b.Hi}}}""");
+		Assert.Equal(0, (int)start["tn"]);
+		Assert.Null(start["autoStartedAIGame"]);
+		Harness.Until(() => Menu.gameStartMessage != null);
+		Assert.Equal(7, Menu.currentMenuState);
+		Assert.Equal((int)start["gi"], (int)Menu.gameStartMessage.GetField("gi").f);
+		Assert.StartsWith("Team7502", Menu.awayTeamNameText.text);
+	}
+
+	[Fact]
+	public void OnlineGameWaitsForBothSidesAndEndsWhenTheOpponentQuits()
+	{
+		using Running server = Server.Start();
+		Account b = Harness.NewAccount(server, "7602");
+		Account a = Harness.LogIn(server, "7601");
+		State s = server.State;
+
+		// The player waits for anyone (POGNR) until a second player asks too: the game starts for both, the waiting one at home.
+		Menu.handlePlayOnlineButton();
+		Harness.Until(() => { lock (s) return s.Challenges.Any(c => c.FromId == a.Id); });
+		int gi = (int)Ask(s, $$"""{"ty":"PROGR","h":{{b.Hi}}}""")["gi"];
+		Harness.Until(() => Menu.gameStartMessage != null);
+		Menu.handleStartGameButton();
+		Assert.False(Scene.processor.soloGame);
+
+		// Turn 0 is confirmed once both sides have reported; the home side's report decides who holds the ball.
+		Harness.Until(() => s.Games[gi].Crs[0] != null);
+		EngineLoop.RunFor(1);
+		Assert.False(Scene.processor.humanTurnInProgress);
+		Ask(s, $$"""{"ty":"CRS","gi":{{gi}},"tn":0,"h":{{b.Hi}},"cp":true,"acpp":{{b.Id * 10 + 1}}}""");
+		JsonNode src = Ask(s, $$"""{"ty":"PTDR","gi":{{gi}},"tn":0,"h":{{b.Hi}}}""");
+		Assert.Equal(a.Id * 10 + 1, (int)src["app"]);
+		Harness.Until(() => Scene.processor.humanTurnInProgress);
+		Assert.Equal(a.Id * 10 + 1, Scene.processor.soccerBallControl.possessingPlayer.id);
+
+		// Turn 1 comes once both sides' intents are in, the same data for both.
+		Scene.inGameMenu.handleDoneButtonDown();
+		Harness.Until(() => s.Games[gi].Cste[0] != null);
+		EngineLoop.RunFor(1);
+		Assert.Equal(0, Scene.processor.mostRecentServerMessage.GetField("tn").f);
+		Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":1,"hpi":{{b.Hi}},"h":{{b.Hi}},"mi":[]}""");
+		JsonNode turn = Ask(s, $$"""{"ty":"PRTDR","gi":{{gi}},"tn":1,"h":{{b.Hi}}}""");
+		Harness.Until(() => Scene.processor.mostRecentServerMessage.GetField("tn").f == 1);
+		Assert.Equal((int)turn["bd"]["dc"], (int)Scene.processor.mostRecentServerMessage.GetField("bd").GetField("dc").f);
+
+		// The opponent forfeits: the player's next poll gets SGQ, and the result page shows the forfeit.
+		Ask(s, $$"""{"ty":"CQ","gi":{{gi}},"h":{{b.Hi}}}""");
+		Harness.Until(() => Scene.inGameMenu.gameWasQuitPanel.activeSelf);
+		Scene.inGameMenu.confirmWasQuit();
+		Assert.Equal(T("TK_OPPONENT_FORFIETED_SHORT"), Menu.postGameResultText.text);
+		Assert.Equal(3, a.Points);
+	}
+
+	[Fact]
+	public void CustomPlayersAreSavedAndTheirPointsReset()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7701");
+		Menu.handleMyTeamButton();
+		Menu.handleCustomizePlayersButton();
+		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
+
+		Menu.handleSelectCustomPlayerButton(0);
+		Menu.skillSliders[0].incSlider();
+		Menu.skillSliders[0].incSlider();
+		Menu.handleSaveCustomPlayersButton();
+		Harness.Until(() => !Popups.waitingForLatestCustomDataPopup.activeSelf);
+		Assert.Equal(State.BaseSkill + 2, a.Players[0].Psps);
+		Assert.Equal((48, 2), (a.Up, a.Aup));
+		Assert.Equal(State.BaseSkill + 2, (int)Client.myTeamInfo[0].GetField("psps").f);
+
+		// A reset gives the spent points back (CRTP -> SCPCI) and reopens the page.
+		Menu.handleResetPointsButton();
+		Popups.handleResetPlayerPointsReset();
+		Harness.Until(() => !Waiting);
+		Assert.Equal(50, Client.upgradePoints);
+		Assert.Equal(State.BaseSkill, a.Players[0].Psps);
+		Assert.Equal("50", Menu.customizePlayersPointsAvailableValue.text);
+	}
+
+	[Fact]
+	public void AccountIsRecoveredOnANewDeviceWithTheRightCode()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.NewAccount(server, "7801");
+		a.Email = "keeper@example.com";
+		Harness.Launch("7802");
+		Harness.UntilMenu(10);
+		Menu.handleRecoverAccountButton();
+
+		Menu.handleSendRecoverEmailButton();
+		Assert.Equal(T("TK_ERROR_NO_EMAIL_ENTERED"), Menu.recoverPageErrorMessage.text);
+		Menu.recoverEmailText.text = "nobody@example.com";
+		Menu.handleSendRecoverEmailButton();
+		Harness.Until(() => Menu.recoverPageErrorMessage.text == T("TK_ERROR_EMAIL_NOT_FOUND"));
+
+		// The stand-in shows the code in a notice (gmc) instead of an email.
+		Menu.recoverEmailText.text = "keeper@example.com";
+		Menu.handleSendRecoverEmailButton();
+		Harness.Until(() => Menu.recoverPageMessageSentText.gameObject.activeSelf);
+		Assert.True(Popups.generalTextPopup.activeSelf);
+		Assert.Contains(a.RecoveryCode + "\n", Popups.generalTextPopupText.text);
+
+		Menu.recoverCodeText.text = a.RecoveryCode == "1000" ? "1001" : "1000";
+		Menu.handleSendRecoverCodeButton();
+		Harness.Until(() => Menu.recoverPageErrorMessage.text == T("TK_ERROR_RECOVERY_KEY_NOT_FOUND"));
+		Menu.recoverCodeText.text = a.RecoveryCode;
+		Menu.handleSendRecoverCodeButton();
+		Harness.UntilMenu(1);
+		Assert.Equal("Team7801", Client.teamName);
+		Assert.Equal("7802", a.Device);
+	}
+
+	[Fact]
+	public void SettingsAndReportsAreKept()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7901");
+		Menu.handleSettingsButton();
+		Menu.handleSaveEmailButton();
+		Assert.Equal(T("TK_ERROR_NO_EMAIL_ENTERED"), Menu.emailInfoText.text);
+		Menu.emailEntryText.text = "striker@example.com";
+		Menu.handleSaveEmailButton();
+		Harness.UntilAnswered();
+		// The volumes are sent (CSA) on leaving the page.
+		Menu.musicVolSlider.value = 0.25f;
+		Menu.handleMusicVolumeChanged();
+		Menu.fxVolSlider.value = 0.5f;
+		Menu.handleFxVolumeChanged();
+		Menu.handleBackButton();
+		Harness.UntilAnswered();
+		Popups.handleReportBugButton();
+		Popups.reportBugEnteredText.text = "ball stuck";
+		Popups.handleReportBugReportButton();
+		Harness.Until(() => a.Reports.Count == 1);
+		Assert.Equal("bug: ball stuck", a.Reports[0]);
+
+		// All come back at the next login (CRLI).
+		Harness.Launch("7901");
+		Harness.UntilMenu(1);
+		Assert.Equal("striker@example.com", Client.getEmailAddress());
+		Assert.Equal((0.25f, 0.5f), (Scene.musicManager.musicSource.volume, Scene.musicManager.sfxSource.volume));
+	}
+
+	[Fact]
+	public void ServerErrorsAreRetriedThenShownAndALogoutOrANewerVersionStopsTheClient()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "8001");
+		lock (server.State) a.Email = "back@example.com";
+
+		// The server no longer knows the client's id: each request gets ERROR, resent twice, then the popup.
+		StringWriter transcript = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(TextWriter.Synchronized(transcript));
+		Environment.SetEnvironmentVariable("GAME_SERVER_VERBOSE", "1");
+		int hi = a.Hi;
+		lock (server.State) a.Hi = 999;
+		try {
+			Menu.handleLeaderboardButton();
+			Harness.Until(() => Popups.serverErrorPopup.activeSelf);
+		} finally {
+			Environment.SetEnvironmentVariable("GAME_SERVER_VERBOSE", null);
+			Console.SetOut(console);
+		}
+		Assert.Equal(3, transcript.ToString().Split("\"ty\":\"CRLB\"").Length - 1);
+		Assert.Equal(3, transcript.ToString().Split("\"ty\":\"ERROR\"").Length - 1);
+		lock (server.State) a.Hi = hi;
+
+		// The account is recovered on another device: this client's next request is logged out (FLO).
+		Ask(server.State, """{"ty":"CRAE","em":"back@example.com"}""");
+		Ask(server.State, $$"""{"ty":"CRAC","em":"back@example.com","cd":"{{a.RecoveryCode}}"}""");
+		Ask(server.State, """{"ty":"CLI","kjigger":"other-device","kjagger":""}""");
+		Menu.handleLeaderboardButton();
+		Harness.UntilMenu(16);
+		Assert.Equal(T("TK_ERROR_LOGGED_OUT"), Menu.errorText.text);
+		Assert.True(Menu.retryButton.gameObject.activeSelf);
+
+		// A server newer than the client: the out-of-date page, without a retry.
+		server.State.Version = EvvarexClient.CURRENT_VERSION + 1;
+		Menu.handleRetryButton();
+		Harness.Until(() => Menu.errorText.text == T("TK_ERROR_WRONG_VERSION"));
+		Assert.Equal(16, Menu.currentMenuState);
+		Assert.False(Menu.retryButton.gameObject.activeSelf);
+	}
+}

@@ -1,0 +1,173 @@
+using System.Linq;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The main menu's pages (issue 3): each opened and used as a user's clicks, through the running program and the stand-in server.</summary>
+public class MenuTests
+{
+	static PreGameMenu Menu => Scene.preGameMenu;
+	static PopupManager Popups => Scene.popupManager;
+
+	static string T(string key) => Scene.client.textTranslator.getTextForKey(key);
+
+	[Fact]
+	public void SignupRefusesBadNamesBeforeSendingAndShowsATakenOne()
+	{
+		using Running server = Server.Start();
+		lock (server.State) server.State.CreateAccount("6002", "6002", "Rovers");
+		Harness.Launch("6001");
+		Harness.UntilMenu(10);
+
+		Menu.signupNameText.text = "Big P.u T-a";
+		Menu.handleCreateAccountButton();
+		Assert.Equal(T("TK_USERNAME_NOT_ALLOWED"), Menu.signupErrorText.text);
+		Menu.signupNameText.text = " ab ";
+		Menu.handleCreateAccountButton();
+		Assert.Equal(T("TK_USERNAME_MIN_LENGTH").Replace("TKS_MIN_USERNAME_LENGTH", "3"), Menu.signupErrorText.text);
+		Menu.signupNameText.text = "A Very Long Team Name";
+		Menu.handleCreateAccountButton();
+		Assert.Equal(T("TK_USERNAME_MAX_LENGTH").Replace("TKS_MAX_USERNAME_LENGTH", "15"), Menu.signupErrorText.text);
+		Assert.False(Harness.Sent("CCR"));
+
+		// A clean name goes to the server (CCR), which refuses one that is taken (SCRE).
+		Menu.signupNameText.text = "rovers";
+		Menu.handleCreateAccountButton();
+		Assert.True(Harness.Sent("CCR"));
+		Harness.Until(() => Menu.signupErrorText.text == T("TK_SIGNUP_ERROR_EXISTING_NAME"));
+		Assert.Equal(10, Menu.currentMenuState);
+	}
+
+	[Fact]
+	public void GameAgainstTheComputerBeginsFromThePreGamePage()
+	{
+		using Running server = Server.Start();
+		Harness.LogIn(server, "6101", 12);
+		Assert.Equal("Team6101", Menu.teamNameText.text);
+		Assert.Equal(T("TK_PLAYER_LEVEL_2"), Menu.rankText.text);
+		Assert.EndsWith(": 12", Menu.pointsText.text);
+
+		Menu.handlePlaySoloButton();
+		Assert.True(Menu.showingPreSoloPopup && Popups.waitingOnServerPopup.activeSelf);
+		Harness.Until(() => Menu.gameStartMessage != null);
+		Assert.Equal(7, Menu.currentMenuState);
+		Assert.False(Popups.waitingOnServerPopup.activeSelf);
+		Assert.True(Menu.startGameButton.gameObject.activeSelf);
+		Assert.StartsWith("Team6101 (", Menu.homeTeamNameText.text);
+		Assert.StartsWith(EvvarexClient.AI_TEAM_NAME + " (", Menu.awayTeamNameText.text);
+
+		Menu.handleStartGameButton();
+		Assert.Equal(-1, Menu.currentMenuState);
+		Assert.True(Scene.processor.gameInProgress && Scene.processor.soloGame);
+		Harness.Until(() => Scene.processor.humanTurnInProgress);
+		Assert.Equal(1, Scene.processor.turnNumber);
+	}
+
+	[Fact]
+	public void OnlineSearchWaitsOnThePreGamePageUntilCancelled()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "6201");
+		bool Waiting() { lock (server.State) return server.State.Challenges.Any(c => c.FromId == a.Id); }
+
+		Menu.handlePlayOnlineButton();
+		Assert.Equal(7, Menu.currentMenuState);
+		Assert.True(Menu.cancelSearchButton.gameObject.activeSelf);
+		Assert.False(Menu.startGameButton.gameObject.activeSelf);
+		Assert.Equal(T("TK_TITLE_SEARCHING_FOR_GAMES"), Menu.awayTeamNameText.text);
+		Harness.Until(Waiting);
+
+		Menu.handleCancelSearchButton();
+		Assert.Equal(1, Menu.currentMenuState);
+		Harness.Until(() => !Waiting());
+	}
+
+	[Fact]
+	public void SettingsPageChangesLanguageQualityAndTipsHere()
+	{
+		using Running server = Server.Start();
+		Harness.LogIn(server, "6301");
+		Menu.handleSettingsButton();
+		string english = Menu.languageText.text;
+		Menu.handleNextLanguageButton();
+		Assert.Equal(TextTranslator.TK_SPANISH, Scene.client.textTranslator.activeLangString);
+		Assert.NotEqual(english, Menu.languageText.text);
+		Menu.handlePrevLanguageButton();
+		Assert.Equal(english, Menu.languageText.text);
+		Menu.handleQualitySettingsButton(0);
+		Assert.EndsWith(T("TK_TITLE_GRAPHICS_LEVEL_FASTEST"), Menu.qualityText.text);
+		bool tips = Scene.client.showHelpTips;
+		Menu.handleTipsButton();
+		Assert.NotEqual(tips, Scene.client.showHelpTips);
+		Assert.Empty(Scene.networkManager.outgoingMessages);
+	}
+
+	[Fact]
+	public void MyTeamPageListsThePlayersAndADraggedFormationIsSaved()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "6401");
+		Menu.handleMyTeamButton();
+		Assert.Contains("\nTeam6401 1 100/" + PlayerNameBlock.MAX_POINTS_PER_PLAYER, Menu.myTeamText.text);
+
+		Menu.handleFormationButton();
+		EngineLoop.RunFor(2);
+		PlayerControl first = Menu.menuTeamMovingTrackPlayer.GetComponent<PlayerControl>();
+		void Drag(int col, int row)
+		{
+			Camera cam = Scene.processor.masterCameraControls.activeCam;
+			Input.mousePosition = cam.WorldToScreenPoint(first.transform.position + Vector3.up);
+			Input.SetMouseButton(0, true);
+			EngineLoop.Step();
+			Input.mousePosition = cam.WorldToScreenPoint(Scene.processor.gridManager.getPositionVectorForGrid(col, row));
+			EngineLoop.Step();
+			Input.SetMouseButton(0, false);
+			EngineLoop.Step();
+		}
+
+		// With the ball, nobody left on the kick-off cell: refused before sending.
+		Drag(9, 6);
+		Menu.handleSaveFormationButton();
+		Assert.Equal(T("TK_FORMATION_INVALID"), Popups.generalTextPopupText.text);
+		Assert.False(Harness.Sent("CSFM"));
+
+		// Back on it, and without the ball from (8, 3) to (5, 3).
+		Drag(10, 6);
+		Menu.handleFormationBallButton(false);
+		Drag(5, 3);
+		Assert.Equal(new[] { 10, 6, 5, 3 }, Menu.formationPlayerChanges[first.id]);
+		Menu.handleSaveFormationButton();
+		Assert.True(Harness.Sent("CSFM"));
+		Assert.Equal(3, Menu.currentMenuState);
+		Assert.False(Menu.formationMode);
+		Harness.Until(() => a.Players[0].Cwob == 5);
+	}
+
+	[Fact]
+	public void StoreListsTheBoostsHeld()
+	{
+		using Running server = Server.Start();
+		Harness.LogIn(server, "6501");
+		Menu.HandleStorePageButton();
+		foreach (int type in Enumerable.Range(0, 6)) {
+			Assert.Contains("\n" + T("TK_BOOST_DATA_NAME_TYPE_" + type) + ": 5 - ", Menu.storeBoostsText.text);
+		}
+		Assert.True(Menu.storePurchaseTypeHighlights[0].activeSelf);
+		Assert.False(Menu.storePurchaseTypeHighlights[1].activeSelf);
+	}
+
+	[Fact]
+	public void ErrorPageRetryConnectsOnceTheServerIsUp()
+	{
+		Harness.Launch("6601");
+		Harness.UntilMenu(16);
+		Assert.Equal(T("TK_ERROR_SERVER_CONNECTION"), Menu.errorText.text);
+		Assert.True(Menu.retryButton.gameObject.activeSelf);
+
+		using Running server = Server.Start();
+		lock (server.State) server.State.CreateAccount("6601", "6601", "Late");
+		Menu.handleRetryButton();
+		Harness.UntilMenu(1);
+		Assert.Equal("Late", Scene.client.teamName);
+	}
+}
