@@ -122,11 +122,6 @@ public class PreGameMenu : MonoBehaviour {
 	public List<GameObject> storePurchaseTypeHighlights;
 
 	void Awake() {
-		if (gameProcessor == null && client != null) gameProcessor = client.gameProcessor;
-		if (networkManager == null && client != null) networkManager = client.networkManager;
-		if (tutorialGuide == null && gameProcessor != null) tutorialGuide = gameProcessor.tutorialGuide;
-		if (bannedWordChecker == null) bannedWordChecker = gameObject.AddComponent<BannedWordChecker>();
-
 		// Each page's buttons start its handle...Button method.
 		Button[] buttons = { backButton, createAccountButton, recoverAccountButton, retryButton, playSoloButton, tutorialButton,
 			playOnlineButton, quitButton, startGameButton, cancelSearchButton, resumableGamesButton, resumeGameButton, abandonGameButton,
