@@ -1,5 +1,5 @@
 using System;
-using System.Diagnostics;
+using System.Net.Sockets;
 using GameServer;
 using System.Runtime.CompilerServices;
 using UnityEngine;
@@ -21,13 +21,14 @@ static class Harness
 		EngineLoop.Begin();
 	}
 
-	/// <summary>Steps the frames until done; a slow reply on a busy machine gets up to 10 real seconds.</summary>
-	public static void Until(Func<bool> done, float gameSeconds = 30)
+	/// <summary>Steps the frames as fast as possible until done, but a frame waits for the server's reply to the
+	/// client's last message, as real frames would: the client reads it in the next frame, whatever the machine's load.</summary>
+	public static void Until(Func<bool> done, float gameSeconds = 60)
 	{
-		Stopwatch clock = Stopwatch.StartNew();
-		while (!EngineLoop.RunUntil(done, gameSeconds)) {
-			Assert.True(clock.Elapsed.TotalSeconds < 10, "timed out");
-		}
+		Assert.True(EngineLoop.RunUntil(() => {
+			if (Scene.networkManager.streamToServer?.BaseStream is NetworkStream stream) stream.Socket.Poll(5_000_000, SelectMode.SelectRead);
+			return done();
+		}, gameSeconds));
 	}
 
 	public static void UntilMenu(int state)

@@ -420,8 +420,11 @@ namespace GameServer
 				g.Pot = g.SideOfPlayer(acpp);
 				g.Bc = g.Pos[acpp][0]; g.Br = g.Pos[acpp][1];
 			} else {
+				// A pass, lob or throw that no one took lies where it was aimed (the client's acbc/acbr is still the kick's cell).
+				JsonNode bd = kept?["bd"];
+				bool flew = bd != null && new[] { 2, 3, 5 }.Contains(J.I(bd, "mt", -1));
 				g.Holder = -1;
-				g.Bc = J.I(report, "acbc", g.Bc); g.Br = J.I(report, "acbr", g.Br);
+				g.Bc = flew ? J.I(bd, "dc") : J.I(report, "acbc", g.Bc); g.Br = flew ? J.I(bd, "dr") : J.I(report, "acbr", g.Br);
 			}
 			g.ShotTeam = -1;
 			JsonObject src = J.Msg("SRC");

@@ -96,6 +96,7 @@ namespace GameServer
 		{
 			JsonValue v = n?[key] as JsonValue;
 			if (v == null) return def;
+			if (v.TryGetValue(out int i)) return i; // values the server set itself (in-memory ints read no other way)
 			if (v.TryGetValue(out double d)) return (int)Math.Round(d);
 			if (v.TryGetValue(out bool b)) return b ? 1 : 0;
 			if (v.TryGetValue(out string s) && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return (int)Math.Round(d);

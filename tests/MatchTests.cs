@@ -1,0 +1,246 @@
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+/// <summary>A match against the computer from the main menu, through the host's scene and the stand-in server on loopback.</summary>
+public class MatchTests
+{
+	static ClientGameProcessor Game => Scene.processor;
+
+	// From the main menu to the pre-game screen's start; report edits the kick-off's rendering report on the server before it is confirmed.
+	static Game StartSolo(Running server, string steamId, bool tutorial = false, Action<Game, JsonObject> report = null)
+	{
+		lock (server.State) server.State.CreateAccount(steamId, steamId, "Rovers");
+		Harness.Launch(steamId);
+		Harness.Until(() => Scene.preGameMenu.currentMenuState == 1);
+		if (tutorial) Scene.preGameMenu.handleTutorialButton(); else Scene.preGameMenu.handlePlaySoloButton();
+		Harness.Until(() => Scene.preGameMenu.gameStartMessage != null);
+		Game g;
+		lock (server.State) g = server.State.Games.Values.Single();
+		Scene.preGameMenu.handleStartGameButton();
+		if (report != null) {
+			Harness.Until(() => { lock (server.State) return g.Crs[0] != null; });
+			lock (server.State) report(g, g.Crs[0]);
+		}
+		Harness.Until(() => Game.humanTurnInProgress);
+		return g;
+	}
+
+	// The done button (held) runs the turn's timer out; the computer answers, the turn renders and is confirmed.
+	static void EndTurn()
+	{
+		int tn = Game.turnNumber;
+		Scene.inGameMenu.handleDoneButtonDown();
+		Harness.Until(() => Game.humanTurnInProgress && Game.turnNumber == tn + 1);
+	}
+
+	// Plays (pressing done) up to the last turn, then sets the score the last turn ends with; no shot scores in it.
+	static void PlayToTheLastTurn(Running server, Game g, int hs, int @as)
+	{
+		while (Game.turnNumber < 30) EndTurn();
+		lock (server.State) { g.Hs = hs; g.As = @as; g.Rng = new Draws(0); }
+		Scene.inGameMenu.handleDoneButtonDown();
+	}
+
+	static PlayerControl Player(int id) => Game.allPlayersMap[id].GetComponent<PlayerControl>();
+	static Vector3 Cell(int col, int row) => Game.gridManager.getPositionVectorForGrid(col, row);
+
+	// A point on top of the object that the mouse reaches first from the camera (where the user would click).
+	static Vector3 Visible(GameObject target)
+	{
+		Bounds b = target.GetComponent<Collider>().bounds;
+		float[] at = { 0.5f, 0.25f, 0.75f, 0.05f, 0.95f };
+		foreach (float x in at) {
+			foreach (float z in at) {
+				Vector3 p = new Vector3(b.min.x + b.size.x * x, b.max.y, b.min.z + b.size.z * z);
+				RaycastHit[] hits = Physics.RaycastAll(Camera.main.ScreenPointToRay(Camera.main.WorldToScreenPoint(p)));
+				if (hits.Length > 0 && hits.OrderBy(h => h.distance).First().collider.gameObject == target) return p;
+			}
+		}
+		throw new Exception(target.name + " is hidden");
+	}
+
+	static void Click(GameObject target)
+	{
+		Input.mousePosition = Camera.main.WorldToScreenPoint(Visible(target));
+		Input.SetMouseButton(0, true);
+		EngineLoop.Step();
+		Input.SetMouseButton(0, false);
+		EngineLoop.Step();
+	}
+
+	// Presses the mouse on the object, drags it to a world point over a few frames and lets go.
+	static void Drag(GameObject target, Vector3 to)
+	{
+		Vector3 from = Visible(target);
+		Input.mousePosition = Camera.main.WorldToScreenPoint(from);
+		Input.SetMouseButton(0, true);
+		EngineLoop.Step();
+		for (int i = 1; i <= 10; i++) {
+			Input.mousePosition = Camera.main.WorldToScreenPoint(Vector3.Lerp(from, to, i / 10f));
+			EngineLoop.Step();
+		}
+		Input.SetMouseButton(0, false);
+		EngineLoop.Step();
+	}
+
+	/// <summary>Draws every number as the same value: 0 misses every shot and saves every penalty, 0.99 scores them all, 0.2 lets the keeper save a near shot.</summary>
+	class Draws : System.Random
+	{
+		readonly double value;
+		public Draws(double value) { this.value = value; }
+		protected override double Sample() { return value; }
+	}
+
+	[Fact]
+	public void ATurnAgainstTheComputerRendersAndTheNextTurnStarts()
+	{
+		using Running server = Server.Start();
+		Game g = StartSolo(server, "6101");
+		Assert.Equal(1, Game.turnNumber);
+		PlayerControl mover = Player(g.HomePlayers[1].I);
+		int col = mover.getCurrentCol(), row = mover.getCurrentRow();
+		Drag(mover.gameObject, Cell(col + 2, row) + Vector3.up);
+		Assert.True(Game.clientMoveCollector.playerMoves.ContainsKey(mover.id));
+
+		EndTurn();
+		Assert.Equal(2, Game.turnNumber);
+		Assert.Equal(new[] { col + 2, row }, new[] { mover.getCurrentCol(), mover.getCurrentRow() });
+		lock (server.State) {
+			Assert.Equal(1, g.Tn);
+			Assert.Contains(g.Turns[1]["mo"].AsArray(), m => (int)m["pi"] <= 5);
+		}
+		Assert.False(Game.turnTimerControl.complete);
+	}
+
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void AShotEndsInTheGoalOrTheKeepersHandsAsTheServerDecided(bool goal)
+	{
+		using Running server = Server.Start();
+		int shooter = 0;
+		// The kick-off taker stands at column 18, four cells from the computer's goal, with the ball.
+		Game g = StartSolo(server, "6102", report: (game, crs) => {
+			shooter = game.Holder;
+			foreach (JsonNode p in crs["crd"]["ppo"].AsArray()) if ((int)p["i"] == shooter) p["c"] = 18;
+			game.Rng = new Draws(goal ? 0.99 : 0.2);
+		});
+		Assert.Equal(shooter, Game.soccerBallControl.possessingPlayer.id);
+		Assert.Equal(18, Player(shooter).getCurrentCol());
+
+		Click(Game.goalZone.awayShootButton);
+		Assert.True(Game.myTargetShootSelectorControl.currentlyShowing);
+		Click(Game.myTargetShootSelectorControl.leftSideControl);
+		Assert.Equal(MoveIntention.MOVE_TYPE_SHOOT, Game.clientMoveCollector.playerMoves[shooter].moveType);
+		EndTurn();
+
+		Assert.Equal(goal ? 1 : 0, Game.homeTeamScore);
+		Assert.Equal(0, Game.awayTeamScore);
+		lock (server.State) Assert.Equal(goal ? 1 : 0, g.Hs);
+		Assert.Equal(1, Game.owningTeam);
+		if (goal) {
+			// The computer kicks off from the centre.
+			PlayerControl taker = Game.soccerBallControl.possessingPlayer;
+			Assert.Equal(new[] { 1, 11, 6 }, new[] { taker.id, taker.getCurrentCol(), taker.getCurrentRow() });
+		} else {
+			Assert.True(Game.awayGoalKeeper().keeperHoldingBallForThrowIn);
+		}
+	}
+
+	[Fact]
+	public void HalfTimeSwapsTheSides()
+	{
+		using Running server = Server.Start();
+		StartSolo(server, "6103");
+		while (Game.turnNumber <= 15) EndTurn();
+
+		Assert.False(Game.firstHalf);
+		Assert.False(Game.isOnHomeSide);
+		Assert.Same(Game.homeShootSelectorControl, Game.myTargetShootSelectorControl);
+		Assert.All(Game.myPlayerIds, id => Assert.True(Player(id).getCurrentCol() >= 11));
+		// The computer kicks off the second half from the centre, now on the left.
+		PlayerControl taker = Game.soccerBallControl.possessingPlayer;
+		Assert.Equal(new[] { 1, 10, 6 }, new[] { taker.id, taker.getCurrentCol(), taker.getCurrentRow() });
+	}
+
+	[Fact]
+	public void FullTimeReachesThePostGameScreenWithThePointsAdded()
+	{
+		using Running server = Server.Start();
+		Game g = StartSolo(server, "6104");
+		lock (server.State) server.State.Accounts.Single(a => a.SteamId == "6104").Points = 8;
+		PlayToTheLastTurn(server, g, 2, 0);
+		Harness.Until(() => Scene.preGameMenu.currentMenuState == 4);
+
+		Assert.False(Game.gameInProgress);
+		Assert.Equal(11, Scene.client.prestiegePoints);
+		lock (server.State) Assert.Equal(11, server.State.Accounts.Single(a => a.SteamId == "6104").Points);
+		Assert.Equal("Rovers 2 - 0 " + EvvarexClient.AI_TEAM_NAME, Scene.preGameMenu.postGameScoreText.text);
+		Assert.Equal(11, Steamworks.SteamUserStats.GetUploadedScore("TOTAL_POINTS"));
+		// 11 points is the second level: the new rank goes to Steam.
+		Assert.True(Steamworks.SteamUserStats.GetStat("PLAYER_LEVEL", out int level));
+		Assert.Equal(2, level);
+	}
+
+	[Fact]
+	public void ADrawnMatchGoesToPenaltiesAndEndsWithTheShootOutsResult()
+	{
+		using Running server = Server.Start();
+		Game g = StartSolo(server, "6105");
+		PlayToTheLastTurn(server, g, 1, 1);
+		Harness.Until(() => Scene.popupManager.penaltyShootoutPopup.activeSelf);
+		// Every kick scores; the server breaks the level shoot-out on the computer's last kick.
+		lock (server.State) g.Rng = new Draws(0.99);
+		Scene.popupManager.dismissPenaltyShootoutPopup();
+		for (int kick = 0; kick < 5; kick++) {
+			Harness.Until(() => Game.myTargetShootSelectorControl.currentlyShowing);
+			Click(Game.myTargetShootSelectorControl.rightSideControl);
+		}
+		Harness.Until(() => Scene.preGameMenu.currentMenuState == 4);
+
+		Assert.Equal("Rovers 1 - 1 " + EvvarexClient.AI_TEAM_NAME + " (5 - 4 " + Scene.client.textTranslator.getTextForKey("TK_PENALTYS") + ")", Scene.preGameMenu.postGameScoreText.text);
+		Assert.Equal(Scene.client.textTranslator.getTextForKey("TK_YOU_WIN"), Scene.preGameMenu.postGameResultText.text);
+		Assert.Equal(2, Scene.client.prestiegePoints);
+		Assert.True(Steamworks.SteamUserStats.GetAchievement("PRESSURE_IS_NOTHING", out bool achieved) && achieved);
+	}
+
+	[Fact]
+	public void TheTutorialsFirstStepsAdvanceAsTheUserFollowsThem()
+	{
+		using Running server = Server.Start();
+		StartSolo(server, "6106", tutorial: true);
+		TutorialGuide guide = Game.tutorialGuide;
+		Assert.Equal(0, guide.getCurrentStep());
+
+		// Pan the camera up the pitch, then zoom in.
+		Input.SetAxis("Vertical", 1);
+		Harness.Until(() => guide.getCurrentStep() == 1);
+		Input.SetAxis("Vertical", 0);
+		Input.SetAxis("Mouse ScrollWheel", 1);
+		Harness.Until(() => guide.getCurrentStep() == 2);
+		Input.SetAxis("Mouse ScrollWheel", 0);
+		Scene.popupManager.dismissGeneralTextPopup();
+		Assert.Equal(3, guide.getCurrentStep());
+		EngineLoop.Step(); // the guide sets a step up in its next frame
+
+		// A double click on the pitch and a drag: the ball holder passes back to (8,7); the player at (6,6) runs there to meet it.
+		GameObject pitch = GameObject.Find("MagicPassSelector");
+		Click(pitch);
+		Drag(pitch, Cell(8, 7));
+		Assert.Equal(5, guide.getCurrentStep());
+		PlayerControl runner = Game.myPlayerIds.Select(Player).Single(p => p.getCurrentCol() == 6 && p.getCurrentRow() == 6);
+		Drag(runner.gameObject, Cell(8, 7) + Vector3.up);
+		Assert.Equal(7, guide.getCurrentStep());
+		Scene.popupManager.dismissGeneralTextPopup();
+		Assert.Equal(8, guide.getCurrentStep());
+
+		EndTurn();
+		Assert.Equal(9, guide.getCurrentStep());
+		Assert.Same(runner, Game.soccerBallControl.possessingPlayer);
+		Assert.Equal(new[] { 8, 7 }, new[] { runner.getCurrentCol(), runner.getCurrentRow() });
+	}
+}
