@@ -116,6 +116,39 @@ public class MatchTests
 		Assert.False(Game.turnTimerControl.complete);
 	}
 
+	[Fact]
+	public void TheInGameMenuTogglesNamesArrowsAndAudioPausesAndQuits()
+	{
+		using Running server = Server.Start();
+		Game g = StartSolo(server, "6109");
+		InGameMenu menu = Scene.inGameMenu;
+		menu.handleToggleShowNamesButton();
+		Assert.False(Game.playerNamesShown);
+		menu.handleToggleShowArrows();
+		Assert.True(menu.directionArrowToAway.activeSelf || menu.directionArrowToHome.activeSelf);
+		menu.handleToggleShowArrows();
+		Assert.False(menu.directionArrowToAway.activeSelf || menu.directionArrowToHome.activeSelf);
+
+		menu.handleMenuButton();
+		Assert.True(Game.turnTimerControl.paused);
+		menu.handleMiniMenuAudioButton();
+		Assert.True(menu.miniMenuSoundPanel.activeSelf);
+		Scene.musicManager.musicSource.volume = 0.25f;
+		menu.handleAudioPanelBackBtn();
+		Assert.False(Game.turnTimerControl.paused);
+		Harness.UntilAnswered();
+
+		menu.handleMenuButton();
+		menu.handleQuitButton();
+		menu.handleQuitConfirmButton();
+		Harness.UntilMenu(1);
+		Harness.UntilAnswered();
+		lock (server.State) {
+			Assert.Equal(0.25, server.State.Accounts.Single().Mvl, 3);
+			Assert.Equal(g.HomeId, g.QuitBy);
+		}
+	}
+
 	[Theory]
 	[InlineData(true)]
 	[InlineData(false)]
