@@ -777,11 +777,6 @@ public class PreGameMenu : MonoBehaviour {
 			+ "  " + T("TK_TITLE_DRAWS") + ": " + intField(leader, "d", 0);
 	}
 
-	public void handleSelectLeaderButton(int index) {
-		updateSelectedLeaderDetails(client.leaderBoardData[index]);
-		topLeaderHighlightIcon.gameObject.SetActive(index == 0);
-	}
-
 	/****************************************** friends ******************************************/
 
 	public void handleFriendsButton() {
