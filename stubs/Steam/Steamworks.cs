@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Steamworks {
     public enum EResult { k_EResultOK = 1, k_EResultFail = 2 }
     public enum EFriendFlags { k_EFriendFlagImmediate = 4 }
-    public enum ELeaderboardUploadScoreMethod { k_ELeaderboardUploadScoreMethodNone = 0, k_ELeaderboardUploadScoreMethodKeepBest = 1, k_ELeaderboardUploadScoreMethodForceUpdate = 2 }
+    public enum ELeaderboardUploadScoreMethod { k_ELeaderboardUploadScoreMethodForceUpdate = 2 }
 
     public struct CSteamID {
         public ulong m_SteamID;
@@ -16,11 +16,7 @@ namespace Steamworks {
     public struct SteamAPICall_t { public ulong m_SteamAPICall; }
     public struct SteamLeaderboard_t { public ulong m_SteamLeaderboard; }
 
-    public struct UserStatsReceived_t {
-        public ulong m_nGameID;
-        public EResult m_eResult;
-        public CSteamID m_steamIDUser;
-    }
+    public struct UserStatsReceived_t { public EResult m_eResult; }
 
     public struct LeaderboardFindResult_t {
         public SteamLeaderboard_t m_hSteamLeaderboard;
@@ -57,7 +53,7 @@ namespace Steamworks {
         public static bool StoreStats() { return true; }
 
         public static SteamAPICall_t RequestUserStats(CSteamID user) {
-            return CallResults.Post(new UserStatsReceived_t { m_eResult = EResult.k_EResultOK, m_steamIDUser = user });
+            return CallResults.Post(new UserStatsReceived_t { m_eResult = EResult.k_EResultOK });
         }
 
         /// <summary>Every board exists; its handle is its position in the order of first lookup, from 1.</summary>
@@ -67,10 +63,10 @@ namespace Steamworks {
             return CallResults.Post(new LeaderboardFindResult_t { m_hSteamLeaderboard = board, m_bLeaderboardFound = 1 });
         }
 
-        /// <summary>Keeps the score (KeepBest keeps the higher one). Nothing in the game reads the call's result.</summary>
+        /// <summary>Keeps the score. Nothing in the game reads the call's result.</summary>
         public static SteamAPICall_t UploadLeaderboardScore(SteamLeaderboard_t board, ELeaderboardUploadScoreMethod method, int score, int[] details, int detailCount) {
             string name = leaderboards[(int)board.m_SteamLeaderboard - 1];
-            if (method != ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest || !scores.ContainsKey(name) || scores[name] < score) scores[name] = score;
+            scores[name] = score;
             return new SteamAPICall_t();
         }
 

@@ -32,9 +32,9 @@ namespace UnityEngine
             new Ray(transform.position, transform.rotation * new Vector3((s.x / Screen.width * 2 - 1) * TanHalf * Aspect, (s.y / Screen.height * 2 - 1) * TanHalf, 1));
     }
 
-    public enum AvatarIKGoal { LeftFoot, RightFoot, LeftHand, RightHand }
+    public enum AvatarIKGoal { LeftHand, RightHand }
 
-    /// <summary>Holds bools, floats and triggers; a curve float set up with AddCurve plays like a clip's curve after its cause.</summary>
+    /// <summary>Holds bools and floats; a curve float set up with AddCurve plays like a clip's curve after its cause.</summary>
     public class Animator : Behaviour
     {
         class Curve { public string cause, name; public float delay, length; }
@@ -43,7 +43,7 @@ namespace UnityEngine
         Dictionary<string, float> floats = new Dictionary<string, float>();
         Dictionary<string, double> causeTimes = new Dictionary<string, double>();
 
-        /// <summary>After the bool or trigger `cause` is set true (again, as a held bool re-enters its clip), `curveFloat` reads 1 from `delay` game-seconds later for `length` seconds, else 0.</summary>
+        /// <summary>After the bool `cause` is set true (again, as a held bool re-enters its clip), `curveFloat` reads 1 from `delay` game-seconds later for `length` seconds, else 0.</summary>
         public void AddCurve(string cause, string curveFloat, float delay, float length) =>
             curves.Add(new Curve { cause = cause, name = curveFloat, delay = delay, length = length });
 
@@ -53,7 +53,6 @@ namespace UnityEngine
             bools[name] = value;
         }
         public bool GetBool(string name) => bools.TryGetValue(name, out var v) && v;
-        public void SetTrigger(string name) => causeTimes[name] = Time.timeD;
         public void SetFloat(string name, float value) => floats[name] = value;
         public float GetFloat(string name)
         {
@@ -85,11 +84,9 @@ namespace UnityEngine
 
     public class LineRenderer : Renderer
     {
-        public Vector3[] positions = new Vector3[0];
-        public float startWidth = 1f, endWidth = 1f;
-        public void SetVertexCount(int count) => Array.Resize(ref positions, count);
-        public void SetPosition(int index, Vector3 position) => positions[index] = position;
-        public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
+        public void SetVertexCount(int count) { }
+        public void SetPosition(int index, Vector3 position) { }
+        public void SetWidth(float start, float end) { }
     }
 
     public class ParticleSystem : Component
@@ -114,18 +111,11 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         internal AudioClip() { }
-        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) => new AudioClip { name = name };
     }
 
     public class Sprite : Object
     {
         internal Sprite() { }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite();
-    }
-
-    public class Shader : Object
-    {
-        public static Shader Find(string name) => new Shader { name = name };
     }
 
     public class Texture : Object { }
@@ -135,17 +125,13 @@ namespace UnityEngine
     {
         public Color color = Color.white;
         public Texture mainTexture;
-        internal Material() { }
-        public Material(Shader shader) { }
     }
 }
 
 namespace UnityEngine.Rendering
 {
-    public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
+    public enum ShadowCastingMode { Off, On }
 }
 
-namespace UnityEngine.SceneManagement
-{
-    public static class SceneManager { }
-}
+// Only so that the scripts' "using UnityEngine.SceneManagement;" resolves.
+namespace UnityEngine.SceneManagement { public static class SceneManager { } }

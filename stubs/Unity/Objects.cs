@@ -10,7 +10,6 @@ namespace UnityEngine
         static int lastId;
         [NonSerialized] internal bool destroyed;
         [NonSerialized] internal readonly int id = ++lastId;
-        public int GetInstanceID() => id;
         [NonSerialized] string objectName = "";
         public virtual string name { get => objectName; set => objectName = value; }
 
@@ -22,9 +21,8 @@ namespace UnityEngine
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
 
-        public static Object Instantiate(Object original) => Scene.Clone(original, null);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Scene.Clone(original, (position, rotation));
-        public static T Instantiate<T>(T original) where T : Object => (T)Scene.Clone(original, null);
+        public static Object Instantiate(Object original) => Scene.Clone(original);
+        public static T Instantiate<T>(T original) where T : Object => (T)Scene.Clone(original);
         /// <summary>Takes effect at the end of the frame; destroying twice is harmless.</summary>
         public static void Destroy(Object obj) { if (obj) Scene.pendingDestroy.Add(obj); }
     }
@@ -34,12 +32,9 @@ namespace UnityEngine
         [NonSerialized] internal readonly List<Component> components = new List<Component>();
         bool selfActive = true;
         public string tag = "Untagged";
-        public int layer;
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
-        public GameObject(string name, params Type[] components) : this(name, false) { foreach (var t in components) AddComponent(t); }
         internal GameObject(string name, bool rect)
         {
             this.name = name;
@@ -57,12 +52,10 @@ namespace UnityEngine
             if (value == selfActive) return;
             bool was = activeInHierarchy;
             selfActive = value;
-            if (!was && activeInHierarchy) Scene.Activated(this);
-            else if (was && !activeInHierarchy) Scene.Deactivated(this);
+            Scene.ActiveChanged(this, was);
         }
         public bool CompareTag(string t) => tag == t;
 
-        /// <summary>Finds an active object by name.</summary>
         public static GameObject Find(string name) => Scene.objects.FirstOrDefault(o => !o.destroyed && o.name == name && o.activeInHierarchy);
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
@@ -122,11 +115,8 @@ namespace UnityEngine
         public override string name { get => go.name; set => go.name = value; }
         public string tag { get => go.tag; set => go.tag = value; }
         public bool CompareTag(string t) => go.tag == t;
-        public Component GetComponent(Type type) => go.GetComponent(type);
         public T GetComponent<T>() => go.GetComponent<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => go.GetComponentInChildren<T>(includeInactive);
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) => go.GetComponentsInChildren<T>(includeInactive);
-        public T GetComponentInParent<T>() => go.GetComponentInParent<T>();
     }
 
     public class Behaviour : Component
@@ -179,11 +169,8 @@ namespace UnityEngine
                 Vector3 ps = p == null ? Vector3.one : p.lossyScale;
                 localScale = new Vector3(scale.x / ps.x, scale.y / ps.y, scale.z / ps.z);
             }
-            if (!was && go.activeInHierarchy) Scene.Activated(go);
-            else if (was && !go.activeInHierarchy) Scene.Deactivated(go);
+            Scene.ActiveChanged(go, was);
         }
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
 
         public Vector3 position
         {
@@ -214,9 +201,7 @@ namespace UnityEngine
         }
 
         public void LookAt(Vector3 worldPosition) { Vector3 d = worldPosition - position; if (d != Vector3.zero) rotation = Quaternion.LookRotation(d); }
-        public void LookAt(Transform target) => LookAt(target.position);
         public void Rotate(float x, float y, float z) => localRotation = localRotation * Quaternion.Euler(x, y, z);
-        public void Rotate(Vector3 eulers) => Rotate(eulers.x, eulers.y, eulers.z);
         public void Rotate(Vector3 axis, float angle) => localRotation = localRotation * Quaternion.AngleAxis(angle, axis);
         public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
         public void Translate(Vector3 v) => position += rotation * v;
@@ -224,7 +209,7 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
-        public Vector2 anchorMin, anchorMax = new Vector2(1, 1);
+        public Vector2 anchorMax = new Vector2(1, 1);
         public Rect rect = new Rect(0, 0, 100, 30);
     }
 }

@@ -5,26 +5,14 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+    public enum ForceMode { VelocityChange }
 
     public class Rigidbody : Component
     {
         public Vector3 velocity, angularVelocity;
-        public bool isKinematic, useGravity = true;
-        public float mass = 1f;
+        public bool isKinematic;
 
-        public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
-        {
-            if (isKinematic) return;
-            float dt = Time.fixedDeltaTime;
-            velocity += mode switch
-            {
-                ForceMode.VelocityChange => force,
-                ForceMode.Impulse => force / mass,
-                ForceMode.Acceleration => force * dt,
-                _ => force * (dt / mass),
-            };
-        }
+        public void AddForce(Vector3 force, ForceMode mode) { if (!isKinematic) velocity += force; }
     }
 
     public abstract class Collider : Component
@@ -36,14 +24,24 @@ namespace UnityEngine
         }
         internal bool Live => enabled && !destroyed && go.activeInHierarchy;
 
-        /// <summary>World-space axis-aligned box around the collider.</summary>
-        public abstract Bounds bounds { get; }
-        /// <summary>Distance from a world point to the collider's surface (0 inside).</summary>
-        internal abstract float Distance(Vector3 p);
-        /// <summary>Distance along the ray to the surface; NaN when missed or starting inside.</summary>
-        internal abstract float Raycast(Ray ray);
-        // Sphere and capsule colliders as a world segment with a radius.
+        // Sphere and capsule colliders are a world segment with a radius; the box overrides the three members below.
         internal virtual bool Segment(out Vector3 a, out Vector3 b, out float r) { a = b = default; r = 0; return false; }
+
+        /// <summary>World-space axis-aligned box around the collider.</summary>
+        public virtual Bounds bounds
+        {
+            get
+            {
+                Segment(out var a, out var b, out var r);
+                Vector3 min = new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)) - Vector3.one * r;
+                Vector3 max = new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)) + Vector3.one * r;
+                return new Bounds((min + max) * 0.5f, max - min);
+            }
+        }
+        /// <summary>Distance from a world point to the collider's surface (0 inside).</summary>
+        internal virtual float Distance(Vector3 p) { Segment(out var a, out var b, out var r); return Math.Max((p - Physics.ClosestOnSegment(a, b, p)).magnitude - r, 0); }
+        /// <summary>Distance along the ray to the surface; NaN when missed or starting inside.</summary>
+        internal virtual float Raycast(Ray ray) { Segment(out var a, out var b, out var r); return Physics.RaySegment(ray, a, b, r); }
 
         protected float MaxScale { get { var s = transform.lossyScale; return Mathf.Max(Math.Abs(s.x), Mathf.Max(Math.Abs(s.y), Math.Abs(s.z))); } }
     }
@@ -101,9 +99,6 @@ namespace UnityEngine
         public float radius = 0.5f;
 
         internal override bool Segment(out Vector3 a, out Vector3 b, out float r) { a = b = transform.TransformPoint(center); r = radius * MaxScale; return true; }
-        public override Bounds bounds { get { Segment(out var a, out _, out var r); return new Bounds(a, Vector3.one * (2 * r)); } }
-        internal override float Distance(Vector3 p) { Segment(out var a, out _, out var r); return Math.Max((p - a).magnitude - r, 0); }
-        internal override float Raycast(Ray ray) { Segment(out var a, out var b, out var r); return Physics.RaySegment(ray, a, b, r); }
     }
 
     public class CapsuleCollider : Collider
@@ -122,18 +117,6 @@ namespace UnityEngine
             a = c - d; b = c + d;
             return true;
         }
-        public override Bounds bounds
-        {
-            get
-            {
-                Segment(out var a, out var b, out var r);
-                Vector3 min = new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)) - Vector3.one * r;
-                Vector3 max = new Vector3(Math.Max(a.x, b.x), Math.Max(a.y, b.y), Math.Max(a.z, b.z)) + Vector3.one * r;
-                return new Bounds((min + max) * 0.5f, max - min);
-            }
-        }
-        internal override float Distance(Vector3 p) { Segment(out var a, out var b, out var r); return Math.Max((p - Physics.ClosestOnSegment(a, b, p)).magnitude - r, 0); }
-        internal override float Raycast(Ray ray) { Segment(out var a, out var b, out var r); return Physics.RaySegment(ray, a, b, r); }
     }
 
     public struct RaycastHit
@@ -141,7 +124,6 @@ namespace UnityEngine
         public Collider collider { get; internal set; }
         public float distance { get; internal set; }
         public Vector3 point { get; internal set; }
-        public Transform transform => collider.transform;
     }
 
     public static class Physics
@@ -152,10 +134,9 @@ namespace UnityEngine
         public static Collider[] OverlapSphere(Vector3 position, float radius) =>
             Scene.colliders.Where(c => c.Live && c.Distance(position) <= radius).ToArray();
 
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity) =>
-            RaycastAll(new Ray(origin, direction), maxDistance);
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction) => RaycastAll(new Ray(origin, direction));
 
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity)
+        public static RaycastHit[] RaycastAll(Ray ray)
         {
             var hits = new List<RaycastHit>();
             if (ray.direction == Vector3.zero) return hits.ToArray();
@@ -163,7 +144,7 @@ namespace UnityEngine
             {
                 if (!c.Live) continue;
                 float t = c.Raycast(ray);
-                if (!float.IsNaN(t) && t <= maxDistance) hits.Add(new RaycastHit { collider = c, distance = t, point = ray.origin + ray.direction * t });
+                if (!float.IsNaN(t)) hits.Add(new RaycastHit { collider = c, distance = t, point = ray.origin + ray.direction * t });
             }
             return hits.ToArray();
         }
@@ -240,7 +221,7 @@ namespace UnityEngine
             foreach (var rb in Scene.bodies.ToArray())
             {
                 if (rb.isKinematic || rb.destroyed || !rb.gameObject.activeInHierarchy) continue;
-                if (rb.useGravity) rb.velocity += gravity * dt;
+                rb.velocity += gravity * dt;
                 rb.transform.position += rb.velocity * dt;
             }
             var now = new HashSet<(Collider, Collider)>();

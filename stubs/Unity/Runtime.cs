@@ -14,8 +14,6 @@ namespace UnityEngine
     public static class EngineLoop
     {
         public const float FrameSeconds = 0.02f;
-        /// <summary>Public GameObject fields with these names are runtime state and are left null by scene filling.</summary>
-        public static readonly HashSet<string> LeaveNull = new HashSet<string> { "soccerBall", "objectCurrentlySelected", "hoveringOverPlayer" };
 
         /// <summary>Fills unassigned serialized fields, then Awake, OnEnable and Start on every active behaviour.</summary>
         public static void Begin()
@@ -29,7 +27,6 @@ namespace UnityEngine
             Scene.RunStarts();
         }
 
-        /// <summary>One frame of 0.02 game-seconds scaled by Time.timeScale.</summary>
         public static void Step()
         {
             Time.BeginFrame(FrameSeconds);
@@ -119,17 +116,11 @@ namespace UnityEngine
             started = false; mouseTarget = null;
         }
 
-        static void Register(Component c)
+        static IList ListOf(Component c) => c switch
         {
-            switch (c)
-            {
-                case MonoBehaviour m: behaviours.Add(m); break;
-                case Collider col: colliders.Add(col); break;
-                case Rigidbody r: bodies.Add(r); break;
-                case Camera cam: cameras.Add(cam); break;
-                case Animator a: animators.Add(a); break;
-            }
-        }
+            MonoBehaviour => behaviours, Collider => colliders, Rigidbody => bodies, Camera => cameras, Animator => animators, _ => null,
+        };
+        static void Register(Component c) => ListOf(c)?.Add(c);
 
         internal static void Added(Component c)
         {
@@ -152,6 +143,12 @@ namespace UnityEngine
         internal static void Deactivated(GameObject root)
         {
             foreach (var b in root.GetComponentsInChildren<MonoBehaviour>(true)) b.enableSent = false;
+        }
+
+        internal static void ActiveChanged(GameObject g, bool was)
+        {
+            if (!was && g.activeInHierarchy) Activated(g);
+            else if (was && !g.activeInHierarchy) Deactivated(g);
         }
 
         internal static void Enabled(MonoBehaviour b)
@@ -237,17 +234,8 @@ namespace UnityEngine
         static void Remove(Component c)
         {
             c.destroyed = true;
-            switch (c)
-            {
-                case MonoBehaviour m: behaviours.Remove(m); break;
-                case Collider col: colliders.Remove(col); break;
-                case Rigidbody r: bodies.Remove(r); break;
-                case Camera cam: cameras.Remove(cam); break;
-                case Animator a: animators.Remove(a); break;
-            }
+            ListOf(c)?.Remove(c);
         }
-
-        // ---- scene filling ----
 
         static readonly Type[] widgetTypes = { typeof(Text), typeof(Button), typeof(Image), typeof(Slider), typeof(AudioSource), typeof(ParticleSystem),
             typeof(LineRenderer), typeof(TrailRenderer), typeof(MeshRenderer), typeof(Light), typeof(Canvas), typeof(RectTransform), typeof(GameObject) };
@@ -287,7 +275,9 @@ namespace UnityEngine
             }
         }
 
-        static bool LeaveNullName(string n) => EngineLoop.LeaveNull.Contains(n) || n.EndsWith("prefab", StringComparison.OrdinalIgnoreCase);
+        // Public GameObject fields that are runtime state (or prefabs) are left null.
+        static readonly HashSet<string> leaveNull = new HashSet<string> { "soccerBall", "objectCurrentlySelected", "hoveringOverPlayer" };
+        static bool LeaveNullName(string n) => leaveNull.Contains(n) || n.EndsWith("prefab", StringComparison.OrdinalIgnoreCase);
 
         /// <summary>A blank stand-in made as a child of the behaviour's object (so a clone gets its own); a panel (GameObject) starts hidden.</summary>
         internal static object Placeholder(Type t, Component owner, string name)
@@ -306,11 +296,9 @@ namespace UnityEngine
             return c;
         }
 
-        // ---- Instantiate ----
-
-        internal static Object Clone(Object original, (Vector3 pos, Quaternion rot)? at)
+        internal static Object Clone(Object original)
         {
-            if (original is Component oc) return ((GameObject)Clone(oc.go, at)).GetComponent(oc.GetType());
+            if (original is Component oc) return ((GameObject)Clone(oc.go)).GetComponent(oc.GetType());
             if (!(original is GameObject src))
             {
                 var copy = (Object)Activator.CreateInstance(original.GetType(), true);
@@ -322,8 +310,8 @@ namespace UnityEngine
             var pairs = new List<(Component from, Component to)>();
             GameObject root = CloneTree(src, null, map, pairs);
             root.name = src.name + "(Clone)";
-            root.transform.localPosition = at?.pos ?? src.transform.position;
-            root.transform.localRotation = at?.rot ?? src.transform.rotation;
+            root.transform.localPosition = src.transform.position;
+            root.transform.localRotation = src.transform.rotation;
             root.transform.localScale = src.transform.lossyScale;
             foreach (var (from, to) in pairs) CopyFields(from, to, map);
             foreach (var (_, to) in pairs) Register(to);
@@ -333,7 +321,7 @@ namespace UnityEngine
 
         static GameObject CloneTree(GameObject src, Transform parent, Dictionary<object, object> map, List<(Component, Component)> pairs)
         {
-            var g = new GameObject(src.name, src.transform is RectTransform) { tag = src.tag, layer = src.layer };
+            var g = new GameObject(src.name, src.transform is RectTransform) { tag = src.tag };
             if (!src.activeSelf) g.SetActive(false);
             map[src] = g;
             map[src.transform] = g.transform;
@@ -342,7 +330,7 @@ namespace UnityEngine
             g.transform.localPosition = src.transform.localPosition;
             g.transform.localRotation = src.transform.localRotation;
             g.transform.localScale = src.transform.localScale;
-            if (src.transform is RectTransform rs) { var rt = (RectTransform)g.transform; rt.anchorMin = rs.anchorMin; rt.anchorMax = rs.anchorMax; rt.rect = rs.rect; }
+            if (src.transform is RectTransform rs) { var rt = (RectTransform)g.transform; rt.anchorMax = rs.anchorMax; rt.rect = rs.rect; }
             foreach (var c in src.components)
             {
                 if (c is Transform || c.destroyed) continue;

@@ -20,24 +20,21 @@ namespace UnityEngine
         public static float fixedTime => (float)fixedTimeD;
         /// <summary>Unscaled time: 0.02 per frame (real time when run by EngineLoop.RunRealtime).</summary>
         public static float realtimeSinceStartup => (float)realD;
-        public static int frameCount { get; private set; }
 
         internal static void BeginFrame(float unscaled)
         {
             frameDelta = unscaled * timeScale;
             timeD += frameDelta;
             realD += unscaled;
-            frameCount++;
         }
-        internal static void Reset() { timeD = fixedTimeD = realD = 0; frameDelta = 0; timeScale = 1f; fixedDeltaTime = 0.02f; frameCount = 0; inFixedStep = false; }
+        internal static void Reset() { timeD = fixedTimeD = realD = 0; frameDelta = 0; timeScale = 1f; fixedDeltaTime = 0.02f; inFixedStep = false; }
     }
 
-    public enum KeyCode { None = 0, X = 120, Z = 122 }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum KeyCode { X = 120, Z = 122 }
+    public enum TouchPhase { Moved }
 
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position, deltaPosition;
         public float deltaTime;
         public TouchPhase phase;
@@ -49,17 +46,15 @@ namespace UnityEngine
         static readonly bool[] held = new bool[3], prev = new bool[3];
         static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-        static Touch[] touches = new Touch[0];
+        static readonly Touch[] touches = new Touch[0];
         public static Vector3 mousePosition { get; set; }
 
         public static void SetMouseButton(int button, bool isHeld) => held[button] = isHeld;
         public static void SetKey(KeyCode key, bool isHeld) { if (isHeld) keys.Add(key); else keys.Remove(key); }
         public static void SetAxis(string name, float value) => axes[name] = value;
-        public static void SetTouches(params Touch[] current) => touches = current ?? new Touch[0];
 
         public static bool GetMouseButton(int button) => held[button];
         public static bool GetMouseButtonDown(int button) => held[button] && !prev[button];
-        public static bool GetMouseButtonUp(int button) => !held[button] && prev[button];
         public static bool GetKey(KeyCode key) => keys.Contains(key);
         public static float GetAxis(string name) => axes.TryGetValue(name, out var v) ? v : 0f;
         public static int touchCount => touches.Length;
@@ -68,11 +63,11 @@ namespace UnityEngine
         internal static void EndFrame() => Array.Copy(held, prev, held.Length);
         internal static void Reset()
         {
-            Array.Clear(held); Array.Clear(prev); keys.Clear(); axes.Clear(); touches = new Touch[0]; mousePosition = Vector3.zero;
+            Array.Clear(held); Array.Clear(prev); keys.Clear(); axes.Clear(); mousePosition = Vector3.zero;
         }
     }
 
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Log }
 
     public interface ILogHandler
     {
@@ -88,11 +83,7 @@ namespace UnityEngine
 
     class ConsoleLogHandler : ILogHandler
     {
-        public void LogFormat(LogType logType, Object context, string format, params object[] args)
-        {
-            string line = string.Format(format, args);
-            if (logType == LogType.Log) Console.WriteLine(line); else Console.Error.WriteLine(logType + ": " + line);
-        }
+        public void LogFormat(LogType logType, Object context, string format, params object[] args) => Console.WriteLine(format, args);
         public void LogException(Exception exception, Object context) => Console.Error.WriteLine("Exception: " + exception);
     }
 
@@ -101,8 +92,6 @@ namespace UnityEngine
         /// <summary>Everything goes through logger.logHandler (settable; the console by default).</summary>
         public static Logger logger { get; } = new Logger(new ConsoleLogHandler());
         public static void Log(object message) => logger.logHandler.LogFormat(LogType.Log, null, "{0}", message);
-        public static void LogWarning(object message) => logger.logHandler.LogFormat(LogType.Warning, null, "{0}", message);
-        public static void LogError(object message) => logger.logHandler.LogFormat(LogType.Error, null, "{0}", message);
         public static void LogException(Exception exception) => logger.logHandler.LogException(exception, null);
     }
 
@@ -151,8 +140,7 @@ namespace UnityEngine
     public static class QualitySettings
     {
         public static int vSyncCount;
-        static int level;
-        public static void SetQualityLevel(int index) { level = index; }
+        public static void SetQualityLevel(int index) { }
     }
 
     public static class Security

@@ -2,19 +2,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace UnityEngine.Events
-{
-    public delegate void UnityAction();
-
-    public class UnityEvent
-    {
-        readonly List<UnityAction> listeners = new List<UnityAction>();
-        public void AddListener(UnityAction call) => listeners.Add(call);
-        public void RemoveListener(UnityAction call) => listeners.Remove(call);
-        public void RemoveAllListeners() => listeners.Clear();
-        public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
-    }
-}
+namespace UnityEngine.Events { public delegate void UnityAction(); }
 
 namespace UnityEngine.UI
 {
@@ -41,14 +29,20 @@ namespace UnityEngine.UI
 
     public class Button : Selectable
     {
-        public class ButtonClickedEvent : Events.UnityEvent { }
+        public class ButtonClickedEvent
+        {
+            readonly List<Events.UnityAction> listeners = new List<Events.UnityAction>();
+            public void AddListener(Events.UnityAction call) => listeners.Add(call);
+            public void RemoveAllListeners() => listeners.Clear();
+            public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
+        }
         /// <summary>Listeners added at run time; a clone gets a fresh one.</summary>
         [NonSerialized] public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
     public class Slider : Selectable
     {
-        public float value, minValue, maxValue = 1f;
+        public float value, maxValue = 1f;
     }
 }
 
