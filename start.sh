@@ -4,6 +4,6 @@ set -e
 cd "$(dirname "$0")"
 dotnet build -v q host/Host.csproj
 dotnet build -v q stubs/GameServer/GameServer.csproj
-dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll & server=$!
+dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll --accounts accounts.json & server=$!
 trap 'kill $server 2>/dev/null' EXIT
 GAME_SERVER_IP="${GAME_SERVER_IP:-127.0.0.1}" dotnet host/bin/Debug/net10.0/Host.dll
