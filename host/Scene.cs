@@ -1,6 +1,9 @@
 // The scene the editor would load: the objects the scripts reference, wired as the editor would, and the prefabs (UI and art are left to EngineLoop.Begin's blanks).
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
 public static class Scene {
 	public static Camera mainCamera;
@@ -12,6 +15,8 @@ public static class Scene {
 	public static InGameMenu inGameMenu;
 	public static MasterCameraControl cameraControl;
 	public static MusicManager musicManager;
+	// In-game controls that no script holds a Button for.
+	public static Button doneButton, cameraButton, tipsButton;
 
 	/// <summary>Forgets any earlier scene (EngineLoop.Reset) and builds this one; EngineLoop.Begin() starts it.</summary>
 	public static void Build() {
@@ -184,6 +189,107 @@ public static class Scene {
 		boosts.processor = processor;
 		ai.processor = processor;
 		confetti.processor = processor;
+
+		// The in-game overlay shows only in a match; its controls without a Button field are the scene's own.
+		inGameMenu.gameObject.SetActive(false);
+		doneButton = Make<Button>("DoneButton", inGameMenu);
+		cameraButton = Make<Button>("CameraButton", inGameMenu);
+		tipsButton = Make<Button>("TipsButton", inGameMenu);
+		Button arrows = Make<Button>("DirectionToggleButton", inGameMenu);
+		inGameMenu.directionToggleBtn = arrows.gameObject;
+		inGameMenu.directionToggleBtnText = Make<Text>("DirectionToggleButtonText", arrows);
+		EngineLoop.FillBlanks();
+		WireControls();
+	}
+
+	// Each button's OnClick and each slider's OnValueChanged, as the editor's scene holds them (PreGameMenu hooks its own page buttons).
+	static void WireControls() {
+		PopupManager p = popupManager;
+		On(p.waitingOnServerCancelButton, p.handleWaitingOnServerCancelButton);
+		On(p.gamesPendingButtonOK, p.hidePopupGamePending);
+		On(p.gamesPendingButtonViewNow, p.handleResumableGamesPopupViewButton);
+		On(p.serverErrorButtonOK, p.dismissServerErrorPopup);
+		On(p.gameLimitPopupButtonOK, p.hidePopupGameLimitWarning);
+		On(p.conflictPopupButtonOK, p.dismissConflictPopup);
+		On(p.challengedPopupByButtonAccept, p.handleAcceptLiveChallengeButton);
+		On(p.challengedPopupByButtonDecline, p.handleDeclineLiveChallengeButton);
+		On(p.levelUpPopupButtonOK, p.dismissLevelUpPopup);
+		On(p.levelUpPopupButtonShare, p.shareLevelUp);
+		On(p.firstUseBoostButtonOK, p.dismissFirstUsedBoostsPopup);
+		On(p.boostsUnlockedButtonOK, p.dismissBoostBagOpenedPopup);
+		On(p.generalTextPopupButtonOK, p.dismissGeneralTextPopup);
+		On(p.notificationPopupButtonOK, p.dissmissNotificationsRequestPopup);
+		On(p.abandonGameButtonAbandon, p.handleConfirmAbandonGamePopup);
+		On(p.abandonGameButtonCancel, p.handleCancelAbandonGamePopup);
+		On(p.waitingForPlayerButtonCancel, p.handleCancelLiveChallengeButton);
+		On(p.helpTipsIntroPopupOKButton, p.dismissHelpTipsIntro);
+		On(p.boostsConsumedShowStoreBtn, p.openBoostsStore);
+		On(p.boostsConsumedOKBtn, delegate { p.boostsConsumedPopup.SetActive(false); });
+		On(p.forcedTutorialPopupBtnStart, delegate { p.dismissForcedTutorialPopup(true); });
+		On(p.forcedTutorialPopupBtnLater, delegate { p.dismissForcedTutorialPopup(false); });
+		On(p.adviseAddEmailPopupBtnYes, p.handleAcceptAddEmail);
+		On(p.adviseAddEmailPopupBtnNo, p.dismissAdviseEmailPopup);
+		On(p.penaltyShootoutPopupOKBtn, p.dismissPenaltyShootoutPopup);
+		On(p.customizePlayersBackConfirmPopupBackBtn, preGameMenu.handleDiscardCustomPlayersButton);
+		On(p.customizePlayersBackConfirmPopupSaveBtn, preGameMenu.handleSaveCustomPlayersButton);
+		On(p.waitingForLatestCustomDataPopupCancelButton, p.handleCancelWaitingForLatestCustomDataPopup);
+		On(p.resetPlayerPointsPopupCancelButton, p.handleResetPlayerPointsCancel);
+		On(p.resetPlayerPointsPopupResetButton, p.handleResetPlayerPointsReset);
+		On(p.purchasedPointsMyTeamButton, p.handlePurchasedPointsMyTeamButton);
+		On(p.exitPopupConfirm, p.handleExistPopupConfirm);
+		On(p.exitPopupCancel, p.handleExistPopupCancel);
+		On(p.reportPlayerReportButton, p.handleReportPlayerReportButton);
+		On(p.reportPlayerCancelButton, p.handleReportPlayerCancelButton);
+		On(p.reportPlayerConfirmedOKButton, p.handleReportPlayerConfirmedOKButton);
+		On(p.reportBugReportBtn, p.handleReportBugReportButton);
+		On(p.reportBugCancelBtn, p.handleReportBugCancelButton);
+
+		InGameMenu m = inGameMenu;
+		On(m.menuButtonActualButton, m.handleMenuButton);
+		On(m.minuMenuBackToGameBtn, m.handleMiniMenuBackButton);
+		On(m.minuMenuResumeGameLaterBtn, m.handleMiniMenuResumeLaterButton);
+		On(m.minuMenuForfeitBtn, m.handleQuitButton);
+		On(m.quitButton, m.handleQuitButton);
+		On(m.quitConfirmConfirmBtn, m.handleQuitConfirmButton);
+		On(m.quitConfirmCancelBtn, m.handleQuitCancelButton);
+		On(m.minuMenuAudioBtn, m.handleMiniMenuAudioButton);
+		On(m.miniMenuSoundPanelBackButton, m.handleAudioPanelBackBtn);
+		On(m.minuMenuReportBug, p.handleReportBugButton);
+		On(m.minuMenuReportPlayer, p.showReportPlayerPopup);
+		On(m.namesToggleButton, m.handleToggleShowNamesButton);
+		On(m.backButton, m.handleBackButton);
+		On(m.endTutorialBtn, m.handleEndTutorialButton);
+		On(m.directionToggleBtn.GetComponent<Button>(), m.handleToggleShowArrows);
+		On(cameraButton, m.handleCameraButton);
+		On(tipsButton, m.handleToggleShowTips);
+		On(Make<Button>("GameWillBeResumedOKButton", m.gameWillBeResumedPanel.transform), m.confirmGameWillBeResumedByOpponent);
+		On(Make<Button>("GameWasQuitOKButton", m.gameWasQuitPanel.transform), m.confirmWasQuit);
+		EventTrigger hold = doneButton.gameObject.AddComponent<EventTrigger>();
+		Hold(hold, EventTriggerType.PointerDown, m.handleDoneButtonDown);
+		Hold(hold, EventTriggerType.PointerUp, m.handleDoneButtonUp);
+		m.miniMenuSoundPanelMusicVolSlider.onValueChanged.AddListener(delegate { m.handleMusicVolAdjust(); });
+		m.miniMenuSoundPanelFxVolSlider.onValueChanged.AddListener(delegate { m.handleFXVolAdjust(); });
+
+		foreach (PlayerSkillSlider slider in preGameMenu.skillSliders) {
+			On(slider.addPointsButton, slider.incSlider);
+			On(slider.decPointsButton, slider.decSlider);
+			slider.actualSlider.onValueChanged.AddListener(delegate { slider.sliderValueChanged(); });
+		}
+		preGameMenu.musicVolSlider.onValueChanged.AddListener(delegate { preGameMenu.handleMusicVolumeChanged(); });
+		preGameMenu.fxVolSlider.onValueChanged.AddListener(delegate { preGameMenu.handleFxVolumeChanged(); });
+		// The recover page's two steps: the email, then the code from it.
+		preGameMenu.recoverScreenPhase1.AddRange(new[] { preGameMenu.recoverEmailText.gameObject, preGameMenu.sendRecoverEmailButton.gameObject });
+		preGameMenu.recoverScreenPhase2.AddRange(new[] { preGameMenu.recoverCodeText.gameObject, preGameMenu.sendRecoverCodeButton.gameObject });
+	}
+
+	static void On(Button button, UnityAction action) {
+		button.onClick.AddListener(action);
+	}
+
+	static void Hold(EventTrigger trigger, EventTriggerType type, UnityAction action) {
+		EventTrigger.Entry entry = new EventTrigger.Entry { eventID = type };
+		entry.callback.AddListener(data => action());
+		trigger.triggers.Add(entry);
 	}
 
 	// The one helper: an object named name under parent, carrying a new T (or just its Transform).

@@ -761,8 +761,11 @@ public class PreGameMenu : MonoBehaviour {
 		foreach (JSONObject leader in client.leaderBoardData) {
 			GameObject row = addRow(leaderboardRowPrefab, leaderboardPanel);
 			if (row != null) {
-				row.GetComponent<LeaderboardRow>().configureFor(strField(leader, "tmn", "?"), intField(leader, "w", 0),
+				LeaderboardRow leaderRow = row.GetComponent<LeaderboardRow>();
+				leaderRow.configureFor(strField(leader, "tmn", "?"), intField(leader, "w", 0),
 					intField(leader, "l", 0), intField(leader, "d", 0), intField(leader, "p", 0));
+				// A row's button shows that team's details.
+				leaderRow.watchReplayButton.onClick.AddListener(delegate { updateSelectedLeaderDetails(leader); });
 			}
 		}
 		leaderDetailsText.text = client.leaderBoardData.Count == 0 ? T("TK_TITLE_TOP_TEAMS") : string.Empty;

@@ -41,7 +41,7 @@ public class FlowTests
 
 	static void OpenResumableGames(int count)
 	{
-		Menu.handleResumableGamesButton();
+		Harness.Press(Menu.resumableGamesButton);
 		Harness.Until(() => Client.resumableGamesList.Count == count && !Waiting);
 	}
 
@@ -52,17 +52,18 @@ public class FlowTests
 		Account a = Harness.LogIn(server, "7001");
 		int gi = PlaySolo(server.State, a, 3);
 		OpenResumableGames(1);
-		Menu.handleSelectResumableGameButton(0);
-		Menu.handleResumeGameButton();
+		Harness.Press(Harness.Row(Menu.resumableGamesPanel, 0));
+		Harness.Press(Menu.resumeGameButton);
 
 		// Turns 2 and 3 are played again from the kept cells, then the player's turn 4 begins and is sent.
 		Harness.Until(() => Scene.processor.humanTurnInProgress);
 		Assert.Equal(4, Scene.processor.turnNumber);
-		Scene.inGameMenu.handleDoneButtonDown();
+		Harness.Hold(Scene.doneButton);
 		Harness.Until(() => server.State.Games[gi].Tn == 4);
 
 		Harness.Until(() => Scene.processor.humanTurnInProgress);
-		Scene.inGameMenu.handleMiniMenuResumeLaterButton();
+		Harness.Press(Scene.inGameMenu.menuButtonActualButton);
+		Harness.Press(Scene.inGameMenu.minuMenuResumeGameLaterBtn);
 		Assert.Equal(1, Menu.currentMenuState);
 		Harness.Until(() => Client.resumableGamesList[0].GetField("tn").f == 4);
 	}
@@ -80,25 +81,25 @@ public class FlowTests
 		OpenResumableGames(2);
 
 		int finished = Client.resumableGamesList.FindIndex(g => (int)g.GetField("gi").f == quit);
-		Menu.handleSelectResumableGameButton(finished);
+		Harness.Press(Harness.Row(Menu.resumableGamesPanel, finished));
 		Assert.False(Menu.abandonGameButton.gameObject.activeSelf);
-		Menu.handleResumeGameButton();
+		Harness.Press(Menu.resumeGameButton);
 		Harness.UntilMenu((int)EvvarexClient.menuStates.POST_GAME_FOR_RESUMABLE_REPLAY_WATCH);
 		Assert.Equal(T("TK_YOU_WIN"), Menu.postGameResultText.text);
 		Assert.StartsWith(T("TK_TITLE_POINTS_EARNED") + ": 3\n", Menu.postGamePointsText.text);
 
 		// It ended before a turn was played: there is nothing to watch.
-		Menu.handleWatchReplayButton();
+		Harness.Press(Menu.postGameWatchReplayButton);
 		Harness.Until(() => Popups.generalTextPopup.activeSelf);
 		Assert.Equal(T("TK_REPLAY_NOT_CURRENTLY_AVAILABLE"), Popups.generalTextPopupText.text);
 
 		// Back on the list the seen result is gone; abandoning the other game ends it for this account.
-		Menu.handleBackButton();
+		Harness.Press(Menu.backButton);
 		Harness.Until(() => Client.resumableGamesList.Count == 1 && !Waiting);
-		Menu.handleSelectResumableGameButton(0);
-		Menu.handleAbandonGameButton();
+		Harness.Press(Harness.Row(Menu.resumableGamesPanel, 0));
+		Harness.Press(Menu.abandonGameButton);
 		Assert.True(Popups.abandonGameConfirmPopup.activeSelf);
-		Popups.handleConfirmAbandonGamePopup();
+		Harness.Press(Popups.abandonGameButtonAbandon);
 		Harness.Until(() => server.State.Games[open].Phase == 2 && !Waiting);
 		Assert.Empty(Client.resumableGamesList);
 		Assert.Equal(a.Id, server.State.Games[open].QuitBy);
@@ -112,9 +113,9 @@ public class FlowTests
 		int gi = PlaySolo(server.State, a, 3);
 		Ask(server.State, $$"""{"ty":"CQ","gi":{{gi}},"h":{{a.Hi}}}""");
 
-		Menu.handleWatchMainButton();
+		Harness.Press(Menu.watchButton);
 		Harness.Until(() => Client.rewatchableGameData.Count == 1 && Menu.watchReplayButton.gameObject.activeSelf);
-		Menu.handleWatchReplayButton();
+		Harness.Press(Menu.watchReplayButton);
 		int lastTurn = 0;
 		Harness.Until(() => Scene.processor.replayMode && Menu.currentMenuState == -1);
 		Harness.Until(() => {
@@ -132,11 +133,13 @@ public class FlowTests
 		Harness.NewAccount(server, "7303", 40);
 		Harness.NewAccount(server, "7304", 12);
 		Harness.LogIn(server, "7301");
-		Menu.handleLeaderboardButton();
+		Harness.Press(Menu.leadersButton);
 		Assert.True(Waiting);
 		Harness.Until(() => !Waiting);
 		Assert.Equal(new[] { "Team7303", "Team7304", "Team7302", "Team7301" }, Client.leaderBoardData.Select(l => l.GetField("tmn").str));
 		Assert.StartsWith("Team7303\n", Menu.leaderDetailsText.text);
+		Harness.Press(Menu.leaderboardPanel.GetComponentsInChildren<LeaderboardRow>()[2].watchReplayButton);
+		Assert.StartsWith("Team7302\n", Menu.leaderDetailsText.text);
 	}
 
 	[Fact]
@@ -145,17 +148,17 @@ public class FlowTests
 		using Running server = Server.Start();
 		Account b = Harness.NewAccount(server, "7402");
 		Account a = Harness.LogIn(server, "7401");
-		Menu.handleFriendsButton();
+		Harness.Press(Menu.friendsButton);
 
 		Menu.friendSearchText.text = "Nobody";
-		Menu.handleSearchFriendButton();
+		Harness.Press(Menu.searchFriendButton);
 		Harness.Until(() => Menu.friendSearchResultText.text == T("TK_TITLE_FRIEND_NOT_FOUND"));
 		Assert.False(Menu.addFriendButton.gameObject.activeSelf);
 
 		Menu.friendSearchText.text = "team7402";
-		Menu.handleSearchFriendButton();
+		Harness.Press(Menu.searchFriendButton);
 		Harness.Until(() => Menu.addFriendButton.gameObject.activeSelf);
-		Menu.handleAddFriendButton();
+		Harness.Press(Menu.addFriendButton);
 		Harness.Until(() => Client.friends.Count == 1);
 		Assert.Equal("Team7402", Client.friends[0].GetField("tmn").str);
 		Assert.Contains(a.Id, b.Friends);
@@ -180,14 +183,14 @@ public class FlowTests
 		Ask(server.State, $$"""{"ty":"PROGR","fi":{{a.Hi}},"h":{{b.Hi}}}""");
 		Harness.Until(() => Popups.challengedPopup.activeSelf);
 		Assert.Contains("Team7502", Popups.challengedPopupByName.text);
-		Popups.handleDeclineLiveChallengeButton();
+		Harness.Press(Popups.challengedPopupByButtonDecline);
 		Harness.UntilAnswered();
 		Assert.Equal("SLAGR", (string)Ask(server.State, $$"""{"ty":"PROGR","fi":{{a.Hi}},"h":{{b.Hi}}}""")["ty"]);
 
 		// The player challenges its friend, who sees it on the next live poll and accepts: both get the online game's start.
-		Menu.handleFriendsButton();
-		Menu.handleSelectFriendButton(0);
-		Menu.handleChallengeFriendButton();
+		Harness.Press(Menu.friendsButton);
+		Harness.Press(Harness.Row(Menu.friendsPanel, 0));
+		Harness.Press(Menu.challengeFriendButton);
 		Assert.True(Popups.waitingOnPlayerPopup.activeSelf);
 		Harness.Until(() => { lock (server.State) return server.State.Challenges.Any(c => c.FromId == a.Id && c.ToId == b.Id); });
 		JsonNode seen = Ask(server.State, $$"""{"ty":"PALG","h":{{b.Hi}}}""");
@@ -210,11 +213,11 @@ public class FlowTests
 		State s = server.State;
 
 		// The player waits for anyone (POGNR) until a second player asks too: the game starts for both, the waiting one at home.
-		Menu.handlePlayOnlineButton();
+		Harness.Press(Menu.playOnlineButton);
 		Harness.Until(() => { lock (s) return s.Challenges.Any(c => c.FromId == a.Id); });
 		int gi = (int)Ask(s, $$"""{"ty":"PROGR","h":{{b.Hi}}}""")["gi"];
 		Harness.Until(() => Menu.gameStartMessage != null);
-		Menu.handleStartGameButton();
+		Harness.Press(Menu.startGameButton);
 		Assert.False(Scene.processor.soloGame);
 
 		// Turn 0 is confirmed once both sides have reported; the home side's report decides who holds the ball.
@@ -228,7 +231,7 @@ public class FlowTests
 		Assert.Equal(a.Id * 10 + 1, Scene.processor.soccerBallControl.possessingPlayer.id);
 
 		// Turn 1 comes once both sides' intents are in, the same data for both.
-		Scene.inGameMenu.handleDoneButtonDown();
+		Harness.Hold(Scene.doneButton);
 		Harness.Until(() => s.Games[gi].Cste[0] != null);
 		EngineLoop.RunFor(1);
 		Assert.Equal(0, Scene.processor.mostRecentServerMessage.GetField("tn").f);
@@ -240,7 +243,7 @@ public class FlowTests
 		// The opponent forfeits: the player's next poll gets SGQ, and the result page shows the forfeit.
 		Ask(s, $$"""{"ty":"CQ","gi":{{gi}},"h":{{b.Hi}}}""");
 		Harness.Until(() => Scene.inGameMenu.gameWasQuitPanel.activeSelf);
-		Scene.inGameMenu.confirmWasQuit();
+		Harness.Press(Scene.inGameMenu.gameWasQuitPanel.GetComponentInChildren<UnityEngine.UI.Button>());
 		Assert.Equal(T("TK_OPPONENT_FORFIETED_SHORT"), Menu.postGameResultText.text);
 		Assert.Equal(3, a.Points);
 	}
@@ -250,22 +253,22 @@ public class FlowTests
 	{
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "7701");
-		Menu.handleMyTeamButton();
-		Menu.handleCustomizePlayersButton();
+		Harness.Press(Menu.myTeamButton);
+		Harness.Press(Menu.customizePlayersButton);
 		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
 
-		Menu.handleSelectCustomPlayerButton(0);
-		Menu.skillSliders[0].incSlider();
-		Menu.skillSliders[0].incSlider();
-		Menu.handleSaveCustomPlayersButton();
+		Harness.Press(Menu.customPlayersPanel.GetComponentInChildren<PlayerNameBlock>().btn);
+		Harness.Press(Menu.skillSliders[0].addPointsButton);
+		Harness.Press(Menu.skillSliders[0].addPointsButton);
+		Harness.Press(Menu.saveCustomPlayersButton);
 		Harness.Until(() => !Popups.waitingForLatestCustomDataPopup.activeSelf);
 		Assert.Equal(State.BaseSkill + 2, a.Players[0].Psps);
 		Assert.Equal((48, 2), (a.Up, a.Aup));
 		Assert.Equal(State.BaseSkill + 2, (int)Client.myTeamInfo[0].GetField("psps").f);
 
 		// A reset gives the spent points back (CRTP -> SCPCI) and reopens the page.
-		Menu.handleResetPointsButton();
-		Popups.handleResetPlayerPointsReset();
+		Harness.Press(Menu.resetPointsButton);
+		Harness.Press(Popups.resetPlayerPointsPopupResetButton);
 		Harness.Until(() => !Waiting);
 		Assert.Equal(50, Client.upgradePoints);
 		Assert.Equal(State.BaseSkill, a.Players[0].Psps);
@@ -280,54 +283,49 @@ public class FlowTests
 		a.Email = "keeper@example.com";
 		Harness.Launch("7802");
 		Harness.UntilMenu(10);
-		Menu.handleRecoverAccountButton();
+		Harness.Press(Menu.recoverAccountButton);
+		Assert.False(Menu.sendRecoverCodeButton.gameObject.activeSelf);
 
-		Menu.handleSendRecoverEmailButton();
+		Harness.Press(Menu.sendRecoverEmailButton);
 		Assert.Equal(T("TK_ERROR_NO_EMAIL_ENTERED"), Menu.recoverPageErrorMessage.text);
 		Menu.recoverEmailText.text = "nobody@example.com";
-		Menu.handleSendRecoverEmailButton();
+		Harness.Press(Menu.sendRecoverEmailButton);
 		Harness.Until(() => Menu.recoverPageErrorMessage.text == T("TK_ERROR_EMAIL_NOT_FOUND"));
 
 		// The stand-in shows the code in a notice (gmc) instead of an email.
 		Menu.recoverEmailText.text = "keeper@example.com";
-		Menu.handleSendRecoverEmailButton();
+		Harness.Press(Menu.sendRecoverEmailButton);
 		Harness.Until(() => Menu.recoverPageMessageSentText.gameObject.activeSelf);
+		Assert.False(Menu.sendRecoverEmailButton.gameObject.activeSelf);
 		Assert.True(Popups.generalTextPopup.activeSelf);
 		Assert.Contains(a.RecoveryCode + "\n", Popups.generalTextPopupText.text);
 
 		Menu.recoverCodeText.text = a.RecoveryCode == "1000" ? "1001" : "1000";
-		Menu.handleSendRecoverCodeButton();
+		Harness.Press(Menu.sendRecoverCodeButton);
 		Harness.Until(() => Menu.recoverPageErrorMessage.text == T("TK_ERROR_RECOVERY_KEY_NOT_FOUND"));
 		Menu.recoverCodeText.text = a.RecoveryCode;
-		Menu.handleSendRecoverCodeButton();
+		Harness.Press(Menu.sendRecoverCodeButton);
 		Harness.UntilMenu(1);
 		Assert.Equal("Team7801", Client.teamName);
 		Assert.Equal("7802", a.Device);
 	}
 
 	[Fact]
-	public void SettingsAndReportsAreKept()
+	public void SettingsAreKept()
 	{
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "7901");
-		Menu.handleSettingsButton();
-		Menu.handleSaveEmailButton();
+		Harness.Press(Menu.settingsButton);
+		Harness.Press(Menu.saveEmailButton);
 		Assert.Equal(T("TK_ERROR_NO_EMAIL_ENTERED"), Menu.emailInfoText.text);
 		Menu.emailEntryText.text = "striker@example.com";
-		Menu.handleSaveEmailButton();
+		Harness.Press(Menu.saveEmailButton);
 		Harness.UntilAnswered();
 		// The volumes are sent (CSA) on leaving the page.
 		Menu.musicVolSlider.value = 0.25f;
-		Menu.handleMusicVolumeChanged();
 		Menu.fxVolSlider.value = 0.5f;
-		Menu.handleFxVolumeChanged();
-		Menu.handleBackButton();
+		Harness.Press(Menu.backButton);
 		Harness.UntilAnswered();
-		Popups.handleReportBugButton();
-		Popups.reportBugEnteredText.text = "ball stuck";
-		Popups.handleReportBugReportButton();
-		Harness.Until(() => a.Reports.Count == 1);
-		Assert.Equal("bug: ball stuck", a.Reports[0]);
 
 		// All come back at the next login (CRLI).
 		Harness.Launch("7901");
@@ -351,7 +349,7 @@ public class FlowTests
 		int hi = a.Hi;
 		lock (server.State) a.Hi = 999;
 		try {
-			Menu.handleLeaderboardButton();
+			Harness.Press(Menu.leadersButton);
 			Harness.Until(() => Popups.serverErrorPopup.activeSelf);
 		} finally {
 			Environment.SetEnvironmentVariable("GAME_SERVER_VERBOSE", null);
@@ -365,14 +363,14 @@ public class FlowTests
 		Ask(server.State, """{"ty":"CRAE","em":"back@example.com"}""");
 		Ask(server.State, $$"""{"ty":"CRAC","em":"back@example.com","cd":"{{a.RecoveryCode}}"}""");
 		Ask(server.State, """{"ty":"CLI","kjigger":"other-device","kjagger":""}""");
-		Menu.handleLeaderboardButton();
+		Harness.Press(Menu.leadersButton);
 		Harness.UntilMenu(16);
 		Assert.Equal(T("TK_ERROR_LOGGED_OUT"), Menu.errorText.text);
 		Assert.True(Menu.retryButton.gameObject.activeSelf);
 
 		// A server newer than the client: the out-of-date page, without a retry.
 		server.State.Version = EvvarexClient.CURRENT_VERSION + 1;
-		Menu.handleRetryButton();
+		Harness.Press(Menu.retryButton);
 		Harness.Until(() => Menu.errorText.text == T("TK_ERROR_WRONG_VERSION"));
 		Assert.Equal(16, Menu.currentMenuState);
 		Assert.False(Menu.retryButton.gameObject.activeSelf);

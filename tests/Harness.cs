@@ -3,6 +3,8 @@ using System.Net.Sockets;
 using GameServer;
 using System.Runtime.CompilerServices;
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The program as the start joins it (host/Scene), against the stand-in server on loopback.</summary>
@@ -62,5 +64,25 @@ static class Harness
 	public static void UntilAnswered()
 	{
 		Until(() => Scene.networkManager.outgoingMessages.Count == 0 && !Scene.networkManager.dontPollForLiveChallenges);
+	}
+
+	/// <summary>A user's click: only a button that is showing and enabled can be clicked, and the click starts its OnClick.</summary>
+	public static void Press(Button button)
+	{
+		Assert.True(button.gameObject.activeInHierarchy && button.interactable, button.name + " can't be clicked");
+		button.onClick.Invoke();
+	}
+
+	/// <summary>A press on a held button (the in-game done button), kept down.</summary>
+	public static void Hold(Button button)
+	{
+		Assert.True(button.gameObject.activeInHierarchy, button.name + " can't be clicked");
+		button.GetComponent<EventTrigger>().OnPointerDown(new PointerEventData(EventSystem.current));
+	}
+
+	/// <summary>The button of row index of a menu page's list.</summary>
+	public static Button Row(GameObject panel, int index)
+	{
+		return panel.GetComponentsInChildren<GenericChoiceButton>()[index].button;
 	}
 }

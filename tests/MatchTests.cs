@@ -16,11 +16,11 @@ public class MatchTests
 		lock (server.State) server.State.CreateAccount(steamId, steamId, "Rovers");
 		Harness.Launch(steamId);
 		Harness.Until(() => Scene.preGameMenu.currentMenuState == 1);
-		if (tutorial) Scene.preGameMenu.handleTutorialButton(); else Scene.preGameMenu.handlePlaySoloButton();
+		if (tutorial) Harness.Press(Scene.preGameMenu.tutorialButton); else Harness.Press(Scene.preGameMenu.playSoloButton);
 		Harness.Until(() => Scene.preGameMenu.gameStartMessage != null);
 		Game g;
 		lock (server.State) g = server.State.Games.Values.Single();
-		Scene.preGameMenu.handleStartGameButton();
+		Harness.Press(Scene.preGameMenu.startGameButton);
 		if (report != null) {
 			Harness.Until(() => { lock (server.State) return g.Crs[0] != null; });
 			lock (server.State) report(g, g.Crs[0]);
@@ -33,7 +33,7 @@ public class MatchTests
 	static void EndTurn()
 	{
 		int tn = Game.turnNumber;
-		Scene.inGameMenu.handleDoneButtonDown();
+		Harness.Hold(Scene.doneButton);
 		Harness.Until(() => Game.humanTurnInProgress && Game.turnNumber == tn + 1);
 	}
 
@@ -42,7 +42,7 @@ public class MatchTests
 	{
 		while (Game.turnNumber < 30) EndTurn();
 		lock (server.State) { g.Hs = hs; g.As = @as; g.Rng = new Draws(0); }
-		Scene.inGameMenu.handleDoneButtonDown();
+		Harness.Hold(Scene.doneButton);
 	}
 
 	static PlayerControl Player(int id) => Game.allPlayersMap[id].GetComponent<PlayerControl>();
@@ -117,34 +117,40 @@ public class MatchTests
 	}
 
 	[Fact]
-	public void TheInGameMenuTogglesNamesArrowsAndAudioPausesAndQuits()
+	public void TheInGameMenuTogglesNamesArrowsAndAudioReportsABugPausesAndQuits()
 	{
 		using Running server = Server.Start();
 		Game g = StartSolo(server, "6109");
 		InGameMenu menu = Scene.inGameMenu;
-		menu.handleToggleShowNamesButton();
+		Harness.Press(menu.namesToggleButton);
 		Assert.False(Game.playerNamesShown);
-		menu.handleToggleShowArrows();
+		Harness.Press(menu.directionToggleBtn.GetComponent<UnityEngine.UI.Button>());
 		Assert.True(menu.directionArrowToAway.activeSelf || menu.directionArrowToHome.activeSelf);
-		menu.handleToggleShowArrows();
+		Harness.Press(menu.directionToggleBtn.GetComponent<UnityEngine.UI.Button>());
 		Assert.False(menu.directionArrowToAway.activeSelf || menu.directionArrowToHome.activeSelf);
 
-		menu.handleMenuButton();
+		Harness.Press(menu.menuButtonActualButton);
 		Assert.True(Game.turnTimerControl.paused);
-		menu.handleMiniMenuAudioButton();
+		Harness.Press(menu.minuMenuAudioBtn);
 		Assert.True(menu.miniMenuSoundPanel.activeSelf);
-		Scene.musicManager.musicSource.volume = 0.25f;
-		menu.handleAudioPanelBackBtn();
+		menu.miniMenuSoundPanelMusicVolSlider.value = 0.25f;
+		Harness.Press(menu.miniMenuSoundPanelBackButton);
 		Assert.False(Game.turnTimerControl.paused);
 		Harness.UntilAnswered();
 
-		menu.handleMenuButton();
-		menu.handleQuitButton();
-		menu.handleQuitConfirmButton();
+		Harness.Press(menu.menuButtonActualButton);
+		Harness.Press(menu.minuMenuReportBug);
+		Scene.popupManager.reportBugEnteredText.text = "ball stuck";
+		Harness.Press(Scene.popupManager.reportBugReportBtn);
+		Harness.Press(Scene.popupManager.generalTextPopupButtonOK);
+		Harness.UntilAnswered();
+		Harness.Press(menu.minuMenuForfeitBtn);
+		Harness.Press(menu.quitConfirmConfirmBtn);
 		Harness.UntilMenu(1);
 		Harness.UntilAnswered();
 		lock (server.State) {
 			Assert.Equal(0.25, server.State.Accounts.Single().Mvl, 3);
+			Assert.Equal("bug: ball stuck", server.State.Accounts.Single().Reports.Single());
 			Assert.Equal(g.HomeId, g.QuitBy);
 		}
 	}
@@ -228,7 +234,7 @@ public class MatchTests
 		Harness.Until(() => Scene.popupManager.penaltyShootoutPopup.activeSelf);
 		// Every kick scores; the server breaks the level shoot-out on the computer's last kick.
 		lock (server.State) g.Rng = new Draws(0.99);
-		Scene.popupManager.dismissPenaltyShootoutPopup();
+		Harness.Press(Scene.popupManager.penaltyShootoutPopupOKBtn);
 		for (int kick = 0; kick < 5; kick++) {
 			Harness.Until(() => Game.myTargetShootSelectorControl.currentlyShowing);
 			Click(Game.myTargetShootSelectorControl.rightSideControl);
@@ -256,7 +262,7 @@ public class MatchTests
 		Input.SetAxis("Mouse ScrollWheel", 1);
 		Harness.Until(() => guide.getCurrentStep() == 2);
 		Input.SetAxis("Mouse ScrollWheel", 0);
-		Scene.popupManager.dismissGeneralTextPopup();
+		Harness.Press(Scene.popupManager.generalTextPopupButtonOK);
 		Assert.Equal(3, guide.getCurrentStep());
 		EngineLoop.Step(); // the guide sets a step up in its next frame
 
@@ -268,7 +274,7 @@ public class MatchTests
 		PlayerControl runner = Game.myPlayerIds.Select(Player).Single(p => p.getCurrentCol() == 6 && p.getCurrentRow() == 6);
 		Drag(runner.gameObject, Cell(8, 7) + Vector3.up);
 		Assert.Equal(7, guide.getCurrentStep());
-		Scene.popupManager.dismissGeneralTextPopup();
+		Harness.Press(Scene.popupManager.generalTextPopupButtonOK);
 		Assert.Equal(8, guide.getCurrentStep());
 
 		EndTurn();

@@ -20,19 +20,19 @@ public class MenuTests
 		Harness.UntilMenu(10);
 
 		Menu.signupNameText.text = "Big P.u T-a";
-		Menu.handleCreateAccountButton();
+		Harness.Press(Menu.createAccountButton);
 		Assert.Equal(T("TK_USERNAME_NOT_ALLOWED"), Menu.signupErrorText.text);
 		Menu.signupNameText.text = " ab ";
-		Menu.handleCreateAccountButton();
+		Harness.Press(Menu.createAccountButton);
 		Assert.Equal(T("TK_USERNAME_MIN_LENGTH").Replace("TKS_MIN_USERNAME_LENGTH", "3"), Menu.signupErrorText.text);
 		Menu.signupNameText.text = "A Very Long Team Name";
-		Menu.handleCreateAccountButton();
+		Harness.Press(Menu.createAccountButton);
 		Assert.Equal(T("TK_USERNAME_MAX_LENGTH").Replace("TKS_MAX_USERNAME_LENGTH", "15"), Menu.signupErrorText.text);
 		Assert.False(Harness.Sent("CCR"));
 
 		// A clean name goes to the server (CCR), which refuses one that is taken (SCRE).
 		Menu.signupNameText.text = "rovers";
-		Menu.handleCreateAccountButton();
+		Harness.Press(Menu.createAccountButton);
 		Assert.True(Harness.Sent("CCR"));
 		Harness.Until(() => Menu.signupErrorText.text == T("TK_SIGNUP_ERROR_EXISTING_NAME"));
 		Assert.Equal(10, Menu.currentMenuState);
@@ -47,7 +47,7 @@ public class MenuTests
 		Assert.Equal(T("TK_PLAYER_LEVEL_2"), Menu.rankText.text);
 		Assert.EndsWith(": 12", Menu.pointsText.text);
 
-		Menu.handlePlaySoloButton();
+		Harness.Press(Menu.playSoloButton);
 		Assert.True(Menu.showingPreSoloPopup && Popups.waitingOnServerPopup.activeSelf);
 		Harness.Until(() => Menu.gameStartMessage != null);
 		Assert.Equal(7, Menu.currentMenuState);
@@ -56,7 +56,7 @@ public class MenuTests
 		Assert.StartsWith("Team6101 (", Menu.homeTeamNameText.text);
 		Assert.StartsWith(EvvarexClient.AI_TEAM_NAME + " (", Menu.awayTeamNameText.text);
 
-		Menu.handleStartGameButton();
+		Harness.Press(Menu.startGameButton);
 		Assert.Equal(-1, Menu.currentMenuState);
 		Assert.True(Scene.processor.gameInProgress && Scene.processor.soloGame);
 		Harness.Until(() => Scene.processor.humanTurnInProgress);
@@ -70,14 +70,14 @@ public class MenuTests
 		Account a = Harness.LogIn(server, "6201");
 		bool Waiting() { lock (server.State) return server.State.Challenges.Any(c => c.FromId == a.Id); }
 
-		Menu.handlePlayOnlineButton();
+		Harness.Press(Menu.playOnlineButton);
 		Assert.Equal(7, Menu.currentMenuState);
 		Assert.True(Menu.cancelSearchButton.gameObject.activeSelf);
 		Assert.False(Menu.startGameButton.gameObject.activeSelf);
 		Assert.Equal(T("TK_TITLE_SEARCHING_FOR_GAMES"), Menu.awayTeamNameText.text);
 		Harness.Until(Waiting);
 
-		Menu.handleCancelSearchButton();
+		Harness.Press(Menu.cancelSearchButton);
 		Assert.Equal(1, Menu.currentMenuState);
 		Harness.Until(() => !Waiting());
 	}
@@ -87,17 +87,17 @@ public class MenuTests
 	{
 		using Running server = Server.Start();
 		Harness.LogIn(server, "6301");
-		Menu.handleSettingsButton();
+		Harness.Press(Menu.settingsButton);
 		string english = Menu.languageText.text;
-		Menu.handleNextLanguageButton();
+		Harness.Press(Menu.nextLanguageButton);
 		Assert.Equal(TextTranslator.TK_SPANISH, Scene.client.textTranslator.activeLangString);
 		Assert.NotEqual(english, Menu.languageText.text);
-		Menu.handlePrevLanguageButton();
+		Harness.Press(Menu.prevLanguageButton);
 		Assert.Equal(english, Menu.languageText.text);
-		Menu.handleQualitySettingsButton(0);
+		while (Menu.qualityLevel != 0) Harness.Press(Menu.qualityButton);
 		Assert.EndsWith(T("TK_TITLE_GRAPHICS_LEVEL_FASTEST"), Menu.qualityText.text);
 		bool tips = Scene.client.showHelpTips;
-		Menu.handleTipsButton();
+		Harness.Press(Menu.tipsButton);
 		Assert.NotEqual(tips, Scene.client.showHelpTips);
 		Assert.Empty(Scene.networkManager.outgoingMessages);
 	}
@@ -107,10 +107,10 @@ public class MenuTests
 	{
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "6401");
-		Menu.handleMyTeamButton();
+		Harness.Press(Menu.myTeamButton);
 		Assert.Contains("\nTeam6401 1 100/" + PlayerNameBlock.MAX_POINTS_PER_PLAYER, Menu.myTeamText.text);
 
-		Menu.handleFormationButton();
+		Harness.Press(Menu.formationButton);
 		EngineLoop.RunFor(2);
 		PlayerControl first = Menu.menuTeamMovingTrackPlayer.GetComponent<PlayerControl>();
 		void Drag(int col, int row)
@@ -127,16 +127,16 @@ public class MenuTests
 
 		// With the ball, nobody left on the kick-off cell: refused before sending.
 		Drag(9, 6);
-		Menu.handleSaveFormationButton();
+		Harness.Press(Menu.saveFormationButton);
 		Assert.Equal(T("TK_FORMATION_INVALID"), Popups.generalTextPopupText.text);
 		Assert.False(Harness.Sent("CSFM"));
 
 		// Back on it, and without the ball from (8, 3) to (5, 3).
 		Drag(10, 6);
-		Menu.handleFormationBallButton(false);
+		Harness.Press(Menu.formationWithoutBallButton);
 		Drag(5, 3);
 		Assert.Equal(new[] { 10, 6, 5, 3 }, Menu.formationPlayerChanges[first.id]);
-		Menu.handleSaveFormationButton();
+		Harness.Press(Menu.saveFormationButton);
 		Assert.True(Harness.Sent("CSFM"));
 		Assert.Equal(3, Menu.currentMenuState);
 		Assert.False(Menu.formationMode);
@@ -148,7 +148,7 @@ public class MenuTests
 	{
 		using Running server = Server.Start();
 		Harness.LogIn(server, "6501");
-		Menu.HandleStorePageButton();
+		Harness.Press(Menu.storeButton);
 		foreach (int type in Enumerable.Range(0, 6)) {
 			Assert.Contains("\n" + T("TK_BOOST_DATA_NAME_TYPE_" + type) + ": 5 - ", Menu.storeBoostsText.text);
 		}
@@ -166,7 +166,7 @@ public class MenuTests
 
 		using Running server = Server.Start();
 		lock (server.State) server.State.CreateAccount("6601", "6601", "Late");
-		Menu.handleRetryButton();
+		Harness.Press(Menu.retryButton);
 		Harness.UntilMenu(1);
 		Assert.Equal("Late", Scene.client.teamName);
 	}

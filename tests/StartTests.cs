@@ -12,7 +12,7 @@ public class StartTests
 		Harness.UntilMenu(10);
 
 		Scene.preGameMenu.signupNameText.text = "Rovers";
-		Scene.preGameMenu.handleCreateAccountButton();
+		Harness.Press(Scene.preGameMenu.createAccountButton);
 		Harness.UntilMenu(1);
 		Assert.Equal("Rovers", Scene.client.teamName);
 		Assert.NotEqual(-1, Scene.client.myHumanId);

@@ -15,12 +15,18 @@ namespace UnityEngine
     {
         public const float FrameSeconds = 0.02f;
 
+        /// <summary>Gives every behaviour's unassigned serialized fields their blanks now (Begin does it too), so a host can wire them.</summary>
+        public static void FillBlanks()
+        {
+            foreach (var b in Scene.behaviours.ToArray()) Scene.Fill(b);
+        }
+
         /// <summary>Fills unassigned serialized fields, then Awake, OnEnable and Start on every active behaviour.</summary>
         public static void Begin()
         {
             if (EventSystem.current == null) new GameObject("EventSystem").AddComponent<EventSystem>();
+            FillBlanks();
             var all = Scene.behaviours.ToArray();
-            foreach (var b in all) Scene.Fill(b);
             Scene.started = true;
             foreach (var b in all) if (!b.awoken && b.go.activeInHierarchy) { b.awoken = true; Scene.Send(b, "Awake"); }
             foreach (var b in all) if (b.awoken && !b.enableSent && b.isActiveAndEnabled && !b.destroyed) { b.enableSent = true; Scene.Send(b, "OnEnable"); }

@@ -2,7 +2,18 @@
 using System;
 using System.Collections.Generic;
 
-namespace UnityEngine.Events { public delegate void UnityAction(); }
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    public class UnityEvent<T0>
+    {
+        readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
+        public void AddListener(UnityAction<T0> call) => listeners.Add(call);
+        public void Invoke(T0 arg0) { foreach (var l in listeners.ToArray()) l(arg0); }
+    }
+}
 
 namespace UnityEngine.UI
 {
@@ -42,7 +53,16 @@ namespace UnityEngine.UI
 
     public class Slider : Selectable
     {
-        public float value, maxValue = 1f;
+        public class SliderEvent : Events.UnityEvent<float> { }
+        float current;
+        public float maxValue = 1f;
+        /// <summary>Raised when the value changes, by a drag or by code.</summary>
+        [NonSerialized] public SliderEvent onValueChanged = new SliderEvent();
+        public float value
+        {
+            get => current;
+            set { if (current == value) return; current = value; onValueChanged.Invoke(value); }
+        }
     }
 }
 
@@ -56,10 +76,29 @@ namespace UnityEngine.EventSystems
         public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) => raycastResults.Clear();
     }
 
-    public class PointerEventData
+    public class BaseEventData { }
+
+    public class PointerEventData : BaseEventData
     {
         public Vector2 position;
         public PointerEventData(EventSystem eventSystem) { }
+    }
+
+    public enum EventTriggerType { PointerDown = 2, PointerUp = 3 }
+
+    /// <summary>Listeners for a press and a release of the pointer on its object.</summary>
+    public class EventTrigger : Behaviour
+    {
+        public class TriggerEvent : Events.UnityEvent<BaseEventData> { }
+        public class Entry
+        {
+            public EventTriggerType eventID;
+            public TriggerEvent callback = new TriggerEvent();
+        }
+        [NonSerialized] public List<Entry> triggers = new List<Entry>();
+        void Execute(EventTriggerType id, BaseEventData eventData) { foreach (var e in triggers.ToArray()) if (e.eventID == id) e.callback.Invoke(eventData); }
+        public void OnPointerDown(PointerEventData eventData) => Execute(EventTriggerType.PointerDown, eventData);
+        public void OnPointerUp(PointerEventData eventData) => Execute(EventTriggerType.PointerUp, eventData);
     }
 
     public struct RaycastResult
