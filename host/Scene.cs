@@ -199,7 +199,91 @@ public static class Scene {
 		inGameMenu.directionToggleBtn = arrows.gameObject;
 		inGameMenu.directionToggleBtnText = Make<Text>("DirectionToggleButtonText", arrows);
 		EngineLoop.FillBlanks();
+		GroupWidgets();
 		WireControls();
+	}
+
+	// The canvases' hierarchy: each page, popup and panel holds its widgets, which show only while it does.
+	static void GroupWidgets() {
+		PreGameMenu g = preGameMenu;
+		Group(g, "connectingPanel", "connectingText loginError");
+		Group(g, "signupPanel", "signupNameText signupErrorText createAccountButton recoverAccountButton");
+		Group(g, "errorPanel", "errorText retryButton");
+		Group(g, "pendingGamesArea", "pendingGamesText");
+		Group(g, "mainMenuPanel", "teamNameText rankText pointsText pendingGamesArea onlineFriendsText playSoloButton playOnlineButton tutorialButton "
+			+ "resumableGamesButton watchButton leadersButton friendsButton myTeamButton settingsButton storeButton quitButton");
+		Group(g, "preGamePanel", "homeTeamNameText awayTeamNameText homeTeamRankText awayTeamRankText preGamePointsText homeTeamColorImage "
+			+ "awayTeamColorImage startGameButton cancelSearchButton");
+		Group(g, "postGamePanel", "postGameResultText postGameScoreText postGamePointsText postGameWatchReplayButton");
+		Group(g, "resumableGamesPanel", "resumableGamesInfoText resumeGameButton abandonGameButton");
+		Group(g, "watchableGamesPanel", "rewatchableDetailsText watchReplayButton topRewatchableHighlightIcon");
+		Group(g, "leaderboardPanel", "leaderDetailsText topLeaderHighlightIcon");
+		Group(g, "friendsPanel", "friendSearchText friendSearchResultText selectedFriendText searchFriendButton addFriendButton challengeFriendButton");
+		Group(g, "recoverPanel", "recoverEmailText recoverCodeText recoverPageErrorMessage recoverPageMessageSentText sendRecoverEmailButton sendRecoverCodeButton");
+		Group(g, "myTeamPanel", "myTeamText customizePlayersButton formationButton resetPointsButton");
+		Group(g, "customPlayersPanel", "customizePlayersPointsAvailableValue customPlayerErrorText saveCustomPlayersButton customPlayersHelpButton");
+		Group(g, "formationPanel", "formationText formationWithBallButton formationWithoutBallButton saveFormationButton");
+		Group(g, "settingsPanel", "qualityText languageText emailEntryText emailInfoText musicVolSlider fxVolSlider qualityButton nextLanguageButton "
+			+ "prevLanguageButton tipsButton saveEmailButton");
+		Group(g, "storePanel", "storeBoostsText");
+		foreach (PlayerSkillSlider slider in g.skillSliders) {
+			slider.transform.SetParent(g.customPlayersPanel.transform, false);
+		}
+		foreach (GameObject highlight in g.storePurchaseTypeHighlights) {
+			highlight.transform.SetParent(g.storePanel.transform, false);
+		}
+
+		PopupManager p = popupManager;
+		Group(p, "challengedPopup", "challengedPopupByName challengedPopupByButtonAccept challengedPopupByButtonDecline");
+		Group(p, "gameLimitPopup", "gameLimitPopupText gameLimitPopupButtonOK");
+		Group(p, "waitingOnPlayerPopup", "waitingForPlayerText waitingForPlayerButtonCancel");
+		Group(p, "waitingOnServerPopup", "waitingOnServerText waitingOnServerCancelButton");
+		Group(p, "gamesPendingPopup", "gamesPendingPopupText gamesPendingButtonOK gamesPendingButtonViewNow");
+		Group(p, "serverErrorPopup", "serverErrorText serverErrorButtonOK");
+		Group(p, "boostsUnlockedPopup", "boostsUnlockedTextHeader boostsUnlockedSpeedAddedText boostsUnlockedPowerAddedText boostsUnlockedTimeAddedText "
+			+ "boostsUnlockedMarkingAddedText boostsUnlockedComboAddedText boostsUnlockCloseBtn boostsUnlockedButtonOK");
+		Group(p, "abandonGameConfirmPopup", "abandonGameText abandonGameButtonAbandon abandonGameButtonCancel");
+		Group(p, "notificationsPopup", "notificationPopupText notificationPopupButtonOK");
+		Group(p, "generalTextPopup", "generalTextPopupText generalTextPopupButtonOK");
+		Group(p, "conflictPopup", "conflictPopupText conflictPopupButtonOK");
+		Group(p, "levelUpPopup", "levelUpPopupText levelUpPopupButtonOK levelUpPopupButtonShare");
+		Group(p, "boostFirstUsePopup", "firstUseBoostText firstUseBoostButtonOK");
+		Group(p, "helpTipsIntroPopup", "helpTipsIntroPopupTitleText helpTipsIntroPopupMainText helpTipsIntroPopupOKButton");
+		Group(p, "boostsConsumedPopup", "boostsConsumedText boostsConsumedShowStoreBtn boostsConsumedOKBtn");
+		Group(p, "forcedTutorialPopup", "forcedTutorialPopupText forcedTutorialPopupBtnStart forcedTutorialPopupBtnLater");
+		Group(p, "adviseAddEmailPopup", "adviseAddEmailPopupText adviseAddEmailPopupBtnYes adviseAddEmailPopupBtnNo");
+		Group(p, "penaltyShootoutPopup", "penaltyShootoutPopupText penaltyShootoutPopupOKBtn");
+		Group(p, "customizePlayersBackConfirmPopup", "customizePlayersBackConfirmPopupText customizePlayersBackConfirmPopupBackBtn customizePlayersBackConfirmPopupSaveBtn");
+		Group(p, "waitingForLatestCustomDataPopup", "waitingForLatestCustomDataPopupText waitingForLatestCustomDataPopupCancelButton");
+		Group(p, "resetPlayerPointsPopup", "resetPlayerPointsPopupText resetPlayerPointsPopupCancelButton resetPlayerPointsPopupResetButton");
+		Group(p, "purchasedPointsPopup", "purchasedPointsText purchasedPointsTotalPointsLabel purchasedPointsTotalPointsVal purchasedPointsTotalResetsLabel "
+			+ "purchasedPointsTotalResetsVal purchasedPointsMyTeamButton");
+		Group(p, "exitPopup", "exitPopupText exitPopupConfirm exitPopupCancel");
+		Group(p, "reportPlayerPopup", "reportPlayerText reportPlayerReportButton reportPlayerCancelButton");
+		Group(p, "reportPlayerConfirmedPopup", "reportPlayerConfirmedText reportPlayerConfirmedOKButton");
+		Group(p, "reportBugPopup", "reportBugIntroText reportBugPlaceholderText reportBugEnteredText reportBugReportBtn reportBugCancelBtn");
+
+		InGameMenu m = inGameMenu;
+		Group(m, "miniMenuPanel", "minuMenuResumeGameLaterBtn minuMenuBackToGameBtn minuMenuForfeitBtn minuMenuReportBug minuMenuReportPlayer minuMenuAudioBtn");
+		Group(m, "quitConfirmPanel", "quitConfirmText quitConfirmConfirmBtn quitConfirmCancelBtn");
+		Group(m, "miniMenuSoundPanel", "miniMenuSoundPanelMusicTitle miniMenuSoundPanelFXTitle miniMenuSoundPanelMusicVolSlider miniMenuSoundPanelFxVolSlider "
+			+ "miniMenuSoundPanelBackButton");
+		Group(m, "boostsPanel", "boostsRemainingLabel");
+		Group(m, "gameWillBeResumedPanel", "gameWillBeResumedText");
+		Group(m, "gameWasQuitPanel", "gameWasQuitText");
+		Group(m, "helpTips", "helpTipsLeftText helpTipsRightText helpTipsBoostsText helpTipsBoostsImage");
+		foreach (BoostButtonGroup boost in m.allBoostButtons) {
+			boost.transform.SetParent(m.boostsPanel.transform, false);
+		}
+	}
+
+	// Puts the named widgets of owner (its fields) under its panel field.
+	static void Group(Component owner, string panel, string widgets) {
+		Transform under = ((GameObject)owner.GetType().GetField(panel).GetValue(owner)).transform;
+		foreach (string name in widgets.Split(' ')) {
+			object widget = owner.GetType().GetField(name).GetValue(owner);
+			(widget is GameObject o ? o.transform : ((Component)widget).transform).SetParent(under, false);
+		}
 	}
 
 	// Each button's OnClick and each slider's OnValueChanged, as the editor's scene holds them (PreGameMenu hooks its own page buttons).

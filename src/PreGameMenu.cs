@@ -187,61 +187,61 @@ public class PreGameMenu : MonoBehaviour {
 			changeTheLights(false);
 			break;
 		case 1:
-			activePanel = mainMenuPanel;
+			activePanel = show(mainMenuPanel);
 			showingPreSoloPopup = false;
 			gameProcessor.replayMode = false;
 			showMainMenu();
 			break;
 		case 3:
-			activePanel = myTeamPanel;
+			activePanel = show(myTeamPanel);
 			showMyTeamPage();
 			break;
 		case 7:
-			activePanel = preGamePanel;
+			activePanel = show(preGamePanel);
 			gameProcessor.replayMode = false;
 			showPreGamePage();
 			break;
 		case 10:
-			activePanel = signupPanel;
+			activePanel = show(signupPanel);
 			titleText.text = T("TK_BTN_CREATE_ACCOUNT");
 			signupErrorText.text = T("TK_TYPE_USERNAME");
 			label(createAccountButton, "TK_BTN_CREATE_ACCOUNT");
 			label(recoverAccountButton, "TK_BTN_RECOVER_ACCOUNT");
 			break;
 		case 11:
-			activePanel = connectingPanel;
+			activePanel = show(connectingPanel);
 			titleText.text = string.Empty;
 			connectingText.text = T("TK_WAITING_ON_SERVER");
 			loginError.text = string.Empty;
 			break;
 		case 16:
-			activePanel = errorPanel;
+			activePanel = show(errorPanel);
 			titleText.text = string.Empty;
 			label(retryButton, "TK_BTN_RETRY");
 			break;
 		case POST_GAME_PAGE:
 		case (int)EvvarexClient.menuStates.POST_GAME_SCREEN_FROM_REWATCHABLE:
 		case (int)EvvarexClient.menuStates.POST_GAME_FOR_RESUMABLE_REPLAY_WATCH:
-			activePanel = postGamePanel;
+			activePanel = show(postGamePanel);
 			titleText.text = T("TK_RECAP");
 			label(postGameWatchReplayButton, "TK_BTN_WATCH_REPLAY");
 			postGameWatchReplayButton.gameObject.SetActive(newState != POST_GAME_PAGE);
 			break;
 		case (int)EvvarexClient.menuStates.ONLINE_RESUMABLE_GAMES_PAGE:
-			activePanel = resumableGamesPanel;
+			activePanel = show(resumableGamesPanel);
 			selectedResumableIndex = -1;
 			updateResumableGamesPage();
 			break;
 		case (int)EvvarexClient.menuStates.WATCHABLE_GAMES_PAGE:
-			activePanel = watchableGamesPanel;
+			activePanel = show(watchableGamesPanel);
 			updateRewatchableGamesListPanel();
 			break;
 		case (int)EvvarexClient.menuStates.LEADERS_BOARD_PAGE:
-			activePanel = leaderboardPanel;
+			activePanel = show(leaderboardPanel);
 			updateLeaderboard();
 			break;
 		case (int)EvvarexClient.menuStates.FRIENDS_PAGE:
-			activePanel = friendsPanel;
+			activePanel = show(friendsPanel);
 			selectedFriendIndex = -1;
 			searchedFriendId = -1;
 			friendSearchResultText.text = T("TK_ENTER_FRIEND_NAME");
@@ -249,23 +249,23 @@ public class PreGameMenu : MonoBehaviour {
 			updateFriendsPage();
 			break;
 		case (int)EvvarexClient.menuStates.RECOVER_PAGE:
-			activePanel = recoverPanel;
+			activePanel = show(recoverPanel);
 			showRecoverPage();
 			break;
 		case (int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE:
-			activePanel = customPlayersPanel;
+			activePanel = show(customPlayersPanel);
 			showCustomPlayersPage();
 			break;
 		case SETTINGS_PAGE:
-			activePanel = settingsPanel;
+			activePanel = show(settingsPanel);
 			showSettingsPage();
 			break;
 		case STORE_PAGE:
-			activePanel = storePanel;
+			activePanel = show(storePanel);
 			showStorePage();
 			break;
 		case FORMATION_PAGE:
-			activePanel = formationPanel;
+			activePanel = show(formationPanel);
 			titleText.text = T("TK_TITLE_FORMATIONS_PAGE");
 			formationText.text = T("TK_TEXT_FORMATIONS_PAGE");
 			label(formationWithBallButton, "TK_BTN_FORMATION_WITH_BALL");
@@ -279,6 +279,12 @@ public class PreGameMenu : MonoBehaviour {
 		foreach (GameObject panel in panels) {
 			panel.SetActive(panel == activePanel);
 		}
+	}
+
+	// A page's panel shows before the page is filled: a button's label is set only while it shows.
+	private GameObject show(GameObject panel) {
+		panel.SetActive(true);
+		return panel;
 	}
 
 	// Goes up one page: custom players and formation to my team, recovery to signup, the post-game page of

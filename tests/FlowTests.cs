@@ -266,7 +266,8 @@ public class FlowTests
 		Assert.Equal((48, 2), (a.Up, a.Aup));
 		Assert.Equal(State.BaseSkill + 2, (int)Client.myTeamInfo[0].GetField("psps").f);
 
-		// A reset gives the spent points back (CRTP -> SCPCI) and reopens the page.
+		// From the team page, a reset gives the spent points back (CRTP -> SCPCI) and reopens the custom players page.
+		Harness.Press(Menu.backButton);
 		Harness.Press(Menu.resetPointsButton);
 		Harness.Press(Popups.resetPlayerPointsPopupResetButton);
 		Harness.Until(() => !Waiting);
@@ -358,6 +359,7 @@ public class FlowTests
 		Assert.Equal(3, transcript.ToString().Split("\"ty\":\"CRLB\"").Length - 1);
 		Assert.Equal(3, transcript.ToString().Split("\"ty\":\"ERROR\"").Length - 1);
 		lock (server.State) a.Hi = hi;
+		Harness.Press(Popups.serverErrorButtonOK);
 
 		// The account is recovered on another device: this client's next request is logged out (FLO).
 		Ask(server.State, """{"ty":"CRAE","em":"back@example.com"}""");
