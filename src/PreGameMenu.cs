@@ -1041,7 +1041,7 @@ public class PreGameMenu : MonoBehaviour {
 		return spent;
 	}
 
-	// Saves every player's changes (CSCP -> SCPFD); the page keeps the saved values.
+	// Saves every player's changes (CSCP -> SCPFD); the sliders start again from the saved values.
 	public void handleSaveCustomPlayersButton() {
 		popupManager.dismissCustomizePlayerBackConfirmPopup();
 		JSONObject players = new JSONObject();
@@ -1060,6 +1060,9 @@ public class PreGameMenu : MonoBehaviour {
 			}
 		}
 		client.upgradePoints = activeUpgradePoints;
+		if (activePlayerCustomizationData != null) {
+			handleSelectCustomPlayerButton(customPlayers.IndexOf(activePlayerCustomizationData));
+		}
 	}
 
 	// Leaves the custom players page without saving (the confirm popup's other choice).

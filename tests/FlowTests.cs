@@ -265,6 +265,8 @@ public class FlowTests
 		Assert.Equal(State.BaseSkill + 2, a.Players[0].Psps);
 		Assert.Equal((48, 2), (a.Up, a.Aup));
 		Assert.Equal(State.BaseSkill + 2, (int)Client.myTeamInfo[0].GetField("psps").f);
+		// The saved points are the slider's start now: they can't be taken back.
+		Assert.False(Menu.skillSliders[0].decPointsButton.gameObject.activeSelf);
 
 		// A reset gives the spent points back (CRTP -> SCPCI) and reopens the page.
 		Harness.Press(Menu.resetPointsButton);
