@@ -110,10 +110,11 @@ public class PreGameMenu : MonoBehaviour {
 	public Button sendRecoverEmailButton, sendRecoverCodeButton;
 
 	// my team (3), custom players, formation
-	public Text myTeamText, customizePlayersPointsAvailableValue, customPlayerErrorText, formationText;
+	public Text myTeamText, customizePlayersPointsAvailableValue, customPlayerErrorText, customPlayerNameText, formationText;
 	public List<PlayerSkillSlider> skillSliders;
 	public Button customizePlayersButton, formationButton, resetPointsButton, saveCustomPlayersButton,
-		customPlayersHelpButton, formationWithBallButton, formationWithoutBallButton, saveFormationButton;
+		customPlayersHelpButton, customPlayerNameButton, customPlayerModelButton, customPlayerTokenButton,
+		formationWithBallButton, formationWithoutBallButton, saveFormationButton;
 
 	// settings and store
 	public Text qualityText, languageText, emailEntryText, emailInfoText, storeBoostsText;
@@ -127,16 +128,17 @@ public class PreGameMenu : MonoBehaviour {
 			playOnlineButton, quitButton, startGameButton, cancelSearchButton, resumableGamesButton, resumeGameButton, abandonGameButton,
 			watchButton, watchReplayButton, postGameWatchReplayButton, leadersButton, friendsButton, searchFriendButton, addFriendButton,
 			challengeFriendButton, sendRecoverEmailButton, sendRecoverCodeButton, myTeamButton, customizePlayersButton, resetPointsButton,
-			customPlayersHelpButton, saveCustomPlayersButton, formationButton, saveFormationButton, settingsButton, nextLanguageButton,
-			prevLanguageButton, tipsButton, saveEmailButton, storeButton };
+			customPlayersHelpButton, saveCustomPlayersButton, customPlayerNameButton, customPlayerModelButton, customPlayerTokenButton,
+			formationButton, saveFormationButton, settingsButton, nextLanguageButton, prevLanguageButton, tipsButton, saveEmailButton, storeButton };
 		UnityEngine.Events.UnityAction[] actions = { handleBackButton, handleCreateAccountButton, handleRecoverAccountButton, handleRetryButton,
 			handlePlaySoloButton, handleTutorialButton, handlePlayOnlineButton, handleQuitButton, handleStartGameButton, handleCancelSearchButton,
 			handleResumableGamesButton, handleResumeGameButton, handleAbandonGameButton, handleWatchMainButton, handleWatchReplayButton,
 			handleWatchReplayButton, handleLeaderboardButton, handleFriendsButton, handleSearchFriendButton, handleAddFriendButton,
 			handleChallengeFriendButton, handleSendRecoverEmailButton, handleSendRecoverCodeButton, handleMyTeamButton,
 			handleCustomizePlayersButton, handleResetPointsButton, handleCustomPlayersHelpButton, handleSaveCustomPlayersButton,
-			handleFormationButton, handleSaveFormationButton, handleSettingsButton, handleNextLanguageButton, handlePrevLanguageButton,
-			handleTipsButton, handleSaveEmailButton, HandleStorePageButton };
+			handleCustomPlayerNameButton, handleCustomPlayerModelButton, handleCustomPlayerTokenButton, handleFormationButton,
+			handleSaveFormationButton, handleSettingsButton, handleNextLanguageButton, handlePrevLanguageButton, handleTipsButton,
+			handleSaveEmailButton, HandleStorePageButton };
 		for (int i = 0; i < buttons.Length; i++) {
 			buttons[i].onClick.AddListener(actions[i]);
 		}
@@ -286,8 +288,8 @@ public class PreGameMenu : MonoBehaviour {
 	public void handleBackButton() {
 		switch (currentMenuState) {
 		case (int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE:
-			if (pointsSpent() != 0) {
-				popupManager.showCustomizePlayerBackConfirmPopup(pointsSpent());
+			if (pointsSpent() != 0 || appearanceChanged()) {
+				popupManager.showCustomizePlayerBackConfirmPopup(pointsSpent() != 0 ? pointsSpent() : -1);
 				return;
 			}
 			gameProcessor.masterCameraControls.setCamMode(V2CameraPosition.V2CameraPositionKey_MenuCam);
@@ -946,6 +948,7 @@ public class PreGameMenu : MonoBehaviour {
 		titleText.text = T("TK_CUSTOMIZE_PLAYER_TITLE");
 		label(saveCustomPlayersButton, "TK_BTN_SAVE");
 		label(customPlayersHelpButton, "TK_BTN_HELP");
+		label(customPlayerNameButton, "TK_BTN_OK");
 		customPlayerErrorText.text = T("TK_CUSTOMIZE_PLAYER_SELECT_A_PLAYER");
 		activeUpgradePoints = client.upgradePoints;
 		customizePlayersPointsAvailableValue.text = "" + activeUpgradePoints;
@@ -955,6 +958,10 @@ public class PreGameMenu : MonoBehaviour {
 		foreach (PlayerSkillSlider slider in skillSliders) {
 			slider.gameObject.SetActive(false);
 		}
+		customPlayerNameText.gameObject.SetActive(false);
+		customPlayerNameButton.gameObject.SetActive(false);
+		customPlayerModelButton.gameObject.SetActive(false);
+		customPlayerTokenButton.gameObject.SetActive(false);
 		if (client.myTeamInfo == null) {
 			return;
 		}
@@ -984,11 +991,18 @@ public class PreGameMenu : MonoBehaviour {
 		return points;
 	}
 
-	// Edits one player: its skills on the sliders (five for a field player, three for a keeper).
+	// Edits one player: its name, model, token (a keeper has none) and its skills on the sliders (five for
+	// a field player, three for a keeper).
 	public void handleSelectCustomPlayerButton(int index) {
 		activePlayerCustomizationData = customPlayers[index];
 		activePlayerNameBlock = customPlayerBlocks[index];
 		customPlayerErrorText.text = string.Empty;
+		customPlayerNameText.gameObject.SetActive(true);
+		customPlayerNameText.text = activePlayerCustomizationData.modifiedName;
+		customPlayerNameButton.gameObject.SetActive(true);
+		customPlayerModelButton.gameObject.SetActive(true);
+		customPlayerTokenButton.gameObject.SetActive(activePlayerCustomizationData.regularPlayer);
+		showModelAndToken();
 		gameProcessor.masterCameraControls.setCamMode(V2CameraPosition.V2CameraPositionKey_CustomPlayers1 + Mathf.Min(index, 5));
 
 		string[] labels = activePlayerCustomizationData.regularPlayer
@@ -1026,6 +1040,41 @@ public class PreGameMenu : MonoBehaviour {
 		}
 	}
 
+	private void showModelAndToken() {
+		int model = activePlayerCustomizationData.modifiedModel;
+		customPlayerModelButton.GetComponentInChildren<Text>().text = T(model < ClientGameProcessor.MODEL_TYPE_FEMALE_1 ? "TK_SEX_MALE" : "TK_SEX_FEMALE")
+			+ " " + (model % ClientGameProcessor.MODEL_TYPE_FEMALE_1 + 1);
+		customPlayerTokenButton.GetComponentInChildren<Text>().text =
+			TokenControl.getTextForTokenType(activePlayerCustomizationData.modifiedToken, client.textTranslator);
+	}
+
+	// Renames the player being edited; a name the banned-word check refuses is not taken.
+	public void handleCustomPlayerNameButton() {
+		string name = customPlayerNameText.text.Trim();
+		if (name.Length == 0) {
+			return;
+		}
+		if (!bannedWordChecker.validate(name)) {
+			customPlayerErrorText.text = T("TK_CUSTOM_PLAYER_NAME_NOT_ALLOWED");
+			return;
+		}
+		customPlayerErrorText.text = string.Empty;
+		activePlayerCustomizationData.modifiedName = name;
+		activePlayerNameBlock.playerNameText.text = name;
+	}
+
+	// The next of the six models (ClientGameProcessor.MODEL_TYPE_*).
+	public void handleCustomPlayerModelButton() {
+		activePlayerCustomizationData.modifiedModel = (activePlayerCustomizationData.modifiedModel + 1) % (ClientGameProcessor.MODEL_TYPE_FEMALE_3 + 1);
+		showModelAndToken();
+	}
+
+	// The next token shape (TokenControl.TOKEN_TYPE_*: diamond, circle, square).
+	public void handleCustomPlayerTokenButton() {
+		activePlayerCustomizationData.modifiedToken = (activePlayerCustomizationData.modifiedToken + 1) % (TokenControl.TOKEN_TYPE_SQUARE + 1);
+		showModelAndToken();
+	}
+
 	public void handleCustomPlayersHelpButton() {
 		customPlayersHelpTextLevel = 1;
 		popupManager.showGeneralTextPopup(T("TK_CUSTOM_PLAYERS_HELP_TEXT_1"));
@@ -1041,7 +1090,17 @@ public class PreGameMenu : MonoBehaviour {
 		return spent;
 	}
 
-	// Saves every player's changes (CSCP -> SCPFD); the sliders start again from the saved values.
+	private bool appearanceChanged() {
+		foreach (PlayerCustomizationData data in customPlayers) {
+			if (data.modifiedName != data.pName || data.modifiedModel != data.modelType || data.modifiedToken != data.tokenType) {
+				return true;
+			}
+		}
+		return false;
+	}
+
+	// Saves every player's points, name, model and token (CSCP -> SCPFD); the sliders start again from the
+	// saved values.
 	public void handleSaveCustomPlayersButton() {
 		popupManager.dismissCustomizePlayerBackConfirmPopup();
 		JSONObject players = new JSONObject();
@@ -1058,6 +1117,9 @@ public class PreGameMenu : MonoBehaviour {
 				data.startingPoints[k] += data.changedPoints[k];
 				data.changedPoints[k] = 0;
 			}
+			data.pName = data.modifiedName;
+			data.modelType = data.modifiedModel;
+			data.tokenType = data.modifiedToken;
 		}
 		client.upgradePoints = activeUpgradePoints;
 		if (activePlayerCustomizationData != null) {

@@ -278,6 +278,43 @@ public class FlowTests
 	}
 
 	[Fact]
+	public void CustomPlayersAreRenamedRestyledAndKept()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7711");
+		Harness.Press(Menu.myTeamButton);
+		Harness.Press(Menu.customizePlayersButton);
+		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
+		PlayerNameBlock row = Menu.customPlayersPanel.GetComponentInChildren<PlayerNameBlock>();
+		Harness.Press(row.btn);
+
+		Menu.customPlayerNameText.text = "Moby Dick";
+		Harness.Press(Menu.customPlayerNameButton);
+		Assert.Equal(T("TK_CUSTOM_PLAYER_NAME_NOT_ALLOWED"), Menu.customPlayerErrorText.text);
+		Assert.Equal("Team7711 1", row.playerNameText.text);
+		Menu.customPlayerNameText.text = "Speedy";
+		Harness.Press(Menu.customPlayerNameButton);
+		Assert.Equal("Speedy", row.playerNameText.text);
+		Harness.Press(Menu.customPlayerModelButton);
+		Harness.Press(Menu.customPlayerModelButton);
+		Harness.Press(Menu.customPlayerModelButton);
+		Harness.Press(Menu.customPlayerTokenButton);
+		Assert.Equal((T("TK_SEX_FEMALE") + " 1", T("TK_TOKEN_TYPE_DIAMOND")),
+			(Menu.customPlayerModelButton.GetComponentInChildren<UnityEngine.UI.Text>().text, Menu.customPlayerTokenButton.GetComponentInChildren<UnityEngine.UI.Text>().text));
+
+		// Leaving asks to save the changes; saved, they come back at the next login.
+		Harness.Press(Menu.backButton);
+		Assert.Equal(T("TK_CUSTOMIZE_PLAYER_CONFIRM_BACK_WITH_MODEL_OR_NAME_CHANGES_TEXT"), Popups.customizePlayersBackConfirmPopupText.text);
+		Harness.Press(Popups.customizePlayersBackConfirmPopupSaveBtn);
+		Harness.Until(() => !Popups.waitingForLatestCustomDataPopup.activeSelf);
+		Assert.Equal(("Speedy", ClientGameProcessor.MODEL_TYPE_FEMALE_1, TokenControl.TOKEN_TYPE_DIAMOND), (a.Players[0].N, a.Players[0].Mdt, a.Players[0].Ptt));
+		Harness.Launch("7711");
+		Harness.UntilMenu(1);
+		JSONObject player = Client.myTeamInfo[0];
+		Assert.Equal(("Speedy", 3, 0), (player.GetField("n").str, (int)player.GetField("mdt").f, (int)player.GetField("ptt").f));
+	}
+
+	[Fact]
 	public void AccountIsRecoveredOnANewDeviceWithTheRightCode()
 	{
 		using Running server = Server.Start();
