@@ -221,7 +221,8 @@ public static class Scene {
 		Group(g, "friendsPanel", "friendSearchText friendSearchResultText selectedFriendText searchFriendButton addFriendButton challengeFriendButton");
 		Group(g, "recoverPanel", "recoverEmailText recoverCodeText recoverPageErrorMessage recoverPageMessageSentText sendRecoverEmailButton sendRecoverCodeButton");
 		Group(g, "myTeamPanel", "myTeamText customizePlayersButton formationButton resetPointsButton");
-		Group(g, "customPlayersPanel", "customizePlayersPointsAvailableValue customPlayerErrorText saveCustomPlayersButton customPlayersHelpButton");
+		Group(g, "customPlayersPanel", "customizePlayersPointsAvailableValue customPlayerErrorText customPlayerNameText saveCustomPlayersButton customPlayersHelpButton "
+			+ "customPlayerNameButton customPlayerModelButton customPlayerTokenButton");
 		Group(g, "formationPanel", "formationText formationWithBallButton formationWithoutBallButton saveFormationButton");
 		Group(g, "settingsPanel", "qualityText languageText emailEntryText emailInfoText musicVolSlider fxVolSlider qualityButton nextLanguageButton "
 			+ "prevLanguageButton tipsButton saveEmailButton");
