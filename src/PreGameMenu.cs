@@ -1045,8 +1045,17 @@ public class PreGameMenu : MonoBehaviour {
 	public void handleSaveCustomPlayersButton() {
 		popupManager.dismissCustomizePlayerBackConfirmPopup();
 		JSONObject players = new JSONObject();
+		bool allRenamed = true;
 		foreach (PlayerCustomizationData data in customPlayers) {
-			players.Add(data.toJSONObject(client.username));
+			JSONObject player = data.toJSONObject(client.username);
+			if (player.HasField("max")) {
+				client.steamAchievementManager.achieveAchievement(data.regularPlayer ? "SUPERSTAR" : "SUPERKEEPER");
+			}
+			allRenamed = allRenamed && player.HasField("hmn");
+			players.Add(player);
+		}
+		if (allRenamed) {
+			client.steamAchievementManager.achieveAchievement("MAKE_THEM_YOURS");
 		}
 		JSONObject message = request("CSCP");
 		message.AddField("mti", players);
@@ -1152,6 +1161,7 @@ public class PreGameMenu : MonoBehaviour {
 		JSONObject message = request("CSFM");
 		message.AddField("fpc", cells);
 		send(message);
+		client.steamAchievementManager.achieveAchievement("STRATEGIST");
 		handleBackButton();
 	}
 

@@ -567,6 +567,10 @@ public void processMessage(string messageString){
     break;
 	case "SGE" :
 		evvarexClient.gameProcessor.preGameMenu.popupManager.hidePopups();
+		// Read before stopGame resets them; the scores hold a shoot-out's goals, which decide the win.
+		ClientGameProcessor ended = evvarexClient.gameProcessor;
+		bool endedHome = ended.isHomePlayer, endedSolo = ended.soloGame;
+		bool won = endedHome ? ended.homeTeamScore > ended.awayTeamScore : ended.awayTeamScore > ended.homeTeamScore;
         evvarexClient.gameProcessor.stopGame();
 		// The reply stores each side's points under a field named after the human id, so the
 		// lookup uses this client's id as the key.
@@ -575,6 +579,15 @@ public void processMessage(string messageString){
 
         try {
             evvarexClient.steamAchievementManager.setLeaderBoardPoints("TOTAL_POINTS", "NO-STAT-TRACKED", evvarexClient.prestiegePoints);
+            if (won) {
+                evvarexClient.steamAchievementManager.incStat(endedSolo ? "SOLO_WINS" : "ONLINE_WINS");
+                evvarexClient.steamAchievementManager.incStat("GAMES_WON");
+            }
+            evvarexClient.steamAchievementManager.setLeaderBoardPoints("GAMES_WON", "GAMES_WON", 0);
+            evvarexClient.steamAchievementManager.setLeaderBoardPoints("ONLINE_GAMES_WON", "ONLINE_WINS", 0);
+            // The game's own goals, without a shoot-out's.
+            evvarexClient.steamAchievementManager.incStatBy("GOALS_SCORED", (int)message.GetField(endedHome ? "hs" : "as").f);
+            evvarexClient.steamAchievementManager.setLeaderBoardPoints("GOALS_SCORED", "GOALS_SCORED", 0);
         } catch (System.Exception e) {
             evvarexClient.ttsLog (e.StackTrace);
             }
@@ -684,6 +697,7 @@ public void processMessage(string messageString){
                     }
                     evvarexClient.replayStatsData = message.GetField("tsd");
                     evvarexClient.replayCounter = 0;
+                    evvarexClient.steamAchievementManager.incStat("REPLAYS_WATCHED");
                     evvarexClient.gameProcessor.myPlayerIds = new List<int>();
                     evvarexClient.gameProcessor.resumingGame = false;
 

@@ -112,6 +112,7 @@ public class FlowTests
 		Account a = Harness.LogIn(server, "7201");
 		int gi = PlaySolo(server.State, a, 3);
 		Ask(server.State, $$"""{"ty":"CQ","gi":{{gi}},"h":{{a.Hi}}}""");
+		int watched = Harness.Stat("REPLAYS_WATCHED");
 
 		Harness.Press(Menu.watchButton);
 		Harness.Until(() => Client.rewatchableGameData.Count == 1 && Menu.watchReplayButton.gameObject.activeSelf);
@@ -123,6 +124,7 @@ public class FlowTests
 			return Menu.currentMenuState == (int)EvvarexClient.menuStates.WATCHABLE_GAMES_PAGE;
 		}, 120);
 		Assert.Equal(3, lastTurn);
+		Assert.Equal(watched + 1, Harness.Stat("REPLAYS_WATCHED"));
 	}
 
 	[Fact]
@@ -253,6 +255,13 @@ public class FlowTests
 	{
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "7701");
+		// All six named by the user before; the first player two points short of the most, the keeper at it.
+		lock (server.State) {
+			foreach (Player p in a.Players) p.N = "Own " + p.I;
+			a.Players[0].Psps = 58;
+			a.Players[0].Pspt = a.Players[0].Pspa = a.Players[0].Pspd = a.Players[0].Pspr = 60;
+			a.Players[5].Gss = a.Players[5].Gsta = a.Players[5].Gstd = 100;
+		}
 		Harness.Press(Menu.myTeamButton);
 		Harness.Press(Menu.customizePlayersButton);
 		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
@@ -262,9 +271,10 @@ public class FlowTests
 		Harness.Press(Menu.skillSliders[0].addPointsButton);
 		Harness.Press(Menu.saveCustomPlayersButton);
 		Harness.Until(() => !Popups.waitingForLatestCustomDataPopup.activeSelf);
-		Assert.Equal(State.BaseSkill + 2, a.Players[0].Psps);
+		Assert.Equal(60, a.Players[0].Psps);
 		Assert.Equal((48, 2), (a.Up, a.Aup));
-		Assert.Equal(State.BaseSkill + 2, (int)Client.myTeamInfo[0].GetField("psps").f);
+		Assert.Equal(60, (int)Client.myTeamInfo[0].GetField("psps").f);
+		Assert.All(new[] { "SUPERSTAR", "SUPERKEEPER", "MAKE_THEM_YOURS" }, k => Assert.True(Steamworks.SteamUserStats.GetAchievement(k, out bool done) && done, k));
 
 		// A reset gives the spent points back (CRTP -> SCPCI) and reopens the page.
 		Harness.Press(Menu.resetPointsButton);

@@ -80,6 +80,13 @@ static class Harness
 		button.GetComponent<EventTrigger>().OnPointerDown(new PointerEventData(EventSystem.current));
 	}
 
+	/// <summary>A Steam stat as the Steam stand-in holds it (0 if never set); tests compare it before and after.</summary>
+	public static int Stat(string name)
+	{
+		Steamworks.SteamUserStats.GetStat(name, out int value);
+		return value;
+	}
+
 	/// <summary>The button of row index of a menu page's list.</summary>
 	public static Button Row(GameObject panel, int index)
 	{

@@ -212,6 +212,7 @@ public class MatchTests
 		using Running server = Server.Start();
 		Game g = StartSolo(server, "6104");
 		lock (server.State) server.State.Accounts.Single(a => a.SteamId == "6104").Points = 8;
+		int wins = Harness.Stat("SOLO_WINS"), won = Harness.Stat("GAMES_WON"), goals = Harness.Stat("GOALS_SCORED");
 		PlayToTheLastTurn(server, g, 2, 0);
 		Harness.Until(() => Scene.preGameMenu.currentMenuState == 4);
 
@@ -223,6 +224,9 @@ public class MatchTests
 		// 11 points is the second level: the new rank goes to Steam.
 		Assert.True(Steamworks.SteamUserStats.GetStat("PLAYER_LEVEL", out int level));
 		Assert.Equal(2, level);
+		// The win and its two goals are counted, and the boards take the counts.
+		Assert.Equal(new[] { wins + 1, won + 1, goals + 2 }, new[] { Harness.Stat("SOLO_WINS"), Harness.Stat("GAMES_WON"), Harness.Stat("GOALS_SCORED") });
+		Assert.Equal(new int?[] { won + 1, Harness.Stat("ONLINE_WINS"), goals + 2 }, new[] { "GAMES_WON", "ONLINE_GAMES_WON", "GOALS_SCORED" }.Select(Steamworks.SteamUserStats.GetUploadedScore));
 	}
 
 	[Fact]

@@ -130,6 +130,7 @@ public class MenuTests
 		Harness.Press(Menu.saveFormationButton);
 		Assert.Equal(T("TK_FORMATION_INVALID"), Popups.generalTextPopupText.text);
 		Assert.False(Harness.Sent("CSFM"));
+		Assert.False(Steamworks.SteamUserStats.GetAchievement("STRATEGIST", out _));
 
 		// Back on it, and without the ball from (8, 3) to (5, 3).
 		Drag(10, 6);
@@ -138,6 +139,7 @@ public class MenuTests
 		Assert.Equal(new[] { 10, 6, 5, 3 }, Menu.formationPlayerChanges[first.id]);
 		Harness.Press(Menu.saveFormationButton);
 		Assert.True(Harness.Sent("CSFM"));
+		Assert.True(Steamworks.SteamUserStats.GetAchievement("STRATEGIST", out bool achieved) && achieved);
 		Assert.Equal(3, Menu.currentMenuState);
 		Assert.False(Menu.formationMode);
 		Harness.Until(() => a.Players[0].Cwob == 5);
