@@ -238,6 +238,8 @@ public class BallControl : MonoBehaviour {
 							}
 
 							setPossessingPlayerToPlayer(pc);
+							// A kick the interceptor took first will not come; PlayerControl holds everyone while it is pending.
+							pendingKick = false;
 							
 							// Starts the 0.15 s window used by the priority check above.
 							timeBallIntercepted = Time.time;

@@ -191,6 +191,33 @@ public class MatchTests
 	}
 
 	[Fact]
+	public void AnOpponentOnThePassersCellTakesTheBallBeforeTheKickAndTheTurnsMovesHappen()
+	{
+		using Running server = Server.Start();
+		int kicker = 0, thief = 0;
+		// A computer's player stands on the kick-off taker's cell.
+		Game g = StartSolo(server, "6107", report: (game, crs) => {
+			kicker = game.Holder;
+			thief = game.AwayPlayers[0].I;
+			JsonArray ppo = crs["crd"]["ppo"].AsArray();
+			JsonNode at = ppo.Single(p => (int)p["i"] == kicker), on = ppo.Single(p => (int)p["i"] == thief);
+			on["c"] = (int)at["c"]; on["r"] = (int)at["r"];
+		});
+		// The taker passes back; another player runs two cells.
+		GameObject pitch = GameObject.Find("MagicPassSelector");
+		Click(pitch);
+		Drag(pitch, Cell(8, 7));
+		PlayerControl runner = Player(g.HomePlayers[1].I);
+		int col = runner.getCurrentCol(), row = runner.getCurrentRow();
+		Drag(runner.gameObject, Cell(col - 2, row) + Vector3.up);
+		Assert.Equal(MoveIntention.MOVE_TYPE_GROUND_PASS, Game.clientMoveCollector.playerMoves[kicker].moveType);
+		EndTurn();
+
+		Assert.Same(Player(thief), Game.soccerBallControl.possessingPlayer);
+		Assert.Equal(new[] { col - 2, row }, new[] { runner.getCurrentCol(), runner.getCurrentRow() });
+	}
+
+	[Fact]
 	public void HalfTimeSwapsTheSides()
 	{
 		using Running server = Server.Start();
