@@ -640,6 +640,7 @@ public class InGameMenu : MonoBehaviour {
 	/// </summary>
 	public void handleAudioPanelBackBtn() {
 		showBottomButtons();
+		miniMenuSoundPanel.SetActive(false);
 		JSONObject mvMessage = new JSONObject();
 		mvMessage.AddField("ty", "CSA");
 

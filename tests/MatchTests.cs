@@ -135,6 +135,7 @@ public class MatchTests
 		Assert.True(menu.miniMenuSoundPanel.activeSelf);
 		menu.miniMenuSoundPanelMusicVolSlider.value = 0.25f;
 		Harness.Press(menu.miniMenuSoundPanelBackButton);
+		Assert.False(menu.miniMenuSoundPanel.activeSelf);
 		Assert.False(Game.turnTimerControl.paused);
 		Harness.UntilAnswered();
 
