@@ -14,9 +14,8 @@ public class TTSLogger : ILogHandler
 
     public TTSLogger()
     {
-        // OpenOrCreate without truncation writes from the start of an existing file, leaving older
-        // text after the new output if it was longer.
-        m_FileStream = new FileStream(Application.dataPath + "/TTSOutput.txt", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+        // Create empties an existing file, so each start's log begins afresh.
+        m_FileStream = new FileStream(Application.dataPath + "/TTSOutput.txt", FileMode.Create, FileAccess.ReadWrite);
         m_StreamWriter = new StreamWriter(m_FileStream);
 
         Debug.logger.logHandler = this;
