@@ -376,11 +376,15 @@ public class FlowTests
 		Harness.Press(Menu.leadersButton);
 		Harness.UntilMenu(16);
 		Assert.Equal(T("TK_ERROR_LOGGED_OUT"), Menu.errorText.text);
-		Assert.True(Menu.retryButton.gameObject.activeSelf);
+
+		// Its retry logs in by its own ids, no longer the account's: the signup page.
+		Harness.Press(Menu.retryButton);
+		Harness.UntilMenu(10);
 
 		// A server newer than the client: the out-of-date page, without a retry.
 		server.State.Version = EvvarexClient.CURRENT_VERSION + 1;
-		Harness.Press(Menu.retryButton);
+		Menu.signupNameText.text = "Newcomers";
+		Harness.Press(Menu.createAccountButton);
 		Harness.Until(() => Menu.errorText.text == T("TK_ERROR_WRONG_VERSION"));
 		Assert.Equal(16, Menu.currentMenuState);
 		Assert.False(Menu.retryButton.gameObject.activeSelf);

@@ -108,7 +108,8 @@ namespace GameServer
 					Account a = Accounts.FirstOrDefault(x => x.Hi == h && h > 0);
 					if (a != null) a.LastSeen = DateTime.UtcNow;
 					try {
-						if (a == null && h > 0 && Accounts.Any(x => x.OldHis.Contains(h))) reply = J.Msg("FLO");
+						// A login goes by its device and Steam ids, whatever old id it still carries.
+						if (a == null && h > 0 && ty != "CLI" && Accounts.Any(x => x.OldHis.Contains(h))) reply = J.Msg("FLO");
 						else reply = Dispatch(ty, m, a) ?? J.Msg("VOID");
 					} catch (Exception e) {
 						Console.Error.WriteLine("game server: " + ty + ": " + e);
