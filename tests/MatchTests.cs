@@ -135,6 +135,7 @@ public class MatchTests
 		Assert.True(menu.miniMenuSoundPanel.activeSelf);
 		menu.miniMenuSoundPanelMusicVolSlider.value = 0.25f;
 		Harness.Press(menu.miniMenuSoundPanelBackButton);
+		Assert.False(menu.miniMenuSoundPanel.activeSelf);
 		Assert.False(Game.turnTimerControl.paused);
 		Harness.UntilAnswered();
 
@@ -191,6 +192,33 @@ public class MatchTests
 	}
 
 	[Fact]
+	public void AnOpponentOnThePassersCellTakesTheBallBeforeTheKickAndTheTurnsMovesHappen()
+	{
+		using Running server = Server.Start();
+		int kicker = 0, thief = 0;
+		// A computer's player stands on the kick-off taker's cell.
+		Game g = StartSolo(server, "6107", report: (game, crs) => {
+			kicker = game.Holder;
+			thief = game.AwayPlayers[0].I;
+			JsonArray ppo = crs["crd"]["ppo"].AsArray();
+			JsonNode at = ppo.Single(p => (int)p["i"] == kicker), on = ppo.Single(p => (int)p["i"] == thief);
+			on["c"] = (int)at["c"]; on["r"] = (int)at["r"];
+		});
+		// The taker passes back; another player runs two cells.
+		GameObject pitch = GameObject.Find("MagicPassSelector");
+		Click(pitch);
+		Drag(pitch, Cell(8, 7));
+		PlayerControl runner = Player(g.HomePlayers[1].I);
+		int col = runner.getCurrentCol(), row = runner.getCurrentRow();
+		Drag(runner.gameObject, Cell(col - 2, row) + Vector3.up);
+		Assert.Equal(MoveIntention.MOVE_TYPE_GROUND_PASS, Game.clientMoveCollector.playerMoves[kicker].moveType);
+		EndTurn();
+
+		Assert.Same(Player(thief), Game.soccerBallControl.possessingPlayer);
+		Assert.Equal(new[] { col - 2, row }, new[] { runner.getCurrentCol(), runner.getCurrentRow() });
+	}
+
+	[Fact]
 	public void HalfTimeSwapsTheSides()
 	{
 		using Running server = Server.Start();
@@ -212,6 +240,7 @@ public class MatchTests
 		using Running server = Server.Start();
 		Game g = StartSolo(server, "6104");
 		lock (server.State) server.State.Accounts.Single(a => a.SteamId == "6104").Points = 8;
+		int wins = Harness.Stat("SOLO_WINS"), won = Harness.Stat("GAMES_WON"), goals = Harness.Stat("GOALS_SCORED");
 		PlayToTheLastTurn(server, g, 2, 0);
 		Harness.Until(() => Scene.preGameMenu.currentMenuState == 4);
 
@@ -223,6 +252,9 @@ public class MatchTests
 		// 11 points is the second level: the new rank goes to Steam.
 		Assert.True(Steamworks.SteamUserStats.GetStat("PLAYER_LEVEL", out int level));
 		Assert.Equal(2, level);
+		// The win and its two goals are counted, and the boards take the counts.
+		Assert.Equal(new[] { wins + 1, won + 1, goals + 2 }, new[] { Harness.Stat("SOLO_WINS"), Harness.Stat("GAMES_WON"), Harness.Stat("GOALS_SCORED") });
+		Assert.Equal(new int?[] { won + 1, Harness.Stat("ONLINE_WINS"), goals + 2 }, new[] { "GAMES_WON", "ONLINE_GAMES_WON", "GOALS_SCORED" }.Select(Steamworks.SteamUserStats.GetUploadedScore));
 	}
 
 	[Fact]
