@@ -116,9 +116,9 @@ public class PreGameMenu : MonoBehaviour {
 		customPlayersHelpButton, formationWithBallButton, formationWithoutBallButton, saveFormationButton;
 
 	// settings and store
-	public Text qualityText, languageText, emailEntryText, emailInfoText, storeBoostsText;
+	public Text qualityText, languageText, scrollDirectionText, emailEntryText, emailInfoText, storeBoostsText;
 	public Slider musicVolSlider, fxVolSlider;
-	public Button qualityButton, nextLanguageButton, prevLanguageButton, tipsButton, saveEmailButton;
+	public Button qualityButton, nextLanguageButton, prevLanguageButton, tipsButton, saveEmailButton, scrollDirectionButton;
 	public List<GameObject> storePurchaseTypeHighlights;
 
 	void Awake() {
@@ -128,7 +128,7 @@ public class PreGameMenu : MonoBehaviour {
 			watchButton, watchReplayButton, postGameWatchReplayButton, leadersButton, friendsButton, searchFriendButton, addFriendButton,
 			challengeFriendButton, sendRecoverEmailButton, sendRecoverCodeButton, myTeamButton, customizePlayersButton, resetPointsButton,
 			customPlayersHelpButton, saveCustomPlayersButton, formationButton, saveFormationButton, settingsButton, nextLanguageButton,
-			prevLanguageButton, tipsButton, saveEmailButton, storeButton };
+			prevLanguageButton, tipsButton, saveEmailButton, storeButton, scrollDirectionButton };
 		UnityEngine.Events.UnityAction[] actions = { handleBackButton, handleCreateAccountButton, handleRecoverAccountButton, handleRetryButton,
 			handlePlaySoloButton, handleTutorialButton, handlePlayOnlineButton, handleQuitButton, handleStartGameButton, handleCancelSearchButton,
 			handleResumableGamesButton, handleResumeGameButton, handleAbandonGameButton, handleWatchMainButton, handleWatchReplayButton,
@@ -136,7 +136,7 @@ public class PreGameMenu : MonoBehaviour {
 			handleChallengeFriendButton, handleSendRecoverEmailButton, handleSendRecoverCodeButton, handleMyTeamButton,
 			handleCustomizePlayersButton, handleResetPointsButton, handleCustomPlayersHelpButton, handleSaveCustomPlayersButton,
 			handleFormationButton, handleSaveFormationButton, handleSettingsButton, handleNextLanguageButton, handlePrevLanguageButton,
-			handleTipsButton, handleSaveEmailButton, HandleStorePageButton };
+			handleTipsButton, handleSaveEmailButton, HandleStorePageButton, handleScrollDirectionButton };
 		for (int i = 0; i < buttons.Length; i++) {
 			buttons[i].onClick.AddListener(actions[i]);
 		}
@@ -308,10 +308,14 @@ public class PreGameMenu : MonoBehaviour {
 			handleResumableGamesButton();
 			break;
 		case SETTINGS_PAGE:
-			// The volumes are kept by the server and come back at login.
+			// The settings are kept by the server and come back at login.
 			JSONObject volumes = request("CSA");
 			volumes.AddField("mvl", client.musicManager.musicSource.volume);
 			volumes.AddField("svl", client.musicManager.sfxSource.volume);
+			volumes.AddField("lang", client.textTranslator.activeLangString);
+			volumes.AddField("gl", qualityLevel);
+			volumes.AddField("hts", client.showHelpTips);
+			volumes.AddField("sd", client.scrollDirectionNormal);
 			send(volumes);
 			shiftToMenuForState(1);
 			break;
@@ -1173,7 +1177,7 @@ public class PreGameMenu : MonoBehaviour {
 
 	/****************************************** settings ******************************************/
 
-	// Opens settings; the volumes are sent (CSA) when the page is left with the back button.
+	// Opens settings; they are sent (CSA) when the page is left with the back button.
 	public void handleSettingsButton() {
 		shiftToMenuForState(SETTINGS_PAGE);
 	}
@@ -1182,6 +1186,7 @@ public class PreGameMenu : MonoBehaviour {
 		titleText.text = T("TK_BTN_SETTINGS");
 		showQualityLevel();
 		languageText.text = T("TK_TITLE_LANGUAGE") + ": " + T(client.textTranslator.activeLangString);
+		scrollDirectionText.text = T("TK_TITLE_SCROLL_DIRECTION") + ": " + T(client.scrollDirectionNormal ? "TK_TITLE_SCROLL_DIRECTION_NORMAL" : "TK_TITLE_SCROLL_DIRECTION_REVERESED");
 		musicVolSlider.value = client.musicManager.musicSource.volume;
 		fxVolSlider.value = client.musicManager.sfxSource.volume;
 		label(tipsButton, client.showHelpTips ? "TK_BTN_HIDE_TIPS" : "TK_BTN_SHOW_TIPS");
@@ -1194,7 +1199,7 @@ public class PreGameMenu : MonoBehaviour {
 		qualityText.text = T("TK_TITLE_GRAPHICS") + ": " + T(names[qualityLevel]);
 	}
 
-	// Applies a graphics level (0 fastest to 3 best) on this machine only.
+	// Applies a graphics level (0 fastest to 3 best).
 	public void handleQualitySettingsButton(int level) {
 		qualityLevel = level < 0 ? 0 : level >= QUALITY_LEVELS ? QUALITY_LEVELS - 1 : level;
 		QualitySettings.SetQualityLevel(qualityLevel);
@@ -1208,6 +1213,12 @@ public class PreGameMenu : MonoBehaviour {
 
 	public void handlePrevLanguageButton() {
 		client.textTranslator.prevLangage();
+		showSettingsPage();
+	}
+
+	// Reverses the camera's sideways panning (MasterCameraControl) or sets it back.
+	public void handleScrollDirectionButton() {
+		client.scrollDirectionNormal = !client.scrollDirectionNormal;
 		showSettingsPage();
 	}
 

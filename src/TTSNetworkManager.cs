@@ -404,6 +404,7 @@ public void loginSuccess(int humanId, string teamName, int teamFormation, int pr
         evvarexClient.upgradePoints = upgradePoints;
         evvarexClient.totalUpgradePointsForAllPlayers = totalPlayerPointsInUse;
         evvarexClient.scrollDirectionNormal = scrollDirection;
+        evvarexClient.showHelpTips = tipsState;
         evvarexClient.preGameMenu.handleQualitySettingsButton (graphicsLevel);
         evvarexClient.vsync = vsync;
         if (evvarexClient.vsync) {

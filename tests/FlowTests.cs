@@ -314,16 +314,24 @@ public class FlowTests
 	public void SettingsAreKept()
 	{
 		using Running server = Server.Start();
-		Account a = Harness.LogIn(server, "7901");
+		Harness.NewAccount(server, "7901").Tips = false;
+		Harness.Launch("7901");
+		Harness.UntilMenu(1);
 		Harness.Press(Menu.settingsButton);
 		Harness.Press(Menu.saveEmailButton);
 		Assert.Equal(T("TK_ERROR_NO_EMAIL_ENTERED"), Menu.emailInfoText.text);
 		Menu.emailEntryText.text = "striker@example.com";
 		Harness.Press(Menu.saveEmailButton);
 		Harness.UntilAnswered();
-		// The volumes are sent (CSA) on leaving the page.
+		// The volumes, language, quality, tips and camera panning are sent (CSA) on leaving the page.
 		Menu.musicVolSlider.value = 0.25f;
 		Menu.fxVolSlider.value = 0.5f;
+		Harness.Press(Menu.nextLanguageButton);
+		Harness.Press(Menu.qualityButton);
+		Harness.Press(Menu.tipsButton);
+		Harness.Press(Menu.scrollDirectionButton);
+		Assert.Equal((0, true, false), (Menu.qualityLevel, Client.showHelpTips, Client.scrollDirectionNormal));
+		Assert.EndsWith(": " + T("TK_TITLE_SCROLL_DIRECTION_REVERESED"), Menu.scrollDirectionText.text);
 		Harness.Press(Menu.backButton);
 		Harness.UntilAnswered();
 
@@ -332,6 +340,7 @@ public class FlowTests
 		Harness.UntilMenu(1);
 		Assert.Equal("striker@example.com", Client.getEmailAddress());
 		Assert.Equal((0.25f, 0.5f), (Scene.musicManager.musicSource.volume, Scene.musicManager.sfxSource.volume));
+		Assert.Equal((TextTranslator.TK_SPANISH, 0, true, false), (Client.textTranslator.activeLangString, Menu.qualityLevel, Client.showHelpTips, Client.scrollDirectionNormal));
 	}
 
 	[Fact]

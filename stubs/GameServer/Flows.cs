@@ -82,6 +82,7 @@ namespace GameServer
 				return null;
 			case "CSA":
 				a.Mvl = J.D(m, "mvl", a.Mvl); a.Svl = J.D(m, "svl", a.Svl);
+				a.Lang = J.S(m, "lang", a.Lang); a.Gl = J.I(m, "gl", a.Gl); a.Tips = J.I(m, "hts", a.Tips ? 1 : 0) != 0; a.Sd = J.I(m, "sd", a.Sd ? 1 : 0) != 0;
 				return null;
 			case "CSEM": {
 				string em = J.S(m, "em").Trim();
