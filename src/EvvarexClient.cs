@@ -318,6 +318,8 @@ public class EvvarexClient : MonoBehaviour {
 		Screen.autorotateToPortrait = false;
 		Screen.autorotateToPortraitUpsideDown = false;
 		
+		// The pitch is built once: LaunchGame runs again on the error page's retry.
+		gridManager.createGrid ();
 		LaunchGame ();
 	}
 	
@@ -333,7 +335,6 @@ public class EvvarexClient : MonoBehaviour {
 		Time.timeScale = TimeScaleFullSpeed;
 
 			preGameMenu.shiftToMenuForState(11);
-		gridManager.createGrid ();
 		gameProcessor.stopGame ();
 
 			preGameMenu.handleQualitySettingsButton(STARTING_QUALITY_LEVEL);

@@ -169,5 +169,6 @@ public class MenuTests
 		Harness.Press(Menu.retryButton);
 		Harness.UntilMenu(1);
 		Assert.Equal("Late", Scene.client.teamName);
+		Assert.Equal(GridManager.GRID_SIZE_X * GridManager.GRID_SIZE_Y, Scene.processor.gridManager.gridBag.GetComponentsInChildren<GridBlock>().Length);
 	}
 }
