@@ -575,7 +575,8 @@ public class PreGameMenu : MonoBehaviour {
 
 	// The result page of a finished game (SGE), a quit one (SGQ) or a listed one (SPGDRG). Every field is
 	// optional: res is this side's result (1 win, 0 loss, 2 draw, 3 forfeited), pts the points earned, names
-	// and score fall back to the last match. A new rank key (rk) goes to client.setRank (level-up popup).
+	// and score fall back to the last match. A new rank key (rk) goes to client.setRank (level-up popup), the total to
+	// client.prestiegePoints (the main menu's points).
 	public void updatePostGameScreen(JSONObject message) {
 		int state = POST_GAME_PAGE;
 		if (currentMenuState == (int)EvvarexClient.menuStates.ONLINE_RESUMABLE_GAMES_PAGE) {
@@ -602,6 +603,7 @@ public class PreGameMenu : MonoBehaviour {
 		postGameScoreText.text = homeName + " " + homeScore + " - " + awayScore + " " + awayName
 			+ (message != null && message.HasField("hps") ? " (" + intField(message, "hps", 0) + " - " + intField(message, "aps", 0) + " " + T("TK_PENALTYS") + ")" : string.Empty);
 		int total = intField(message, "" + client.myHumanId, client.prestiegePoints);
+		client.prestiegePoints = total;
 		postGamePointsText.text = T("TK_TITLE_POINTS_EARNED") + ": " + intField(message, "pts", 0) + "\n" + T("TK_TITLE_POINTS_TOTAL") + ": " + total;
 		if (message != null && message.HasField("rk")) {
 			client.setRank(message.GetField("rk").str);

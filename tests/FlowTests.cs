@@ -103,6 +103,9 @@ public class FlowTests
 		Harness.Until(() => server.State.Games[open].Phase == 2 && !Waiting);
 		Assert.Empty(Client.resumableGamesList);
 		Assert.Equal(a.Id, server.State.Games[open].QuitBy);
+		// The main menu shows the new total.
+		Harness.Press(Menu.backButton);
+		Assert.Equal(T("TK_TITLE_POINTS") + ": 3", Menu.pointsText.text);
 	}
 
 	[Fact]
