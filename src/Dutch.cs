@@ -104,6 +104,24 @@ public class Dutch : LangFile {
 		langMap.Add("TK_FIRST_USE_MARKING_MODE", "MARKEER MODUS!\n Sleep en verplaats tot en met 3 spelers op spelers van de tegenstander en zij zullen deze volgen totdat ze ergens anders naartoe worden verplaatst ");
 		langMap.Add("TK_FIRST_USE_TIME_BOOST", "MEER TIJD!\n Je hebt nu meer bedenktijd! De Turn Timer is weer vol!");
 		langMap.Add("TK_FIRST_USE_SPEED_BOOST", "SNELHEID\n Al je spelers kunnen tijdens deze beurt sneller rennen");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_0", "Snelheid");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_1", "Meer kracht");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_2", "Meer tijd");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_3", "Markeer modus");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_4", "Combo");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_5", "Vertraging");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_0", "Snelheid");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_1", "Kracht");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_2", "Tijd");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_3", "Markeren");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_4", "Combo");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_5", "Vertraging");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_0", "Al je spelers kunnen tijdens deze beurt verder rennen.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_1", "Je spelers kunnen de bal tijdens deze beurt verder passen.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_2", "De Turn Timer is weer vol.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_3", "Tot en met 3 van je spelers volgen spelers van de tegenstander.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_4", "Passen en schieten binnen één beurt.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_5", "Eén van je spelers wacht even voordat hij beweegt.");
 
 		langMap.Add("TK_BTN_SHOW_ARROW", "LAAT AANWIJZER ZIEN");
 		langMap.Add("TK_BTN_HIDE_ARROW", "VERBERG AANWIJZER");

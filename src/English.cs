@@ -91,6 +91,24 @@ public class English : LangFile {
 		langMap.Add("TK_FIRST_USE_MARKING_MODE", "MARKING MODE!\n Drag and release up to 3 of your players onto opponent players and they will follow them until moved somewhere else");
 		langMap.Add("TK_FIRST_USE_TIME_BOOST", "MORE TIME!\n You now have more thinking time! The Turn Timer is reset to full!");
 		langMap.Add("TK_FIRST_USE_SPEED_BOOST", "SPEED!!\n All your players can now run a little farther for this turn!");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_0", "Speed Boost");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_1", "Power Boost");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_2", "More Time");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_3", "Marking Mode");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_4", "Combo");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_5", "Delay");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_0", "Speed");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_1", "Power");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_2", "Time");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_3", "Marking");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_4", "Combo");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_5", "Delay");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_0", "All your players can run a little farther this turn.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_1", "Your players can pass the ball farther this turn.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_2", "The Turn Timer is reset to full.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_3", "Up to 3 of your players follow opponent players.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_4", "Pass and shoot in one turn.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_5", "One of your players waits a moment before he moves.");
 		
 		// Buttons
 		langMap.Add("TK_BTN_SHOW_ARROW", "SHOW ARROW");

@@ -92,6 +92,24 @@ public class French : LangFile {
             langMap.Add("TK_FIRST_USE_MARKING_MODE", "MODE MARQUAGE\n Glisser et relâcher jusqu'à 3 joueurs contre l'adversaire, et ils vont les suivres jusqu'à ce que vous les déplacés ailleurs");
             langMap.Add("TK_FIRST_USE_TIME_BOOST", "PLUS DE TEMPS\n Maintenant vous avez plus de temps pour penser! Le temps est réinitialiser complètement");
             langMap.Add("TK_FIRST_USE_SPEED_BOOST", "VITESSE!!\n Tout vos joueurs peuvent maintenant courir un petit peu plus loin dans ce tour");
+            langMap.Add("TK_BOOST_DATA_NAME_TYPE_0", "Vitesse");
+            langMap.Add("TK_BOOST_DATA_NAME_TYPE_1", "Super stimulant");
+            langMap.Add("TK_BOOST_DATA_NAME_TYPE_2", "Plus de temps");
+            langMap.Add("TK_BOOST_DATA_NAME_TYPE_3", "Mode marquage");
+            langMap.Add("TK_BOOST_DATA_NAME_TYPE_4", "Combo");
+            langMap.Add("TK_BOOST_DATA_NAME_TYPE_5", "Retard");
+            langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_0", "Vitesse");
+            langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_1", "Super");
+            langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_2", "Temps");
+            langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_3", "Marquage");
+            langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_4", "Combo");
+            langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_5", "Retard");
+            langMap.Add("TK_BOOST_DATA_DESC_TYPE_0", "Tous vos joueurs peuvent courir un peu plus loin dans ce tour.");
+            langMap.Add("TK_BOOST_DATA_DESC_TYPE_1", "Vos joueurs peuvent passer le ballon plus loin dans ce tour.");
+            langMap.Add("TK_BOOST_DATA_DESC_TYPE_2", "Le temps du tour est réinitialisé complètement.");
+            langMap.Add("TK_BOOST_DATA_DESC_TYPE_3", "Jusqu'à 3 de vos joueurs suivent des joueurs adverses.");
+            langMap.Add("TK_BOOST_DATA_DESC_TYPE_4", "Passer et tirer dans un tour.");
+            langMap.Add("TK_BOOST_DATA_DESC_TYPE_5", "Un de vos joueurs attend un instant avant de bouger.");
 
             langMap.Add("TK_BTN_SHOW_ARROW", "MONTRER FLECHE");
             langMap.Add("TK_BTN_HIDE_ARROW", "CACHER FLECHE");

@@ -98,6 +98,24 @@ public class Italian : LangFile
         langMap.Add("TK_FIRST_USE_MARKING_MODE", "MODALITA ' DI MARCATURA!\n Porta e rilascia fino a 3 dei tuoi giocatori sugli avversari e li seguiranno fino a quando saranno spostati altrove");
         langMap.Add("TK_FIRST_USE_TIME_BOOST", "PIU' TEMPO!\n Ora avrai più tempo per pensare! In Timer del Turno è stato azzerato del tutto!");
         langMap.Add("TK_FIRST_USE_SPEED_BOOST", "VELOCITA'!!\n Tutti i tuoi giocatori possono ora correre più a lungo in questo turno!");
+        langMap.Add("TK_BOOST_DATA_NAME_TYPE_0", "Velocità");
+        langMap.Add("TK_BOOST_DATA_NAME_TYPE_1", "Boost di potenza");
+        langMap.Add("TK_BOOST_DATA_NAME_TYPE_2", "Più tempo");
+        langMap.Add("TK_BOOST_DATA_NAME_TYPE_3", "Modalità di marcatura");
+        langMap.Add("TK_BOOST_DATA_NAME_TYPE_4", "Combo");
+        langMap.Add("TK_BOOST_DATA_NAME_TYPE_5", "Ritardo");
+        langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_0", "Velocità");
+        langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_1", "Potenza");
+        langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_2", "Tempo");
+        langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_3", "Marcatura");
+        langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_4", "Combo");
+        langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_5", "Ritardo");
+        langMap.Add("TK_BOOST_DATA_DESC_TYPE_0", "Tutti i tuoi giocatori possono correre più a lungo in questo turno.");
+        langMap.Add("TK_BOOST_DATA_DESC_TYPE_1", "I tuoi giocatori possono passare la palla più lontano in questo turno.");
+        langMap.Add("TK_BOOST_DATA_DESC_TYPE_2", "Il Timer del Turno viene azzerato del tutto.");
+        langMap.Add("TK_BOOST_DATA_DESC_TYPE_3", "Fino a 3 dei tuoi giocatori seguono gli avversari.");
+        langMap.Add("TK_BOOST_DATA_DESC_TYPE_4", "Passare e tirare in un solo turno.");
+        langMap.Add("TK_BOOST_DATA_DESC_TYPE_5", "Uno dei tuoi giocatori aspetta un attimo prima di muoversi.");
 
         langMap.Add("TK_BTN_SHOW_ARROW", "MOSTRA LA FRECCIA");
         langMap.Add("TK_BTN_HIDE_ARROW", "NASCONDI LA FRECCIA");

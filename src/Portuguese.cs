@@ -98,6 +98,24 @@ public class Portuguese : LangFile
 		langMap.Add("TK_FIRST_USE_MARKING_MODE", "MODO DE MARCAÇÃO!\n Arraste e solte até 3 jogadores seus até os jogadores rivais e eles irão seguí-los até serem movidos para outro lugar");
 		langMap.Add("TK_FIRST_USE_TIME_BOOST", "MAIS TEMPO!\n Você agora tem mais tempo para pensar! O Cronômetro do Tempo encheu-se novamente!");
 		langMap.Add("TK_FIRST_USE_SPEED_BOOST", "Velocidade!!\n Todos os seus jogadores podem agora correr mais rápido nesse turno!");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_0", "Velocidade");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_1", "Super poder");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_2", "Mais tempo");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_3", "Modo de marcação");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_4", "Combo");
+		langMap.Add("TK_BOOST_DATA_NAME_TYPE_5", "Atraso");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_0", "Velocidade");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_1", "Poder");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_2", "Tempo");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_3", "Marcação");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_4", "Combo");
+		langMap.Add("TK_BOOST_DATA_SHORT_NAME_TYPE_5", "Atraso");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_0", "Todos os seus jogadores podem correr um pouco mais longe nesse turno.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_1", "Seus jogadores podem passar a bola mais longe nesse turno.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_2", "O Cronômetro do Tempo enche-se novamente.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_3", "Até 3 jogadores seus seguem os jogadores rivais.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_4", "Passe e chute em um turno.");
+		langMap.Add("TK_BOOST_DATA_DESC_TYPE_5", "Um jogador seu espera um momento antes de se mover.");
 
 
 		// --------------------- UI Text ---------------------------------------------

@@ -147,13 +147,23 @@ public class MenuTests
 	public void StoreListsTheBoostsHeld()
 	{
 		using Running server = Server.Start();
-		Harness.LogIn(server, "6501");
+		Account a = Harness.LogIn(server, "6501");
 		Harness.Press(Menu.storeButton);
 		foreach (int type in Enumerable.Range(0, 6)) {
-			Assert.Contains("\n" + T("TK_BOOST_DATA_NAME_TYPE_" + type) + ": 5 - ", Menu.storeBoostsText.text);
+			Assert.Contains("\n" + T("TK_BOOST_DATA_NAME_TYPE_" + type) + ": 5 - " + T("TK_BOOST_DATA_DESC_TYPE_" + type), Menu.storeBoostsText.text);
 		}
 		Assert.True(Menu.storePurchaseTypeHighlights[0].activeSelf);
 		Assert.False(Menu.storePurchaseTypeHighlights[1].activeSelf);
+
+		// Each language (the account's, at login) names and tells every boost.
+		foreach (string lang in new[] { TextTranslator.TK_ENGLISH, TextTranslator.TK_GERMAN, TextTranslator.TK_SPANISH, TextTranslator.TK_FRENCH,
+			TextTranslator.TK_ITALIAN, TextTranslator.TK_DUTCH, TextTranslator.TK_PORTUGUESE, TextTranslator.TK_RUSSIAN }) {
+			lock (server.State) a.Lang = lang;
+			Harness.Launch("6501");
+			Harness.UntilMenu(1);
+			Harness.Press(Menu.storeButton);
+			Assert.DoesNotContain("NO_TRANS_FOUND", Menu.storeBoostsText.text + string.Concat(Scene.client.boostData.Select(b => b.GetField("shortName").str)));
+		}
 	}
 
 	[Fact]
