@@ -224,8 +224,8 @@ public static class Scene {
 		Group(g, "customPlayersPanel", "customizePlayersPointsAvailableValue customPlayerErrorText customPlayerNameText saveCustomPlayersButton customPlayersHelpButton "
 			+ "customPlayerNameButton customPlayerModelButton customPlayerTokenButton");
 		Group(g, "formationPanel", "formationText formationWithBallButton formationWithoutBallButton saveFormationButton");
-		Group(g, "settingsPanel", "qualityText languageText emailEntryText emailInfoText musicVolSlider fxVolSlider qualityButton nextLanguageButton "
-			+ "prevLanguageButton tipsButton saveEmailButton");
+		Group(g, "settingsPanel", "qualityText languageText scrollDirectionText emailEntryText emailInfoText musicVolSlider fxVolSlider qualityButton "
+			+ "nextLanguageButton prevLanguageButton tipsButton saveEmailButton scrollDirectionButton");
 		Group(g, "storePanel", "storeBoostsText");
 		foreach (PlayerSkillSlider slider in g.skillSliders) {
 			slider.transform.SetParent(g.customPlayersPanel.transform, false);

@@ -117,9 +117,9 @@ public class PreGameMenu : MonoBehaviour {
 		formationWithBallButton, formationWithoutBallButton, saveFormationButton;
 
 	// settings and store
-	public Text qualityText, languageText, emailEntryText, emailInfoText, storeBoostsText;
+	public Text qualityText, languageText, scrollDirectionText, emailEntryText, emailInfoText, storeBoostsText;
 	public Slider musicVolSlider, fxVolSlider;
-	public Button qualityButton, nextLanguageButton, prevLanguageButton, tipsButton, saveEmailButton;
+	public Button qualityButton, nextLanguageButton, prevLanguageButton, tipsButton, saveEmailButton, scrollDirectionButton;
 	public List<GameObject> storePurchaseTypeHighlights;
 
 	void Awake() {
@@ -129,7 +129,8 @@ public class PreGameMenu : MonoBehaviour {
 			watchButton, watchReplayButton, postGameWatchReplayButton, leadersButton, friendsButton, searchFriendButton, addFriendButton,
 			challengeFriendButton, sendRecoverEmailButton, sendRecoverCodeButton, myTeamButton, customizePlayersButton, resetPointsButton,
 			customPlayersHelpButton, saveCustomPlayersButton, customPlayerNameButton, customPlayerModelButton, customPlayerTokenButton,
-			formationButton, saveFormationButton, settingsButton, nextLanguageButton, prevLanguageButton, tipsButton, saveEmailButton, storeButton };
+			formationButton, saveFormationButton, settingsButton, nextLanguageButton, prevLanguageButton, tipsButton, saveEmailButton, storeButton,
+			scrollDirectionButton };
 		UnityEngine.Events.UnityAction[] actions = { handleBackButton, handleCreateAccountButton, handleRecoverAccountButton, handleRetryButton,
 			handlePlaySoloButton, handleTutorialButton, handlePlayOnlineButton, handleQuitButton, handleStartGameButton, handleCancelSearchButton,
 			handleResumableGamesButton, handleResumeGameButton, handleAbandonGameButton, handleWatchMainButton, handleWatchReplayButton,
@@ -138,7 +139,7 @@ public class PreGameMenu : MonoBehaviour {
 			handleCustomizePlayersButton, handleResetPointsButton, handleCustomPlayersHelpButton, handleSaveCustomPlayersButton,
 			handleCustomPlayerNameButton, handleCustomPlayerModelButton, handleCustomPlayerTokenButton, handleFormationButton,
 			handleSaveFormationButton, handleSettingsButton, handleNextLanguageButton, handlePrevLanguageButton, handleTipsButton,
-			handleSaveEmailButton, HandleStorePageButton };
+			handleSaveEmailButton, HandleStorePageButton, handleScrollDirectionButton };
 		for (int i = 0; i < buttons.Length; i++) {
 			buttons[i].onClick.AddListener(actions[i]);
 		}
@@ -316,10 +317,14 @@ public class PreGameMenu : MonoBehaviour {
 			handleResumableGamesButton();
 			break;
 		case SETTINGS_PAGE:
-			// The volumes are kept by the server and come back at login.
+			// The settings are kept by the server and come back at login.
 			JSONObject volumes = request("CSA");
 			volumes.AddField("mvl", client.musicManager.musicSource.volume);
 			volumes.AddField("svl", client.musicManager.sfxSource.volume);
+			volumes.AddField("lang", client.textTranslator.activeLangString);
+			volumes.AddField("gl", qualityLevel);
+			volumes.AddField("hts", client.showHelpTips);
+			volumes.AddField("sd", client.scrollDirectionNormal);
 			send(volumes);
 			shiftToMenuForState(1);
 			break;
@@ -579,7 +584,8 @@ public class PreGameMenu : MonoBehaviour {
 
 	// The result page of a finished game (SGE), a quit one (SGQ) or a listed one (SPGDRG). Every field is
 	// optional: res is this side's result (1 win, 0 loss, 2 draw, 3 forfeited), pts the points earned, names
-	// and score fall back to the last match. A new rank key (rk) goes to client.setRank (level-up popup).
+	// and score fall back to the last match. A new rank key (rk) goes to client.setRank (level-up popup), the total to
+	// client.prestiegePoints (the main menu's points).
 	public void updatePostGameScreen(JSONObject message) {
 		int state = POST_GAME_PAGE;
 		if (currentMenuState == (int)EvvarexClient.menuStates.ONLINE_RESUMABLE_GAMES_PAGE) {
@@ -606,6 +612,7 @@ public class PreGameMenu : MonoBehaviour {
 		postGameScoreText.text = homeName + " " + homeScore + " - " + awayScore + " " + awayName
 			+ (message != null && message.HasField("hps") ? " (" + intField(message, "hps", 0) + " - " + intField(message, "aps", 0) + " " + T("TK_PENALTYS") + ")" : string.Empty);
 		int total = intField(message, "" + client.myHumanId, client.prestiegePoints);
+		client.prestiegePoints = total;
 		postGamePointsText.text = T("TK_TITLE_POINTS_EARNED") + ": " + intField(message, "pts", 0) + "\n" + T("TK_TITLE_POINTS_TOTAL") + ": " + total;
 		if (message != null && message.HasField("rk")) {
 			client.setRank(message.GetField("rk").str);
@@ -1254,7 +1261,7 @@ public class PreGameMenu : MonoBehaviour {
 
 	/****************************************** settings ******************************************/
 
-	// Opens settings; the volumes are sent (CSA) when the page is left with the back button.
+	// Opens settings; they are sent (CSA) when the page is left with the back button.
 	public void handleSettingsButton() {
 		shiftToMenuForState(SETTINGS_PAGE);
 	}
@@ -1263,6 +1270,7 @@ public class PreGameMenu : MonoBehaviour {
 		titleText.text = T("TK_BTN_SETTINGS");
 		showQualityLevel();
 		languageText.text = T("TK_TITLE_LANGUAGE") + ": " + T(client.textTranslator.activeLangString);
+		scrollDirectionText.text = T("TK_TITLE_SCROLL_DIRECTION") + ": " + T(client.scrollDirectionNormal ? "TK_TITLE_SCROLL_DIRECTION_NORMAL" : "TK_TITLE_SCROLL_DIRECTION_REVERESED");
 		musicVolSlider.value = client.musicManager.musicSource.volume;
 		fxVolSlider.value = client.musicManager.sfxSource.volume;
 		label(tipsButton, client.showHelpTips ? "TK_BTN_HIDE_TIPS" : "TK_BTN_SHOW_TIPS");
@@ -1275,7 +1283,7 @@ public class PreGameMenu : MonoBehaviour {
 		qualityText.text = T("TK_TITLE_GRAPHICS") + ": " + T(names[qualityLevel]);
 	}
 
-	// Applies a graphics level (0 fastest to 3 best) on this machine only.
+	// Applies a graphics level (0 fastest to 3 best).
 	public void handleQualitySettingsButton(int level) {
 		qualityLevel = level < 0 ? 0 : level >= QUALITY_LEVELS ? QUALITY_LEVELS - 1 : level;
 		QualitySettings.SetQualityLevel(qualityLevel);
@@ -1289,6 +1297,12 @@ public class PreGameMenu : MonoBehaviour {
 
 	public void handlePrevLanguageButton() {
 		client.textTranslator.prevLangage();
+		showSettingsPage();
+	}
+
+	// Reverses the camera's sideways panning (MasterCameraControl) or sets it back.
+	public void handleScrollDirectionButton() {
+		client.scrollDirectionNormal = !client.scrollDirectionNormal;
 		showSettingsPage();
 	}
 
