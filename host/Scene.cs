@@ -17,6 +17,8 @@ public static class Scene {
 	public static MusicManager musicManager;
 	// In-game controls that no script holds a Button for.
 	public static Button doneButton, cameraButton, tipsButton;
+	// The texts a user types into (the editor's input fields).
+	public static HashSet<Text> textFields;
 
 	/// <summary>Forgets any earlier scene (EngineLoop.Reset) and builds this one; EngineLoop.Begin() starts it.</summary>
 	public static void Build() {
@@ -272,18 +274,20 @@ public static class Scene {
 		Group(m, "boostsPanel", "boostsRemainingLabel");
 		Group(m, "gameWillBeResumedPanel", "gameWillBeResumedText");
 		Group(m, "gameWasQuitPanel", "gameWasQuitText");
+		Group(m, "iconImage", "iconText");
 		Group(m, "helpTips", "helpTipsLeftText helpTipsRightText helpTipsBoostsText helpTipsBoostsImage");
 		foreach (BoostButtonGroup boost in m.allBoostButtons) {
 			boost.transform.SetParent(m.boostsPanel.transform, false);
 		}
 	}
 
-	// Puts the named widgets of owner (its fields) under its panel field.
+	// Puts the named widgets of owner (its fields) under its panel field (or widget).
 	static void Group(Component owner, string panel, string widgets) {
-		Transform under = ((GameObject)owner.GetType().GetField(panel).GetValue(owner)).transform;
+		object holder = owner.GetType().GetField(panel).GetValue(owner);
+		Transform under = holder is GameObject o ? o.transform : ((Component)holder).transform;
 		foreach (string name in widgets.Split(' ')) {
 			object widget = owner.GetType().GetField(name).GetValue(owner);
-			(widget is GameObject o ? o.transform : ((Component)widget).transform).SetParent(under, false);
+			(widget is GameObject w ? w.transform : ((Component)widget).transform).SetParent(under, false);
 		}
 	}
 
@@ -362,6 +366,8 @@ public static class Scene {
 		}
 		preGameMenu.musicVolSlider.onValueChanged.AddListener(delegate { preGameMenu.handleMusicVolumeChanged(); });
 		preGameMenu.fxVolSlider.onValueChanged.AddListener(delegate { preGameMenu.handleFxVolumeChanged(); });
+		textFields = new HashSet<Text> { preGameMenu.signupNameText, preGameMenu.friendSearchText, preGameMenu.emailEntryText, preGameMenu.recoverEmailText,
+			preGameMenu.recoverCodeText, preGameMenu.customPlayerNameText, p.reportBugEnteredText };
 		// The recover page's two steps: the email, then the code from it.
 		preGameMenu.recoverScreenPhase1.AddRange(new[] { preGameMenu.recoverEmailText.gameObject, preGameMenu.sendRecoverEmailButton.gameObject });
 		preGameMenu.recoverScreenPhase2.AddRange(new[] { preGameMenu.recoverCodeText.gameObject, preGameMenu.sendRecoverCodeButton.gameObject });

@@ -92,4 +92,18 @@ static class Harness
 	{
 		return panel.GetComponentsInChildren<GenericChoiceButton>()[index].button;
 	}
+
+	/// <summary>The mouse's frames of a click or a drag, one a frame (host/Mouse).</summary>
+	static void Run(System.Collections.Generic.List<(Vector3 at, bool held)> frames)
+	{
+		foreach (var frame in frames) {
+			Mouse.Apply(frame);
+			EngineLoop.Step();
+		}
+	}
+
+	public static void Click(GameObject target) => Run(Mouse.Click(Mouse.Visible(target) ?? throw new Exception(target.name + " is hidden")));
+
+	/// <summary>Presses the mouse on the object, drags it to a world point over a few frames and lets go.</summary>
+	public static void Drag(GameObject target, Vector3 to) => Run(Mouse.Drag(Mouse.Visible(target) ?? throw new Exception(target.name + " is hidden"), to));
 }

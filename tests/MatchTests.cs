@@ -48,45 +48,6 @@ public class MatchTests
 	static PlayerControl Player(int id) => Game.allPlayersMap[id].GetComponent<PlayerControl>();
 	static Vector3 Cell(int col, int row) => Game.gridManager.getPositionVectorForGrid(col, row);
 
-	// A point on top of the object that the mouse reaches first from the camera (where the user would click).
-	static Vector3 Visible(GameObject target)
-	{
-		Bounds b = target.GetComponent<Collider>().bounds;
-		float[] at = { 0.5f, 0.25f, 0.75f, 0.05f, 0.95f };
-		foreach (float x in at) {
-			foreach (float z in at) {
-				Vector3 p = new Vector3(b.min.x + b.size.x * x, b.max.y, b.min.z + b.size.z * z);
-				RaycastHit[] hits = Physics.RaycastAll(Camera.main.ScreenPointToRay(Camera.main.WorldToScreenPoint(p)));
-				if (hits.Length > 0 && hits.OrderBy(h => h.distance).First().collider.gameObject == target) return p;
-			}
-		}
-		throw new Exception(target.name + " is hidden");
-	}
-
-	static void Click(GameObject target)
-	{
-		Input.mousePosition = Camera.main.WorldToScreenPoint(Visible(target));
-		Input.SetMouseButton(0, true);
-		EngineLoop.Step();
-		Input.SetMouseButton(0, false);
-		EngineLoop.Step();
-	}
-
-	// Presses the mouse on the object, drags it to a world point over a few frames and lets go.
-	static void Drag(GameObject target, Vector3 to)
-	{
-		Vector3 from = Visible(target);
-		Input.mousePosition = Camera.main.WorldToScreenPoint(from);
-		Input.SetMouseButton(0, true);
-		EngineLoop.Step();
-		for (int i = 1; i <= 10; i++) {
-			Input.mousePosition = Camera.main.WorldToScreenPoint(Vector3.Lerp(from, to, i / 10f));
-			EngineLoop.Step();
-		}
-		Input.SetMouseButton(0, false);
-		EngineLoop.Step();
-	}
-
 	/// <summary>Draws every number as the same value: 0 misses every shot and saves every penalty, 0.99 scores them all, 0.2 lets the keeper save a near shot.</summary>
 	class Draws : System.Random
 	{
@@ -103,7 +64,7 @@ public class MatchTests
 		Assert.Equal(1, Game.turnNumber);
 		PlayerControl mover = Player(g.HomePlayers[1].I);
 		int col = mover.getCurrentCol(), row = mover.getCurrentRow();
-		Drag(mover.gameObject, Cell(col + 2, row) + Vector3.up);
+		Harness.Drag(mover.gameObject, Cell(col + 2, row) + Vector3.up);
 		Assert.True(Game.clientMoveCollector.playerMoves.ContainsKey(mover.id));
 
 		EndTurn();
@@ -172,9 +133,9 @@ public class MatchTests
 		Assert.Equal(shooter, Game.soccerBallControl.possessingPlayer.id);
 		Assert.Equal(18, Player(shooter).getCurrentCol());
 
-		Click(Game.goalZone.awayShootButton);
+		Harness.Click(Game.goalZone.awayShootButton);
 		Assert.True(Game.myTargetShootSelectorControl.currentlyShowing);
-		Click(Game.myTargetShootSelectorControl.leftSideControl);
+		Harness.Click(Game.myTargetShootSelectorControl.leftSideControl);
 		Assert.Equal(MoveIntention.MOVE_TYPE_SHOOT, Game.clientMoveCollector.playerMoves[shooter].moveType);
 		EndTurn();
 
@@ -206,11 +167,11 @@ public class MatchTests
 		});
 		// The taker passes back; another player runs two cells.
 		GameObject pitch = GameObject.Find("MagicPassSelector");
-		Click(pitch);
-		Drag(pitch, Cell(8, 7));
+		Harness.Click(pitch);
+		Harness.Drag(pitch, Cell(8, 7));
 		PlayerControl runner = Player(g.HomePlayers[1].I);
 		int col = runner.getCurrentCol(), row = runner.getCurrentRow();
-		Drag(runner.gameObject, Cell(col - 2, row) + Vector3.up);
+		Harness.Drag(runner.gameObject, Cell(col - 2, row) + Vector3.up);
 		Assert.Equal(MoveIntention.MOVE_TYPE_GROUND_PASS, Game.clientMoveCollector.playerMoves[kicker].moveType);
 		EndTurn();
 
@@ -269,7 +230,7 @@ public class MatchTests
 		Harness.Press(Scene.popupManager.penaltyShootoutPopupOKBtn);
 		for (int kick = 0; kick < 5; kick++) {
 			Harness.Until(() => Game.myTargetShootSelectorControl.currentlyShowing);
-			Click(Game.myTargetShootSelectorControl.rightSideControl);
+			Harness.Click(Game.myTargetShootSelectorControl.rightSideControl);
 		}
 		Harness.Until(() => Scene.preGameMenu.currentMenuState == 4);
 
@@ -300,11 +261,11 @@ public class MatchTests
 
 		// A double click on the pitch and a drag: the ball holder passes back to (8,7); the player at (6,6) runs there to meet it.
 		GameObject pitch = GameObject.Find("MagicPassSelector");
-		Click(pitch);
-		Drag(pitch, Cell(8, 7));
+		Harness.Click(pitch);
+		Harness.Drag(pitch, Cell(8, 7));
 		Assert.Equal(5, guide.getCurrentStep());
 		PlayerControl runner = Game.myPlayerIds.Select(Player).Single(p => p.getCurrentCol() == 6 && p.getCurrentRow() == 6);
-		Drag(runner.gameObject, Cell(8, 7) + Vector3.up);
+		Harness.Drag(runner.gameObject, Cell(8, 7) + Vector3.up);
 		Assert.Equal(7, guide.getCurrentStep());
 		Harness.Press(Scene.popupManager.generalTextPopupButtonOK);
 		Assert.Equal(8, guide.getCurrentStep());

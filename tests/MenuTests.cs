@@ -113,29 +113,17 @@ public class MenuTests
 		Harness.Press(Menu.formationButton);
 		EngineLoop.RunFor(2);
 		PlayerControl first = Menu.menuTeamMovingTrackPlayer.GetComponent<PlayerControl>();
-		void Drag(int col, int row)
-		{
-			Camera cam = Scene.processor.masterCameraControls.activeCam;
-			Input.mousePosition = cam.WorldToScreenPoint(first.transform.position + Vector3.up);
-			Input.SetMouseButton(0, true);
-			EngineLoop.Step();
-			Input.mousePosition = cam.WorldToScreenPoint(Scene.processor.gridManager.getPositionVectorForGrid(col, row));
-			EngineLoop.Step();
-			Input.SetMouseButton(0, false);
-			EngineLoop.Step();
-		}
-
 		// With the ball, nobody left on the kick-off cell: refused before sending.
-		Drag(9, 6);
+		Harness.Drag(first.gameObject, Scene.processor.gridManager.getPositionVectorForGrid(9, 6));
 		Harness.Press(Menu.saveFormationButton);
 		Assert.Equal(T("TK_FORMATION_INVALID"), Popups.generalTextPopupText.text);
 		Assert.False(Harness.Sent("CSFM"));
 		Assert.False(Steamworks.SteamUserStats.GetAchievement("STRATEGIST", out _));
 
 		// Back on it, and without the ball from (8, 3) to (5, 3).
-		Drag(10, 6);
+		Harness.Drag(first.gameObject, Scene.processor.gridManager.getPositionVectorForGrid(10, 6));
 		Harness.Press(Menu.formationWithoutBallButton);
-		Drag(5, 3);
+		Harness.Drag(first.gameObject, Scene.processor.gridManager.getPositionVectorForGrid(5, 3));
 		Assert.Equal(new[] { 10, 6, 5, 3 }, Menu.formationPlayerChanges[first.id]);
 		Harness.Press(Menu.saveFormationButton);
 		Assert.True(Harness.Sent("CSFM"));

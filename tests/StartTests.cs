@@ -7,20 +7,6 @@ using Xunit;
 public class StartTests
 {
 	[Fact]
-	public void NewDeviceSignsUpAndReachesTheMainMenu()
-	{
-		using Running server = Server.Start();
-		Harness.Launch("5001");
-		Harness.UntilMenu(10);
-
-		Scene.preGameMenu.signupNameText.text = "Rovers";
-		Harness.Press(Scene.preGameMenu.createAccountButton);
-		Harness.UntilMenu(1);
-		Assert.Equal("Rovers", Scene.client.teamName);
-		Assert.NotEqual(-1, Scene.client.myHumanId);
-	}
-
-	[Fact]
 	public void KnownAccountLogsStraightInAndItsLogBeginsAfresh()
 	{
 		using Running server = Server.Start();

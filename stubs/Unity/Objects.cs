@@ -21,6 +21,8 @@ namespace UnityEngine
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
 
+        /// <summary>The active behaviours of type T.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Object => Scene.behaviours.Where(b => b.isActiveAndEnabled && !b.destroyed).OfType<T>().ToArray();
         public static Object Instantiate(Object original) => Scene.Clone(original);
         public static T Instantiate<T>(T original) where T : Object => (T)Scene.Clone(original);
         /// <summary>Takes effect at the end of the frame; destroying twice is harmless.</summary>
@@ -136,8 +138,10 @@ namespace UnityEngine
         [NonSerialized] internal bool awoken, started, enableSent;
     }
 
-    public class Transform : Component
+    /// <summary>Enumerates its children, as Unity's does.</summary>
+    public class Transform : Component, System.Collections.IEnumerable
     {
+        public System.Collections.IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
         [NonSerialized] internal Transform parentT;
         [NonSerialized] internal readonly List<Transform> children = new List<Transform>();
         public Vector3 localPosition;

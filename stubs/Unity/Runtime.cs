@@ -74,13 +74,14 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>Steps one frame every 0.02 real seconds until cancelled or Application.Quit.</summary>
-        public static void RunRealtime(CancellationToken stop)
+        /// <summary>Steps one frame every 0.02 real seconds until cancelled or Application.Quit; beforeFrame is the input device's turn.</summary>
+        public static void RunRealtime(CancellationToken stop, Action beforeFrame = null)
         {
             var clock = System.Diagnostics.Stopwatch.StartNew();
             long frames = 0;
             while (!stop.IsCancellationRequested && !Application.quitRequested)
             {
+                beforeFrame?.Invoke();
                 Step();
                 frames++;
                 double wait = frames * FrameSeconds - clock.Elapsed.TotalSeconds;
