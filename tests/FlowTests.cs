@@ -210,6 +210,22 @@ public class FlowTests
 	}
 
 	[Fact]
+	public void AFriendsChallengeIsAcceptedFromItsPopup()
+	{
+		using Running server = Server.Start();
+		Account b = Harness.NewAccount(server, "7512");
+		Account a = Harness.NewAccount(server, "7511");
+		Harness.Launch("7511");
+		Harness.UntilMenu(1);
+		Ask(server.State, $$"""{"ty":"PROGR","fi":{{a.Hi}},"h":{{b.Hi}}}""");
+		Harness.Until(() => Popups.challengedPopup.activeSelf);
+		Harness.Press(Popups.challengedPopupByButtonAccept);
+		Harness.Until(() => Menu.gameStartMessage != null);
+		Assert.Equal(7, Menu.currentMenuState);
+		Assert.StartsWith("Team7512", Menu.homeTeamNameText.text);
+	}
+
+	[Fact]
 	public void OnlineGameWaitsForBothSidesAndEndsWhenTheOpponentQuits()
 	{
 		using Running server = Server.Start();
@@ -380,7 +396,10 @@ public class FlowTests
 		Menu.musicVolSlider.value = 0.25f;
 		Menu.fxVolSlider.value = 0.5f;
 		Harness.Press(Menu.nextLanguageButton);
+		Harness.Press(Menu.nextLanguageButton);
+		Harness.Press(Menu.prevLanguageButton);
 		Harness.Press(Menu.qualityButton);
+		Assert.EndsWith(T("TK_TITLE_GRAPHICS_LEVEL_FASTEST"), Menu.qualityText.text);
 		Harness.Press(Menu.tipsButton);
 		Harness.Press(Menu.scrollDirectionButton);
 		Assert.Equal((0, true, false), (Menu.qualityLevel, Client.showHelpTips, Client.scrollDirectionNormal));

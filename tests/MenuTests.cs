@@ -83,26 +83,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void SettingsPageChangesLanguageQualityAndTipsHere()
-	{
-		using Running server = Server.Start();
-		Harness.LogIn(server, "6301");
-		Harness.Press(Menu.settingsButton);
-		string english = Menu.languageText.text;
-		Harness.Press(Menu.nextLanguageButton);
-		Assert.Equal(TextTranslator.TK_SPANISH, Scene.client.textTranslator.activeLangString);
-		Assert.NotEqual(english, Menu.languageText.text);
-		Harness.Press(Menu.prevLanguageButton);
-		Assert.Equal(english, Menu.languageText.text);
-		while (Menu.qualityLevel != 0) Harness.Press(Menu.qualityButton);
-		Assert.EndsWith(T("TK_TITLE_GRAPHICS_LEVEL_FASTEST"), Menu.qualityText.text);
-		bool tips = Scene.client.showHelpTips;
-		Harness.Press(Menu.tipsButton);
-		Assert.NotEqual(tips, Scene.client.showHelpTips);
-		Assert.Empty(Scene.networkManager.outgoingMessages);
-	}
-
-	[Fact]
 	public void MyTeamPageListsThePlayersAndADraggedFormationIsSaved()
 	{
 		using Running server = Server.Start();
