@@ -169,8 +169,9 @@ public class ConsoleScreen : MonoBehaviour {
 				theirs += at;
 			}
 		}
-		string text = "time left " + Math.Round(game.turnTimerControl.turnProgressSlider.value * 100) + "%\n  yours:" + mine + "\n";
+		string text = "  yours:" + mine + "\n";
 		if (game.gameInProgress) {
+			text = "time left " + Math.Round(game.turnTimerControl.turnProgressSlider.value * 100) + "%\n" + text;
 			BallControl ball = game.soccerBallControl;
 			text += "  theirs:" + theirs + "\n  ball: (" + ball.currentCol + "," + ball.currentRow + ")"
 				+ (ball.possessingPlayer != null ? " held by " + ball.possessingPlayer.id : "") + "\n";

@@ -935,7 +935,8 @@ public class PreGameMenu : MonoBehaviour {
 
 	private void showMyTeamPage() {
 		titleText.text = T("TK_TITLE_MANAGE_TEAM");
-		label(customizePlayersButton, "TK_BTN_UPGRADE_POINTS_AVAILABLE");
+		customizePlayersButton.GetComponentInChildren<Text>().text = client.textTranslator.getTextForKey("TK_BTN_UPGRADE_POINTS_AVAILABLE", true)
+			.Replace("TKS_POINTS_USED", "" + client.upgradePoints);
 		label(formationButton, "TK_BTN_CUSTOMIZE_FORMATION");
 		label(resetPointsButton, "TK_BTN_RESET_POINTS");
 		string text = client.teamName + "\n" + T("TK_TOTAL_POINTS") + " " + client.upgradePoints;

@@ -89,6 +89,7 @@ public class MenuTests
 		Account a = Harness.LogIn(server, "6401");
 		Harness.Press(Menu.myTeamButton);
 		Assert.Contains("\nTeam6401 1 100/" + PlayerNameBlock.MAX_POINTS_PER_PLAYER, Menu.myTeamText.text);
+		Assert.Equal("50 POINTS AVAILABLE", Menu.customizePlayersButton.GetComponentInChildren<UnityEngine.UI.Text>().text);
 
 		Harness.Press(Menu.formationButton);
 		EngineLoop.RunFor(2);
