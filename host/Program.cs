@@ -175,6 +175,9 @@ public class ConsoleScreen : MonoBehaviour {
 			BallControl ball = game.soccerBallControl;
 			text += "  theirs:" + theirs + "\n  ball: (" + ball.currentCol + "," + ball.currentRow + ")"
 				+ (ball.possessingPlayer != null ? " held by " + ball.possessingPlayer.id : "") + "\n";
+			foreach (PlayerControl marker in FindObjectsOfType<PlayerControl>().Where(p => p.getMarkingPlayer() != null && game.myPlayerIds.Contains(p.id))) {
+				text += "  planned: " + marker.id + " marks " + marker.getMarkingPlayer().id + "\n";
+			}
 			foreach (MoveIntention move in game.clientMoveCollector.playerMoves.Values) {
 				string[] verbs = { "moves", "lobs", "", "passes", "shoots", "throws", "marks", "shoots at once" };
 				text += "  planned: " + (move.player != null ? "" + move.player.id : "keeper") + " " + verbs[move.moveType] + (move.dest != null ? " to (" + move.dest.col + "," + move.dest.row + ")" : "") + "\n";
