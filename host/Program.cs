@@ -33,7 +33,9 @@ public class ConsoleScreen : MonoBehaviour {
 	readonly Queue<(Vector3 at, bool held)> mouse = new Queue<(Vector3, bool)>();
 	readonly Dictionary<string, string> shown = new Dictionary<string, string>();
 	Dictionary<string, Component> showing = new Dictionary<string, Component>();
-	bool holdingDone, turnShown, formationShown, showPlayers;
+	static readonly string[] verbs = { "moves", "lobs", "", "passes", "shoots", "throws", "marks", "shoots at once" };
+	EventTrigger held;
+	bool turnShown, formationShown, showPlayers;
 
 	void Start() {
 		// The end of the input (Ctrl+D, or the end of a piped session) quits, as a console program does.
@@ -60,9 +62,9 @@ public class ConsoleScreen : MonoBehaviour {
 		showPlayers |= game.humanTurnInProgress && !turnShown || menu.formationMode && !formationShown;
 		turnShown = game.humanTurnInProgress;
 		formationShown = menu.formationMode;
-		if (holdingDone && !game.humanTurnInProgress) {
-			holdingDone = false;
-			Scene.doneButton.GetComponent<EventTrigger>().OnPointerUp(new PointerEventData(EventSystem.current));
+		if (held != null && !game.humanTurnInProgress) {
+			held.OnPointerUp(new PointerEventData(EventSystem.current));
+			held = null;
 		}
 		if (mouse.Count > 0) {
 			showPlayers |= mouse.Count == 1;
@@ -161,7 +163,8 @@ public class ConsoleScreen : MonoBehaviour {
 	static string Players() {
 		ClientGameProcessor game = Scene.processor;
 		string mine = "", theirs = "";
-		foreach (PlayerControl player in FindObjectsOfType<PlayerControl>()) {
+		PlayerControl[] players = FindObjectsOfType<PlayerControl>();
+		foreach (PlayerControl player in players) {
 			string at = " " + player.id + " (" + player.getCurrentCol() + "," + player.getCurrentRow() + ")";
 			if (!game.gameInProgress || game.myPlayerIds.Contains(player.id)) {
 				mine += at;
@@ -175,11 +178,10 @@ public class ConsoleScreen : MonoBehaviour {
 			BallControl ball = game.soccerBallControl;
 			text += "  theirs:" + theirs + "\n  ball: (" + ball.currentCol + "," + ball.currentRow + ")"
 				+ (ball.possessingPlayer != null ? " held by " + ball.possessingPlayer.id : "") + "\n";
-			foreach (PlayerControl marker in FindObjectsOfType<PlayerControl>().Where(p => p.getMarkingPlayer() != null && game.myPlayerIds.Contains(p.id))) {
+			foreach (PlayerControl marker in players.Where(p => p.getMarkingPlayer() != null && game.myPlayerIds.Contains(p.id))) {
 				text += "  planned: " + marker.id + " marks " + marker.getMarkingPlayer().id + "\n";
 			}
 			foreach (MoveIntention move in game.clientMoveCollector.playerMoves.Values) {
-				string[] verbs = { "moves", "lobs", "", "passes", "shoots", "throws", "marks", "shoots at once" };
 				text += "  planned: " + (move.player != null ? "" + move.player.id : "keeper") + " " + verbs[move.moveType] + (move.dest != null ? " to (" + move.dest.col + "," + move.dest.row + ")" : "") + "\n";
 			}
 		}
@@ -195,10 +197,8 @@ public class ConsoleScreen : MonoBehaviour {
 		showing.TryGetValue(words[0], out Component widget);
 		if (widget is Button button && words.Length == 1) {
 			// A button with a press and a release (the done button) is held until the turn ends.
-			if (button.GetComponent<EventTrigger>() != null) {
-				holdingDone = true;
-				button.GetComponent<EventTrigger>().OnPointerDown(new PointerEventData(EventSystem.current));
-			}
+			held = button.GetComponent<EventTrigger>() ?? held;
+			button.GetComponent<EventTrigger>()?.OnPointerDown(new PointerEventData(EventSystem.current));
 			button.onClick.Invoke();
 			return null;
 		}
