@@ -24,17 +24,25 @@ public static class Program {
 }
 
 // The console as the screen and the mouse. It prints each page, popup and panel as it opens or changes: its texts, list rows, sliders
-// and the names of its showing buttons; in a match, at each turn, the time left and where the players and the ball stand. A typed
-// line is a showing button's name (a click), a text field's or a slider's name and a value, or one of the mouse's actions on the
-// pitch: move <id> <col> <row>, mark <id> <opponent's id>, pass <col> <row>, shoot, then left, middle or right. The done button is held
-// until the turn ends.
+// and the names of its showing buttons; in a match, at each turn, the time left and where the players and the ball stand; the tutorial
+// guide's text and the square it points at. A typed line is a showing button's name (a click), a text field's or a slider's name and a
+// value, one of the mouse's actions on the pitch: move <id> <col> <row>, mark <id> <opponent's id>, pass <col> <row> (without the cell,
+// a press held until release <col> <row>), shoot, then left, middle or right, or the camera's pan (the arrow keys) and zoom (the scroll
+// wheel): pan up, down, left or right, zoom in or out. The done button is held until the turn ends.
 public class ConsoleScreen : MonoBehaviour {
 	readonly ConcurrentQueue<string> typed = new ConcurrentQueue<string>();
-	readonly Queue<(Vector3 at, bool held)> mouse = new Queue<(Vector3, bool)>();
+	readonly Queue<Action> input = new Queue<Action>();
 	readonly Dictionary<string, string> shown = new Dictionary<string, string>();
 	Dictionary<string, Component> showing = new Dictionary<string, Component>();
 	static readonly string[] verbs = { "moves", "lobs", "", "passes", "shoots", "throws", "marks", "shoots at once" };
+	// The camera's typed lines: the axis held for a fifth of a second, as an arrow key or the scroll wheel.
+	static readonly Dictionary<string, (string axis, float value)> camera = new Dictionary<string, (string, float)> {
+		["pan up"] = ("Vertical", 1), ["pan down"] = ("Vertical", -1), ["pan left"] = ("Horizontal", -1), ["pan right"] = ("Horizontal", 1),
+		["zoom in"] = ("Mouse ScrollWheel", 0.1f), ["zoom out"] = ("Mouse ScrollWheel", -0.1f) };
 	EventTrigger held;
+	string guideShown, blinking;
+	Vector3? pressed;
+	Vector3 lift;
 	bool turnShown, formationShown, showPlayers;
 
 	void Start() {
@@ -55,6 +63,17 @@ public class ConsoleScreen : MonoBehaviour {
 			Show(popup.name, popup.gameObject.activeInHierarchy ? Describe(popup.name, popup) : null);
 		}
 		Show("match", Scene.inGameMenu.gameObject.activeInHierarchy ? Describe("match", Scene.inGameMenu.transform) : null);
+		// The tutorial guide's text, and the square that its arrow points at, which blinks purple on the pitch.
+		string guide = Describe("guide", game.tutorialGuide.textPanel.transform);
+		if (guide != guideShown) {
+			guideShown = guide;
+			blinking = "";
+		}
+		GridBlock lit = guide != null ? FindObjectsOfType<GridBlock>().FirstOrDefault(cell => cell.flashRenderer.gameObject.activeInHierarchy) : null;
+		if (lit != null) {
+			blinking = "  the purple square: (" + lit.col + "," + lit.row + ")\n";
+		}
+		Show("guide", guide == null ? null : guide + blinking);
 		ShootSelectorControl shot = game.myTargetShootSelectorControl;
 		Show("shoot", game.gameInProgress && shot != null && shot.currentlyShowing ? "the shot: left, middle or right\n" : null);
 
@@ -66,8 +85,8 @@ public class ConsoleScreen : MonoBehaviour {
 			held.OnPointerUp(new PointerEventData(EventSystem.current));
 			held = null;
 		}
-		if (mouse.Count > 0) {
-			showPlayers |= mouse.Count == 1;
+		if (input.Count > 0) {
+			showPlayers |= input.Count == 1;
 		} else if (typed.TryDequeue(out string line)) {
 			if (line == null) {
 				Application.Quit();
@@ -85,11 +104,15 @@ public class ConsoleScreen : MonoBehaviour {
 		}
 	}
 
-	/// <summary>The mouse's next frame of a click or drag, as the engine reads input before a frame.</summary>
+	/// <summary>The next frame of a click, a drag or a held key, as the engine reads input before a frame.</summary>
 	public void BeforeFrame() {
-		if (mouse.Count > 0) {
-			Mouse.Apply(mouse.Dequeue());
+		if (input.Count > 0) {
+			input.Dequeue()();
 		}
+	}
+
+	void Enqueue(List<(Vector3 at, bool held)> frames) {
+		frames.ForEach(frame => input.Enqueue(() => Mouse.Apply(frame)));
 	}
 
 	// Prints a part of the screen when it opens or changes.
@@ -101,7 +124,7 @@ public class ConsoleScreen : MonoBehaviour {
 		}
 	}
 
-	// The showing texts, list rows (row0, row1, ...), sliders and buttons under root; the names are kept for typed lines.
+	// The showing texts, list rows (row0, row1, ...), sliders that the user moves and buttons under root; the names are kept for typed lines.
 	string Describe(string title, Transform root) {
 		StringBuilder text = new StringBuilder("[" + title + "]\n");
 		List<string> buttons = new List<string>();
@@ -144,7 +167,7 @@ public class ConsoleScreen : MonoBehaviour {
 				} else {
 					text.Append("  " + t.name + ": " + label.text.Replace("\n", "\n    ") + "\n");
 				}
-			} else if (slider != null && row == null) {
+			} else if (slider != null && row == null && slider.interactable) {
 				showing[t.name] = slider;
 				text.Append("  " + t.name + ": " + slider.value + "\n");
 			}
@@ -202,7 +225,7 @@ public class ConsoleScreen : MonoBehaviour {
 			button.onClick.Invoke();
 			return null;
 		}
-		if (widget is Text field && words.Length > 1) {
+		if (widget is Text field) {
 			field.text = string.Join(" ", words.Skip(1));
 			return null;
 		}
@@ -213,21 +236,28 @@ public class ConsoleScreen : MonoBehaviour {
 		int[] numbers = words.Skip(1).Select(w => int.TryParse(w, out int n) ? n : int.MinValue).ToArray();
 		PlayerControl Player(int id) => FindObjectsOfType<PlayerControl>().FirstOrDefault(p => p.id == id);
 		Vector3? from = null, to = null;
+		Vector3 Cell(int at) => game.gridManager.getPositionVectorForGrid(numbers[at], numbers[at + 1]);
 		switch (words[0]) {
-		case "move" when numbers.Length == 3 && Player(numbers[0]) != null:
+		case "move" when (numbers.Length == 1 || numbers.Length == 3) && Player(numbers[0]) != null:
 			from = Mouse.Visible(Player(numbers[0]).gameObject);
-			to = game.gridManager.getPositionVectorForGrid(numbers[1], numbers[2]) + Vector3.up;
+			lift = Vector3.up;
+			to = numbers.Length == 3 ? Cell(1) + lift : null;
 			break;
 		case "mark" when numbers.Length == 2 && Player(numbers[0]) != null && Player(numbers[1]) != null:
-			from = Mouse.Visible(Player(numbers[0]).gameObject);
 			to = Mouse.Visible(Player(numbers[1]).gameObject);
+			from = to != null ? Mouse.Visible(Player(numbers[0]).gameObject) : null;
 			break;
-		case "pass" when numbers.Length == 2 && game.humanTurnInProgress:
+		case "pass" when (numbers.Length == 0 || numbers.Length == 2) && game.humanTurnInProgress:
 			from = Mouse.Visible(GameObject.Find("MagicPassSelector"));
-			to = game.gridManager.getPositionVectorForGrid(numbers[0], numbers[1]);
+			lift = Vector3.zero;
+			to = numbers.Length == 2 ? Cell(0) : null;
 			if (from != null) {
-				Mouse.Click(from.Value).ForEach(mouse.Enqueue);
+				Enqueue(Mouse.Click(from.Value));
 			}
+			break;
+		case "release" when numbers.Length == 2 && pressed != null:
+			from = pressed;
+			to = Cell(0) + lift;
 			break;
 		case "shoot" when numbers.Length == 0:
 			GameObject shootButton = new[] { game.goalZone.homeShootButton, game.goalZone.awayShootButton }.FirstOrDefault(b => b.activeInHierarchy);
@@ -235,18 +265,26 @@ public class ConsoleScreen : MonoBehaviour {
 		case "left" or "middle" or "right" when game.myTargetShootSelectorControl?.currentlyShowing == true:
 			ShootSelectorControl shot = game.myTargetShootSelectorControl;
 			return Click(words[0] == "left" ? shot.leftSideControl : words[0] == "middle" ? shot.middleSideControl : shot.rightSideControl) ? null : "not showing";
+		case "pan" or "zoom" when camera.TryGetValue(string.Join(" ", words), out (string axis, float value) key):
+			for (int i = 0; i < 10; i++) {
+				input.Enqueue(() => Input.SetAxis(key.axis, key.value));
+			}
+			input.Enqueue(() => Input.SetAxis(key.axis, 0));
+			return null;
 		}
-		if (from == null || to == null) {
+		if (from == null) {
 			return "nothing showing is called '" + string.Join(" ", words) + "'";
 		}
-		Mouse.Drag(from.Value, to.Value).ForEach(mouse.Enqueue);
+		// Without a cell, the mouse is pressed and held there until a release drags it to a cell.
+		pressed = to == null ? from : null;
+		Enqueue(to == null ? new List<(Vector3, bool)> { (from.Value, true) } : Mouse.Drag(from.Value, to.Value));
 		return null;
 	}
 
 	bool Click(GameObject target) {
 		Vector3? at = target != null ? Mouse.Visible(target) : null;
 		if (at != null) {
-			Mouse.Click(at.Value).ForEach(mouse.Enqueue);
+			Enqueue(Mouse.Click(at.Value));
 		}
 		return at != null;
 	}

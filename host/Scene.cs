@@ -276,6 +276,7 @@ public static class Scene {
 		Group(m, "gameWasQuitPanel", "gameWasQuitText");
 		Group(m, "iconImage", "iconText");
 		Group(m, "helpTips", "helpTipsLeftText helpTipsRightText helpTipsBoostsText helpTipsBoostsImage");
+		Group(processor.tutorialGuide, "textPanel", "text");
 		foreach (BoostButtonGroup boost in m.allBoostButtons) {
 			boost.transform.SetParent(m.boostsPanel.transform, false);
 		}
@@ -360,6 +361,11 @@ public static class Scene {
 		m.miniMenuSoundPanelFxVolSlider.onValueChanged.AddListener(delegate { m.handleFXVolAdjust(); });
 
 		foreach (PlayerSkillSlider slider in preGameMenu.skillSliders) {
+			// Each skill's widgets are named by its row; its slider only shows the points that its buttons set.
+			foreach (Component part in new Component[] { slider.labelText, slider.pointText, slider.addPointsButton, slider.decPointsButton }) {
+				part.name += slider.skillIndex;
+			}
+			slider.actualSlider.interactable = false;
 			On(slider.addPointsButton, slider.incSlider);
 			On(slider.decPointsButton, slider.decSlider);
 			slider.actualSlider.onValueChanged.AddListener(delegate { slider.sliderValueChanged(); });

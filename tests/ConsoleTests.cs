@@ -36,6 +36,13 @@ public class ConsoleTests
 			Type("signupNameText Rovers", () => Scene.preGameMenu.signupNameText.text == "Rovers");
 			Type("createAccountButton", () => Scene.preGameMenu.currentMenuState == 1);
 			Assert.Equal("Rovers", Scene.client.teamName);
+			// The signup popup's tutorial: its guide asks for the camera's pan, then its zoom.
+			Type("forcedTutorialPopupBtnStart", () => Scene.preGameMenu.startGameButton.gameObject.activeInHierarchy);
+			Type("startGameButton", () => screen.ToString().Contains("[guide]\n  text: Pan The Camera"));
+			Type("pan up", () => Scene.processor.tutorialGuide.getCurrentStep() == 1);
+			Type("zoom in", () => Scene.processor.tutorialGuide.getCurrentStep() == 2);
+			Type("endTutorialBtn", () => Scene.preGameMenu.currentMenuState == 1);
+			Harness.UntilAnswered();
 			Type("playSoloButton", () => Scene.preGameMenu.startGameButton.gameObject.activeInHierarchy);
 			Assert.Contains("startGameButton (PLAY)", screen.ToString());
 			Type("startGameButton", () => Scene.processor.humanTurnInProgress);
