@@ -22,14 +22,14 @@ public class FlowTests
 
 	static bool Waiting => Popups.waitingOnServerPopup.activeSelf;
 
-	/// <summary>A game against the computer played to the given turn by the protocol's lines, the ball kept by the kick-off player.</summary>
-	static int PlaySolo(State s, Account a, int turns)
+	/// <summary>A game against the computer played to the given turn by the protocol's lines, the ball kept by the kick-off player; mi the player's move intents.</summary>
+	static int PlaySolo(State s, Account a, int turns, string mi = "")
 	{
 		int h = a.Hi, holder = a.Id * 10 + 1;
 		int gi = (int)Ask(s, $$"""{"ty":"CSG","h":{{h}}}""")["gi"];
 		for (int tn = 0; tn <= turns; tn++) {
 			if (tn > 0) {
-				Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":{{h}},"h":{{h}},"mi":[]}""");
+				Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":{{h}},"h":{{h}},"mi":[{{mi}}]}""");
 				Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":1,"h":{{h}},"mi":[]}""");
 				Ask(s, $$"""{"ty":"PRTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
 			}
@@ -50,22 +50,25 @@ public class FlowTests
 	{
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "7001");
-		int gi = PlaySolo(server.State, a, 3);
+		int runner = a.Id * 10 + 2;
+		int gi = PlaySolo(server.State, a, 1, $$"""{"mvt":0,"pi":{{runner}},"dc":9,"dr":11}""");
 		OpenResumableGames(1);
 		Harness.Press(Harness.Row(Menu.resumableGamesPanel, 0));
 		Harness.Press(Menu.resumeGameButton);
 
-		// Turns 2 and 3 are played again from the kept cells, then the player's turn 4 begins and is sent.
+		// Put off at turn 2: the kick-off and turn 1 are played again, then the player's turn 2 begins where turn 1 left him, and is sent.
 		Harness.Until(() => Scene.processor.humanTurnInProgress);
-		Assert.Equal(4, Scene.processor.turnNumber);
+		Assert.Equal(2, Scene.processor.turnNumber);
+		PlayerControl p = Scene.processor.allPlayersMap[runner].GetComponent<PlayerControl>();
+		Assert.Equal(new[] { 9, 11 }, new[] { p.getCurrentCol(), p.getCurrentRow() });
 		Harness.Hold(Scene.doneButton);
-		Harness.Until(() => server.State.Games[gi].Tn == 4);
+		Harness.Until(() => server.State.Games[gi].Tn == 2);
 
 		Harness.Until(() => Scene.processor.humanTurnInProgress);
 		Harness.Press(Scene.inGameMenu.menuButtonActualButton);
 		Harness.Press(Scene.inGameMenu.minuMenuResumeGameLaterBtn);
 		Assert.Equal(1, Menu.currentMenuState);
-		Harness.Until(() => Client.resumableGamesList[0].GetField("tn").f == 4);
+		Harness.Until(() => Client.resumableGamesList[0].GetField("tn").f == 2);
 	}
 
 	[Fact]

@@ -296,7 +296,7 @@ namespace GameServer
 			return o;
 		}
 
-		/// <summary>CRG: the game goes on from its last confirmed turn T. T below 2 restarts it (SRGD tn 0); otherwise the client replays turns T-1 (pret) and T (ct) from the cells after T-2 (phtd, rbd).</summary>
+		/// <summary>CRG: the game goes on from its last confirmed turn T. T 0 restarts it (SRGD tn 0); otherwise the client replays turns T-1 (pret) and T (ct) from the cells after T-2 (phtd, rbd; the kick-off's for T 1).</summary>
 		JsonObject Resume(Game g, int side)
 		{
 			if (g.Phase == 0 && g.Tn >= Game.TotalTurns && g.Turns[g.Tn].ContainsKey("app")) EndOfMatch(g, "PTDR:" + g.Tn, side);
@@ -304,7 +304,6 @@ namespace GameServer
 			g.Paused = false;
 			int t = g.Turns.Count - 1;
 			if (t > 0 && !g.Turns[t].ContainsKey("app")) t--;
-			if (t < 2) t = 0;
 			if (t != g.Tn || g.AwaitCgp) {
 				Restore(g, g.States[t]);
 				g.Turns.RemoveRange(t + 1, g.Turns.Count - t - 1);
@@ -340,7 +339,9 @@ namespace GameServer
 				ct[team]["hi"] = start[team]["hi"].DeepClone();
 			}
 			pret["tt"] = Game.TotalTurns; pret["tl"] = 1.0;
-			Snapshot before = g.States[t - 2];
+			Snapshot before = g.States[Math.Max(t - 2, 0)];
+			// The kick-off as pret is a turn in which the ball stays still.
+			if (t == 1) pret["bd"] = new JsonObject { ["c"] = before.Bc, ["r"] = before.Br, ["mt"] = 0, ["dc"] = before.Bc, ["dr"] = before.Br, ["s"] = 0, ["kpid"] = -1 };
 			r["pret"] = pret;
 			r["ct"] = ct;
 			r["phtd"] = Positions(before);
