@@ -182,7 +182,7 @@ namespace GameServer
 		JsonObject Search(Account a, string name)
 		{
 			name = name.Trim();
-			Account f = Accounts.FirstOrDefault(x => x != a && name != "" && (string.Equals(x.Un, name, StringComparison.OrdinalIgnoreCase) || string.Equals(x.Team, name, StringComparison.OrdinalIgnoreCase)));
+			Account f = Accounts.FirstOrDefault(x => name != "" && (string.Equals(x.Un, name, StringComparison.OrdinalIgnoreCase) || string.Equals(x.Team, name, StringComparison.OrdinalIgnoreCase)));
 			JsonObject r = f == null ? new JsonObject() : AccountEntry(f);
 			r["ty"] = "SSR";
 			r["n"] = name;
