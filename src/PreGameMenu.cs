@@ -1058,7 +1058,7 @@ public class PreGameMenu : MonoBehaviour {
 		int model = activePlayerCustomizationData.modifiedModel;
 		customPlayerModelButton.GetComponentInChildren<Text>().text = T(model < ClientGameProcessor.MODEL_TYPE_FEMALE_1 ? "TK_SEX_MALE" : "TK_SEX_FEMALE")
 			+ " " + (model % ClientGameProcessor.MODEL_TYPE_FEMALE_1 + 1);
-		customPlayerTokenButton.GetComponentInChildren<Text>().text =
+		customPlayerTokenButton.GetComponentInChildren<Text>(true).text =
 			TokenControl.getTextForTokenType(activePlayerCustomizationData.modifiedToken, client.textTranslator);
 	}
 

@@ -345,6 +345,21 @@ public class FlowTests
 	}
 
 	[Fact]
+	public void TheKeepersSkillIsRaisedAndSaved()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7721");
+		Harness.Press(Menu.myTeamButton);
+		Harness.Press(Menu.customizePlayersButton);
+		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
+		Harness.Press(Menu.customPlayersPanel.GetComponentsInChildren<PlayerNameBlock>()[5].btn);
+		Harness.Press(Menu.skillSliders[0].addPointsButton);
+		Harness.Press(Menu.saveCustomPlayersButton);
+		Harness.Until(() => !Popups.waitingForLatestCustomDataPopup.activeSelf);
+		Assert.Equal((State.BaseSkill + 1, 49), (a.Players[5].Gss, a.Up));
+	}
+
+	[Fact]
 	public void AccountIsRecoveredOnANewDeviceWithTheRightCode()
 	{
 		using Running server = Server.Start();
