@@ -1051,6 +1051,8 @@ public class PreGameMenu : MonoBehaviour {
 		}
 		if (activeUpgradePoints == 0) {
 			customPlayerErrorText.text = T("TK_MAX_POINTS_REACHED");
+		} else if (customPlayerErrorText.text == T("TK_MAX_POINTS_REACHED")) {
+			customPlayerErrorText.text = string.Empty;
 		}
 	}
 
