@@ -1271,6 +1271,10 @@ public class PreGameMenu : MonoBehaviour {
 
 	private void showSettingsPage() {
 		titleText.text = T("TK_BTN_SETTINGS");
+		label(backButton, "TK_BTN_BACK");
+		// The rank and the boosts, translated at login, follow a language chosen here.
+		client.rank = T(client.originalRankString);
+		client.setBoostData(client.boostData);
 		showQualityLevel();
 		languageText.text = T("TK_TITLE_LANGUAGE") + ": " + T(client.textTranslator.activeLangString);
 		scrollDirectionText.text = T("TK_TITLE_SCROLL_DIRECTION") + ": " + T(client.scrollDirectionNormal ? "TK_TITLE_SCROLL_DIRECTION_NORMAL" : "TK_TITLE_SCROLL_DIRECTION_REVERESED");
