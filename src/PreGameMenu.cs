@@ -723,7 +723,7 @@ public class PreGameMenu : MonoBehaviour {
 			addChoiceRow(watchableGamesPanel, gameLine(games[i]), i, handleSelectRewatchableGameButton);
 		}
 		selectedRewatchableGame = null;
-		rewatchableDetailsText.text = games.Count == 0 ? T("TK_REPLAY_NOT_CURRENTLY_AVAILABLE") : string.Empty;
+		rewatchableDetailsText.text = string.Empty;
 		watchReplayButton.gameObject.SetActive(false);
 		topRewatchableHighlightIcon.gameObject.SetActive(false);
 	}
