@@ -677,6 +677,7 @@ public class PreGameMenu : MonoBehaviour {
 		gameProcessor.replayMode = false;
 		gameProcessor.tutorialMode = false;
 		gameProcessor.resumingGame = true;
+		client.canRecieveChallenges = false;
 		JSONObject message = request("CRG");
 		message.AddField("gi", gameId);
 		send(message);

@@ -69,6 +69,22 @@ public class FlowTests
 	}
 
 	[Fact]
+	public void AResumedGameTakesNoLiveChallenge()
+	{
+		using Running server = Server.Start();
+		Account b = Harness.NewAccount(server, "7012");
+		Account a = Harness.LogIn(server, "7011");
+		PlaySolo(server.State, a, 3);
+		OpenResumableGames(1);
+		Harness.Press(Harness.Row(Menu.resumableGamesPanel, 0));
+		Harness.Press(Menu.resumeGameButton);
+		Harness.Until(() => Scene.processor.humanTurnInProgress);
+		Ask(server.State, $$"""{"ty":"PROGR","fi":{{a.Hi}},"h":{{b.Hi}}}""");
+		Harness.Until(() => Popups.challengedPopup.activeSelf || !Scene.processor.humanTurnInProgress);
+		Assert.False(Popups.challengedPopup.activeSelf);
+	}
+
+	[Fact]
 	public void FinishedGameShowsItsResultAndAnAbandonedGameEnds()
 	{
 		using Running server = Server.Start();
