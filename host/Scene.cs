@@ -338,7 +338,7 @@ public static class Scene {
 		On(m.minuMenuBackToGameBtn, m.handleMiniMenuBackButton);
 		On(m.minuMenuResumeGameLaterBtn, m.handleMiniMenuResumeLaterButton);
 		On(m.minuMenuForfeitBtn, m.handleQuitButton);
-		On(m.quitButton, m.handleQuitButton);
+		m.quitButton.gameObject.SetActive(false); // src never shows it: the forfeit is the in-game menu's minuMenuForfeitBtn
 		On(m.quitConfirmConfirmBtn, m.handleQuitConfirmButton);
 		On(m.quitConfirmCancelBtn, m.handleQuitCancelButton);
 		On(m.minuMenuAudioBtn, m.handleMiniMenuAudioButton);
