@@ -677,6 +677,7 @@ public class PreGameMenu : MonoBehaviour {
 		gameProcessor.replayMode = false;
 		gameProcessor.tutorialMode = false;
 		gameProcessor.resumingGame = true;
+		client.canRecieveChallenges = false;
 		JSONObject message = request("CRG");
 		message.AddField("gi", gameId);
 		send(message);
@@ -723,7 +724,7 @@ public class PreGameMenu : MonoBehaviour {
 			addChoiceRow(watchableGamesPanel, gameLine(games[i]), i, handleSelectRewatchableGameButton);
 		}
 		selectedRewatchableGame = null;
-		rewatchableDetailsText.text = games.Count == 0 ? T("TK_REPLAY_NOT_CURRENTLY_AVAILABLE") : string.Empty;
+		rewatchableDetailsText.text = string.Empty;
 		watchReplayButton.gameObject.SetActive(false);
 		topRewatchableHighlightIcon.gameObject.SetActive(false);
 	}
@@ -1051,6 +1052,8 @@ public class PreGameMenu : MonoBehaviour {
 		}
 		if (activeUpgradePoints == 0) {
 			customPlayerErrorText.text = T("TK_MAX_POINTS_REACHED");
+		} else if (customPlayerErrorText.text == T("TK_MAX_POINTS_REACHED")) {
+			customPlayerErrorText.text = string.Empty;
 		}
 	}
 
@@ -1058,7 +1061,7 @@ public class PreGameMenu : MonoBehaviour {
 		int model = activePlayerCustomizationData.modifiedModel;
 		customPlayerModelButton.GetComponentInChildren<Text>().text = T(model < ClientGameProcessor.MODEL_TYPE_FEMALE_1 ? "TK_SEX_MALE" : "TK_SEX_FEMALE")
 			+ " " + (model % ClientGameProcessor.MODEL_TYPE_FEMALE_1 + 1);
-		customPlayerTokenButton.GetComponentInChildren<Text>().text =
+		customPlayerTokenButton.GetComponentInChildren<Text>(true).text =
 			TokenControl.getTextForTokenType(activePlayerCustomizationData.modifiedToken, client.textTranslator);
 	}
 
@@ -1269,6 +1272,10 @@ public class PreGameMenu : MonoBehaviour {
 
 	private void showSettingsPage() {
 		titleText.text = T("TK_BTN_SETTINGS");
+		label(backButton, "TK_BTN_BACK");
+		// The rank and the boosts, translated at login, follow a language chosen here.
+		client.rank = T(client.originalRankString);
+		client.setBoostData(client.boostData);
 		showQualityLevel();
 		languageText.text = T("TK_TITLE_LANGUAGE") + ": " + T(client.textTranslator.activeLangString);
 		scrollDirectionText.text = T("TK_TITLE_SCROLL_DIRECTION") + ": " + T(client.scrollDirectionNormal ? "TK_TITLE_SCROLL_DIRECTION_NORMAL" : "TK_TITLE_SCROLL_DIRECTION_REVERESED");

@@ -72,6 +72,22 @@ public class FlowTests
 	}
 
 	[Fact]
+	public void AResumedGameTakesNoLiveChallenge()
+	{
+		using Running server = Server.Start();
+		Account b = Harness.NewAccount(server, "7012");
+		Account a = Harness.LogIn(server, "7011");
+		PlaySolo(server.State, a, 3);
+		OpenResumableGames(1);
+		Harness.Press(Harness.Row(Menu.resumableGamesPanel, 0));
+		Harness.Press(Menu.resumeGameButton);
+		Harness.Until(() => Scene.processor.humanTurnInProgress);
+		Ask(server.State, $$"""{"ty":"PROGR","fi":{{a.Hi}},"h":{{b.Hi}}}""");
+		Harness.Until(() => Popups.challengedPopup.activeSelf || !Scene.processor.humanTurnInProgress);
+		Assert.False(Popups.challengedPopup.activeSelf);
+	}
+
+	[Fact]
 	public void FinishedGameShowsItsResultAndAnAbandonedGameEnds()
 	{
 		using Running server = Server.Start();
@@ -345,6 +361,21 @@ public class FlowTests
 		Harness.UntilMenu(1);
 		JSONObject player = Client.myTeamInfo[0];
 		Assert.Equal(("Speedy", 3, 0), (player.GetField("n").str, (int)player.GetField("mdt").f, (int)player.GetField("ptt").f));
+	}
+
+	[Fact]
+	public void TheKeepersSkillIsRaisedAndSaved()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7721");
+		Harness.Press(Menu.myTeamButton);
+		Harness.Press(Menu.customizePlayersButton);
+		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
+		Harness.Press(Menu.customPlayersPanel.GetComponentsInChildren<PlayerNameBlock>()[5].btn);
+		Harness.Press(Menu.skillSliders[0].addPointsButton);
+		Harness.Press(Menu.saveCustomPlayersButton);
+		Harness.Until(() => !Popups.waitingForLatestCustomDataPopup.activeSelf);
+		Assert.Equal((State.BaseSkill + 1, 49), (a.Players[5].Gss, a.Up));
 	}
 
 	[Fact]
