@@ -69,7 +69,7 @@ public class ConsoleScreen : MonoBehaviour {
 			guideShown = guide;
 			blinking = "";
 		}
-		GridBlock lit = guide != null ? FindObjectsOfType<GridBlock>().FirstOrDefault(cell => cell.flashRenderer.gameObject.activeInHierarchy) : null;
+		GridBlock lit = guide != null && blinking == "" ? FindObjectsOfType<GridBlock>().FirstOrDefault(cell => cell.flashRenderer.gameObject.activeInHierarchy) : null;
 		if (lit != null) {
 			blinking = "  the purple square: (" + lit.col + "," + lit.row + ")\n";
 		}

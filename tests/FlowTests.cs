@@ -45,6 +45,14 @@ public class FlowTests
 		Harness.Until(() => Client.resumableGamesList.Count == count && !Waiting);
 	}
 
+	/// <summary>The custom players page, opened from the team page once the server has sent the latest data.</summary>
+	static void OpenCustomPlayers()
+	{
+		Harness.Press(Menu.myTeamButton);
+		Harness.Press(Menu.customizePlayersButton);
+		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
+	}
+
 	[Fact]
 	public void ResumedGameGoesOnFromItsSavedTurnAndCanBePutOffAgain()
 	{
@@ -300,9 +308,7 @@ public class FlowTests
 			a.Players[0].Pspt = a.Players[0].Pspa = a.Players[0].Pspd = a.Players[0].Pspr = 60;
 			a.Players[5].Gss = a.Players[5].Gsta = a.Players[5].Gstd = 100;
 		}
-		Harness.Press(Menu.myTeamButton);
-		Harness.Press(Menu.customizePlayersButton);
-		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
+		OpenCustomPlayers();
 
 		Harness.Press(Menu.customPlayersPanel.GetComponentInChildren<PlayerNameBlock>().btn);
 		Harness.Press(Menu.skillSliders[0].addPointsButton);
@@ -331,9 +337,7 @@ public class FlowTests
 	{
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "7711");
-		Harness.Press(Menu.myTeamButton);
-		Harness.Press(Menu.customizePlayersButton);
-		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
+		OpenCustomPlayers();
 		PlayerNameBlock row = Menu.customPlayersPanel.GetComponentInChildren<PlayerNameBlock>();
 		Harness.Press(row.btn);
 
@@ -368,9 +372,7 @@ public class FlowTests
 	{
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "7721");
-		Harness.Press(Menu.myTeamButton);
-		Harness.Press(Menu.customizePlayersButton);
-		Harness.UntilMenu((int)EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
+		OpenCustomPlayers();
 		Harness.Press(Menu.customPlayersPanel.GetComponentsInChildren<PlayerNameBlock>()[5].btn);
 		Harness.Press(Menu.skillSliders[0].addPointsButton);
 		Harness.Press(Menu.saveCustomPlayersButton);
