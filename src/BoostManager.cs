@@ -58,6 +58,7 @@ public class BoostManager : MonoBehaviour
 		boostsUsedThisGame++;
 		processor.networkManager.evvarexClient.musicManager.playBoostClickedFX(boostType);
 		boostsActivatedThisTurn.Add(boostType);
+		processor.preGameMenu.popupManager.showFirstUsedBoostsPopup(boostType);
 		if (!processor.tutorialMode)
 		{
 			updateBoostsRemainingLabel();
