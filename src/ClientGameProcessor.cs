@@ -325,6 +325,7 @@ public class ClientGameProcessor : MonoBehaviour {
 		allNameHolders = new List<PlayerNameHolder>();
 		madeUpBool = false;
 		processGoal = false;
+		processPlayerResetAndBallSwitch = false;
 		isHomePlayer = false;
 		isOnHomeSide = false;
 		goalRendered = false;

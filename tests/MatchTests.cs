@@ -219,6 +219,52 @@ public class MatchTests
 	}
 
 	[Fact]
+	public void AReplayAfterAGameWonOnItsLastTurnPlaysThrough()
+	{
+		using Running server = Server.Start();
+		Game g = StartSolo(server, "6108");
+		// The first turn from 27 on with no shot and no keeper's throw ends level, with a player who never had the ball on it,
+		// six cells from the computer's goal (on the left in the second half), and the computer's field players at the far end.
+		int shooter = g.HomePlayers[1].I;
+		for (bool done = false; !done; ) {
+			int tn = Game.turnNumber;
+			Harness.Hold(Scene.doneButton);
+			Harness.Until(() => { lock (server.State) return g.Crs[0] != null && (int)g.Crs[0]["tn"] == tn; });
+			lock (server.State) {
+				done = tn >= 27 && (int)g.Turns[tn]["bd"]["mt"] < 4;
+				if (done) {
+					JsonObject crs = g.Crs[0];
+					crs["acpp"] = shooter;
+					foreach (JsonNode p in crs["crd"]["ppo"].AsArray()) {
+						if ((int)p["i"] == shooter) { p["c"] = 6; p["r"] = 6; }
+						if (g.AwayPlayers.Any(x => x.I == (int)p["i"] && !x.Gk)) p["c"] = 21;
+					}
+					g.Hs = g.As = 0;
+					g.Rng = new Draws(0.99);
+				}
+			}
+			Harness.Until(() => Game.humanTurnInProgress && Game.turnNumber == tn + 1);
+		}
+		Harness.Until(() => Scene.popupManager.conflictPopup.activeSelf);
+		Harness.Press(Scene.popupManager.conflictPopupButtonOK);
+		while (Game.turnNumber < 30) EndTurn();
+		Assert.Equal(shooter, Game.soccerBallControl.possessingPlayer.id);
+		Harness.Until(() => Game.goalZone.homeShootButton.activeSelf);
+		Harness.Click(Game.goalZone.homeShootButton);
+		Harness.Click(Game.myTargetShootSelectorControl.leftSideControl);
+		Harness.Hold(Scene.doneButton);
+		Harness.Until(() => Scene.preGameMenu.currentMenuState == 4);
+		Assert.Equal("Rovers 1 - 0 " + EvvarexClient.AI_TEAM_NAME, Scene.preGameMenu.postGameScoreText.text);
+
+		Harness.Press(Scene.preGameMenu.backButton);
+		Harness.Press(Scene.preGameMenu.watchButton);
+		Harness.Until(() => Scene.client.rewatchableGameData.Count == 1 && Scene.preGameMenu.watchReplayButton.gameObject.activeSelf);
+		Harness.Press(Scene.preGameMenu.watchReplayButton);
+		// The replay plays its 30 turns and returns to the list.
+		Harness.Until(() => Scene.preGameMenu.currentMenuState == (int)EvvarexClient.menuStates.WATCHABLE_GAMES_PAGE, 600);
+	}
+
+	[Fact]
 	public void ADrawnMatchGoesToPenaltiesAndEndsWithTheShootOutsResult()
 	{
 		using Running server = Server.Start();
