@@ -22,8 +22,9 @@ public class FlowTests
 
 	static bool Waiting => Popups.waitingOnServerPopup.activeSelf;
 
-	/// <summary>A game against the computer played to the given turn by the protocol's lines, the ball kept by the kick-off player; mi the player's move intents.</summary>
-	static int PlaySolo(State s, Account a, int turns, string mi = "")
+	/// <summary>A game against the computer played to the given turn by the protocol's lines, the ball kept by the kick-off player
+	/// (or, not kept, taken by nobody after the kick-off); mi the player's move intents.</summary>
+	static int PlaySolo(State s, Account a, int turns, string mi = "", bool kept = true)
 	{
 		int h = a.Hi, holder = a.Id * 10 + 1;
 		int gi = (int)Ask(s, $$"""{"ty":"CSG","h":{{h}}}""")["gi"];
@@ -33,7 +34,7 @@ public class FlowTests
 				Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":1,"h":{{h}},"mi":[]}""");
 				Ask(s, $$"""{"ty":"PRTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
 			}
-			Ask(s, $$"""{"ty":"CRS","gi":{{gi}},"tn":{{tn}},"h":{{h}},"acpp":{{holder}},"acbc":10,"acbr":6}""");
+			Ask(s, $$"""{"ty":"CRS","gi":{{gi}},"tn":{{tn}},"h":{{h}},"acpp":{{(kept || tn == 0 ? holder : -1)}}}""");
 			Ask(s, $$"""{"ty":"PTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
 		}
 		return gi;
@@ -77,6 +78,25 @@ public class FlowTests
 		Harness.Press(Scene.inGameMenu.minuMenuResumeGameLaterBtn);
 		Assert.Equal(1, Menu.currentMenuState);
 		Harness.Until(() => Client.resumableGamesList[0].GetField("tn").f == 2);
+	}
+
+	[Fact]
+	public void AGamePutOffTwoTurnsAfterAPassThatNobodyTookResumesWithTheBallWhereItLies()
+	{
+		using Running server = Server.Start();
+		Account a = Harness.LogIn(server, "7002");
+		int gi = PlaySolo(server.State, a, 3, $$"""{"mvt":1,"pi":{{a.Id * 10 + 1}},"dc":8,"dr":9}""", false);
+		OpenResumableGames(1);
+		Harness.Press(Harness.Row(Menu.resumableGamesPanel, 0));
+		Harness.Press(Menu.resumeGameButton);
+
+		Harness.Until(() => Scene.processor.humanTurnInProgress);
+		Assert.Equal(4, Scene.processor.turnNumber);
+		BallControl ball = Scene.processor.soccerBallControl;
+		Assert.Null(ball.possessingPlayer);
+		Assert.Equal(new[] { 8, 9 }, new[] { ball.currentCol, ball.currentRow });
+		Harness.Hold(Scene.doneButton);
+		Harness.Until(() => server.State.Games[gi].Tn == 4);
 	}
 
 	[Fact]
