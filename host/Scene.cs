@@ -95,9 +95,10 @@ public static class Scene {
 		BoxCollider floor = Make<BoxCollider>("Floor");
 		floor.tag = "floor";
 		floor.size = new Vector3(80, 0.1f, 100);
+		// The hard floor ends a falling ball's motion; its top lies below a ball resting on a cell, which it would snap to the last kick's destination.
 		BoxCollider hardFloor = Make<BoxCollider>("HardFloor");
 		hardFloor.tag = "hardFloor";
-		hardFloor.center = new Vector3(0, -0.5f, 0);
+		hardFloor.center = new Vector3(0, -0.6f, 0);
 		hardFloor.size = new Vector3(80, 1, 100);
 		// Double click on the pitch, then drag: the ball holder's pass (or the keeper's throw).
 		MagicPassSelector magic = Clickable<MagicPassSelector>("MagicPassSelector", null, new Vector3(0, 0.1f, 0), new Vector3(48, 0.2f, 72));

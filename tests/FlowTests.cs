@@ -26,18 +26,22 @@ public class FlowTests
 	/// (or, not kept, taken by nobody after the kick-off); mi the player's move intents.</summary>
 	static int PlaySolo(State s, Account a, int turns, string mi = "", bool kept = true)
 	{
-		int h = a.Hi, holder = a.Id * 10 + 1;
-		int gi = (int)Ask(s, $$"""{"ty":"CSG","h":{{h}}}""")["gi"];
-		for (int tn = 0; tn <= turns; tn++) {
-			if (tn > 0) {
-				Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":{{h}},"h":{{h}},"mi":[{{mi}}]}""");
-				Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":1,"h":{{h}},"mi":[]}""");
-				Ask(s, $$"""{"ty":"PRTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
-			}
-			Ask(s, $$"""{"ty":"CRS","gi":{{gi}},"tn":{{tn}},"h":{{h}},"acpp":{{(kept || tn == 0 ? holder : -1)}}}""");
-			Ask(s, $$"""{"ty":"PTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
-		}
+		int gi = (int)Ask(s, $$"""{"ty":"CSG","h":{{a.Hi}}}""")["gi"];
+		for (int tn = 0; tn <= turns; tn++) PlayTurn(s, a, gi, tn, mi, kept || tn == 0 ? a.Id * 10 + 1 : -1);
 		return gi;
+	}
+
+	/// <summary>One turn: the player's intents mi (the computer has none), then the rendering report naming the ball's holder acpp.</summary>
+	static void PlayTurn(State s, Account a, int gi, int tn, string mi, int acpp)
+	{
+		int h = a.Hi;
+		if (tn > 0) {
+			Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":{{h}},"h":{{h}},"mi":[{{mi}}]}""");
+			Ask(s, $$"""{"ty":"CSTE","gi":{{gi}},"tn":{{tn}},"hpi":1,"h":{{h}},"mi":[]}""");
+			Ask(s, $$"""{"ty":"PRTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
+		}
+		Ask(s, $$"""{"ty":"CRS","gi":{{gi}},"tn":{{tn}},"h":{{h}},"acpp":{{acpp}}}""");
+		Ask(s, $$"""{"ty":"PTDR","gi":{{gi}},"tn":{{tn}},"h":{{h}}}""");
 	}
 
 	static void OpenResumableGames(int count)
@@ -81,20 +85,24 @@ public class FlowTests
 	}
 
 	[Fact]
-	public void AGamePutOffTwoTurnsAfterAPassThatNobodyTookResumesWithTheBallWhereItLies()
+	public void AGamePutOffTwoTurnsAfterAPassThatNobodyTookReplaysThemAsPlayedAndGoesOn()
 	{
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "7002");
-		int gi = PlaySolo(server.State, a, 3, $$"""{"mvt":1,"pi":{{a.Id * 10 + 1}},"dc":8,"dr":9}""", false);
+		int runner = a.Id * 10 + 2;
+		int gi = PlaySolo(server.State, a, 1, $$"""{"mvt":1,"pi":{{a.Id * 10 + 1}},"dc":8,"dr":9}""", false);
+		// Another player moves in turn 2; in turn 3 one runs over the ball, where it lay since turn 1, and takes it.
+		PlayTurn(server.State, a, gi, 2, $$"""{"mvt":0,"pi":{{a.Id * 10 + 4}},"dc":5,"dr":4}""", -1);
+		PlayTurn(server.State, a, gi, 3, $$"""{"mvt":0,"pi":{{runner}},"dc":8,"dr":8}""", runner);
 		OpenResumableGames(1);
 		Harness.Press(Harness.Row(Menu.resumableGamesPanel, 0));
 		Harness.Press(Menu.resumeGameButton);
 
+		// Turns 2 and 3 are played again from the loose ball, and come out as they were played: no conflict to show.
 		Harness.Until(() => Scene.processor.humanTurnInProgress);
 		Assert.Equal(4, Scene.processor.turnNumber);
-		BallControl ball = Scene.processor.soccerBallControl;
-		Assert.Null(ball.possessingPlayer);
-		Assert.Equal(new[] { 8, 9 }, new[] { ball.currentCol, ball.currentRow });
+		Assert.Same(Scene.processor.allPlayersMap[runner].GetComponent<PlayerControl>(), Scene.processor.soccerBallControl.possessingPlayer);
+		Assert.False(Popups.conflictPopup.activeSelf);
 		Harness.Hold(Scene.doneButton);
 		Harness.Until(() => server.State.Games[gi].Tn == 4);
 	}
