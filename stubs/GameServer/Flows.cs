@@ -347,7 +347,7 @@ namespace GameServer
 			r["phtd"] = Positions(before);
 			// The client starts the ball at a player's feet (a holder of -1 without an interceptor would keep it on a kicker for the whole game):
 			// a loose ball at those of the field player who kicked it last, and pret's outcome then puts it where it lay.
-			int holder = before.Holder != -1 ? before.Holder : g.Turns.Take(t - 1).Select(x => J.I(x["bd"], "kpid", J.I(x["bd"], "ppid"))).Last(k => k > 0);
+			int holder = before.Holder != -1 ? before.Holder : g.Turns.Take(Math.Max(t - 1, 1)).Select(x => J.I(x["bd"], "kpid", J.I(x["bd"], "ppid"))).Last(k => k > 0);
 			r["rbd"] = new JsonObject { ["ppid"] = holder, ["c"] = before.Bc, ["r"] = before.Br, ["mt"] = 7 };
 			// pret's own outcome fields give its holder after the turn; this puts back the one before it.
 			if (before.Holder > 0) r["bd"] = new JsonObject { ["mt"] = 0, ["ippid"] = before.Holder };
