@@ -22,12 +22,11 @@ public class FlowTests
 
 	static bool Waiting => Popups.waitingOnServerPopup.activeSelf;
 
-	/// <summary>A game against the computer played to the given turn by the protocol's lines, the ball kept by the kick-off player
-	/// (or, not kept, taken by nobody after the kick-off); mi the player's move intents.</summary>
-	static int PlaySolo(State s, Account a, int turns, string mi = "", bool kept = true)
+	/// <summary>A game against the computer played to the given turn by the protocol's lines, the ball kept by the kick-off player; mi the player's move intents.</summary>
+	static int PlaySolo(State s, Account a, int turns, string mi = "")
 	{
 		int gi = (int)Ask(s, $$"""{"ty":"CSG","h":{{a.Hi}}}""")["gi"];
-		for (int tn = 0; tn <= turns; tn++) PlayTurn(s, a, gi, tn, mi, kept || tn == 0 ? a.Id * 10 + 1 : -1);
+		for (int tn = 0; tn <= turns; tn++) PlayTurn(s, a, gi, tn, mi, a.Id * 10 + 1);
 		return gi;
 	}
 
@@ -90,8 +89,9 @@ public class FlowTests
 		using Running server = Server.Start();
 		Account a = Harness.LogIn(server, "7002");
 		int runner = a.Id * 10 + 2;
-		int gi = PlaySolo(server.State, a, 1, $$"""{"mvt":1,"pi":{{a.Id * 10 + 1}},"dc":8,"dr":9}""", false);
-		// Another player moves in turn 2; in turn 3 one runs over the ball, where it lay since turn 1, and takes it.
+		int gi = PlaySolo(server.State, a, 0);
+		// In turn 1 a pass that nobody takes; another player moves in turn 2; in turn 3 one runs over the ball, where it lay since turn 1, and takes it.
+		PlayTurn(server.State, a, gi, 1, $$"""{"mvt":1,"pi":{{a.Id * 10 + 1}},"dc":8,"dr":9}""", -1);
 		PlayTurn(server.State, a, gi, 2, $$"""{"mvt":0,"pi":{{a.Id * 10 + 4}},"dc":5,"dr":4}""", -1);
 		PlayTurn(server.State, a, gi, 3, $$"""{"mvt":0,"pi":{{runner}},"dc":8,"dr":8}""", runner);
 		OpenResumableGames(1);
