@@ -224,12 +224,12 @@ public class AILogic : MonoBehaviour {
 
             case AI_TYPE_AI_HAS_BALL:
 
-                // When a defensive player has the ball, they look for the nearest type-1 players.
-                // The pass target is the nearer one, and it counts as open when it is 6 or more
-                // cells away. If it is open, the pass goes to the type-0 player instead.
+                // When a defensive player has the ball, they look for the nearest type-1 and type-2
+                // players. The pass target is the nearer one, and it counts as open when it is 6 or
+                // more cells away. If it is open, the pass goes to the type-0 player instead.
                 if (playerWithBallObject.id == 4 || playerWithBallObject.id == 5) {
                     PlayerControl targetPlayerToPassTo = getPlayerOfTYpe(1, playerWithBallObject);
-                    PlayerControl otherForward = getPlayerOfTYpe(1, playerWithBallObject);
+                    PlayerControl otherForward = getPlayerOfTYpe(2, playerWithBallObject);
                     int distToMid = getDistanceBetweenPlayers(playerWithBallObject, targetPlayerToPassTo);
                     int distToFore = getDistanceBetweenPlayers(playerWithBallObject, otherForward);
 
@@ -831,7 +831,7 @@ public class AILogic : MonoBehaviour {
     /// <summary>
     /// With no reference player, or only one of the type, the first of that type is returned.
     /// Otherwise the function returns the player of that type, other than the reference, with the
-    /// smallest signed x+y offset. It returns null when no player of that type exists.
+    /// smallest grid distance. It returns null when no player of that type exists.
     /// </summary>
     private PlayerControl getPlayerOfTYpe(int playerType, PlayerControl closestToThisPlayer) {
         List<PlayerControl> typePlayers = new List<PlayerControl>();
@@ -852,7 +852,7 @@ public class AILogic : MonoBehaviour {
                 if (p.id != closestToThisPlayer.id) {
                     int x = p.getCurrentCol() - closestToThisPlayer.getCurrentCol();
                     int y = p.getCurrentRow() - closestToThisPlayer.getCurrentRow();
-                    int distance = x+y; 
+                    int distance = Mathf.Abs(x)+Mathf.Abs(y); 
                     if (distance < shortestDistance) {
                         shortestDistance = distance;
                         closestPlayer = p;
@@ -903,10 +903,10 @@ public class AILogic : MonoBehaviour {
             int possessingPlayerRowDiff = Mathf.Abs(toRow-possessingPlayerRow);
             int possessingPlayerRangeDiff = possessingPlayerColDiff+possessingPlayerRowDiff;
 
-            // The pull is skipped when the target already shares a row or a column with the
-            // carrier. For example, carrier at (10,5), target (14,9) and tightness 2: the loop
-            // moves the target to (11,6), a distance of 2.
-            if (possessingPlayerRow != toRow && possessingPlayerCol != toCol) {
+            // The pull is skipped only when the target is on the carrier's cell. For example,
+            // carrier at (10,5), target (14,9) and tightness 2: the loop moves the target to
+            // (11,6), a distance of 2.
+            if (possessingPlayerRow != toRow || possessingPlayerCol != toCol) {
                 while (possessingPlayerRangeDiff > howTightToPossessingPlayer) {
                     if (possessingPlayerRow != toRow) {
                         if (possessingPlayerRow > toRow) {

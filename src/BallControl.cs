@@ -416,7 +416,7 @@ public class BallControl : MonoBehaviour {
 			 (!processor.isHomePlayer && processor.awayGoalKeeper().keeperHoldingBallForThrowIn) )) {
 
 			// A player already in a confirmed combo cannot have his ball move replaced by a drag.
-			if (!processor.clientMoveCollector.activeComboMoveConfirmed ||
+			if (!processor.clientMoveCollector.activeComboMoveConfirmed || processor.soccerBallControl.possessingPlayer == null ||
 			    (processor.clientMoveCollector.activeComboKickingPlayer != processor.soccerBallControl.possessingPlayer.id &&
 				 processor.clientMoveCollector.activeComboPassingPlayer != processor.soccerBallControl.possessingPlayer.id)) {
 

@@ -2169,7 +2169,7 @@ public class ClientGameProcessor : MonoBehaviour {
 					break;
 				case PlayerControl.PLAYER_TYPE_DEFENDER:
 					bool willSprintDefender = false; 
-					if(ballSector == AI_SECTOR_HOME && aiTeamShootingAway && ballSector == AI_SECTOR_AWAY && !aiTeamShootingAway && Random.Range(0,100) <= 60){
+					if(((ballSector == AI_SECTOR_HOME && aiTeamShootingAway) || (ballSector == AI_SECTOR_AWAY && !aiTeamShootingAway)) && Random.Range(0,100) <= 60){
 						willSprintDefender = true;
 					}
 					if(aiConsectiveSprints >= MAX_AI_CONSECUTIVE_SPRINTS){
@@ -2467,9 +2467,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				if(tempPc.id != closestToThisPlayer.id){
 					int distCol = tempPc.getCurrentCol() - closestToThisPlayer.getCurrentCol();
 					int distRow = tempPc.getCurrentRow() - closestToThisPlayer.getCurrentRow();
-					// This is a signed sum, not an absolute distance. A player up and left counts
-					// as closer than any player down and right.
-					int curveDist = distCol + distRow;
+					int curveDist = Mathf.Abs(distCol) + Mathf.Abs(distRow);
 					if(curveDist < smallestCurveDist){
 						smallestCurveDist = curveDist;
 						pcClosest = tempPc;

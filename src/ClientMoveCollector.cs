@@ -354,7 +354,7 @@ public class ClientMoveCollector : MonoBehaviour {
                 validCombo = true;
             }
         } else {
-            if (passingMoveCol <= EvvarexClient.COMBO_RANGE) {
+            if (passingMoveCol + 1 <= EvvarexClient.COMBO_RANGE) {
                 validCombo = true;
             }
         }

@@ -60,7 +60,7 @@ public class French : LangFile {
 
             // TKS_PLAYER_NAME sits inside quotes in the shared text. The token itself must stay
             // unbroken for substitution to find it.
-            langMap.Add("TK_SOCIAL_GENERAL_SHARE", "Je joue #TableTopSoccer sur iOS - Instale le et ajoute moi 'TKS_PLAYER_NAME comme ami http://bit.lyTTSGame");
+            langMap.Add("TK_SOCIAL_GENERAL_SHARE", "Je joue #TableTopSoccer sur iOS - Instale le et ajoute moi 'TKS_PLAYER_NAME comme ami http://bit.ly/TTSGame");
             // Three tokens are placed back to back here: TKS_TEAM_NAME, TKS_RESULT_SCORE and
             // TKS_MY_NAME. Edit around them carefully, because a merged or split token name will
             // not be recognised.
@@ -130,7 +130,7 @@ public class French : LangFile {
             langMap.Add("TK_BTN_SHARE", "Partager");
             langMap.Add("TK_BTN_PLAY_SOLO", "Jouer solo");
             langMap.Add("TK_BTN_TUTORIAL", "Tutorial");
-            langMap.Add("TK_BTN_PLAY_ONLINE", "Jouer hors ligne");
+            langMap.Add("TK_BTN_PLAY_ONLINE", "Jouer en ligne");
             langMap.Add("TK_BTN_CHALLENGE_FRIEND", "Défier un ami");
             langMap.Add("TK_BTN_BACK", "RETOUR");
             langMap.Add("TK_BTN_REFRESH", "RAFRAICHIR");
@@ -138,7 +138,7 @@ public class French : LangFile {
             langMap.Add("TK_BTN_WATCH_REPLAY", "MONTRER REPLAY");
             langMap.Add("TK_BTN_ABANDON_GAME", "ABANDONNER LE JEU");
             langMap.Add("TK_BTN_NEXT_AVATAR", "PROCHAIN AVATAR");
-            langMap.Add("TK_BTN_BOOST_STORE", "MEILLEUR SCORE");
+            langMap.Add("TK_BTN_BOOST_STORE", "BOUTIQUE DE STIMULANTS");
             langMap.Add("TK_BTN_ADD_FRIEND", "AJOUTER UN AMI");
             langMap.Add("TK_BTN_DE_FRIEND", "RETIRER UN AMI");
             langMap.Add("TK_BTN_WATCH_RECENT_GAME", "MONTRER RECENT");
@@ -405,7 +405,7 @@ public class French : LangFile {
             langMap.Add("TK_BTN_CHALLENGE_LIVE", "Démarrer Match en direct");
             langMap.Add("TK_BTN_CHALLENGE_RESUMABLE", "Commencer une partie résumable");
             langMap.Add("TK_OFFLINE_FRIENDS", "Hors ligne");
-            langMap.Add("TK_ONLINE_FRIENDS", "Hors ligne maintenant");
+            langMap.Add("TK_ONLINE_FRIENDS", "En ligne maintenant");
             langMap.Add("TK_EXIT_CONFIRM", "êtes-vous sùr de vouloir quitter?");
 
             langMap.Add("TK_BANNED", "Désolé - Vous avez été rapporté suffisamment de fois par vos adversaires , que nous vous avons ajouté à la liste d'interdiction... Si vous croyez que cela est une erreur, contactez-nous : admin@kickoff-game.example");

@@ -351,9 +351,9 @@ public class GridManager : MonoBehaviour {
                 while (true) {
                     currentCol += addCol;
                     currentRow += addRow;
-                    // The bounds checks start at 1, so the shadow stops before column 0 or row 0.
-                    // It also stops at the first square that is not selectable.
-                    if (currentCol > 0 && currentCol < GridManager.GRID_SIZE_X && currentRow > 0 && currentRow < GridManager.GRID_SIZE_Y) {
+                    // The shadow stops at the pitch's edge or at the first square that is not
+                    // selectable.
+                    if (currentCol >= 0 && currentCol < GridManager.GRID_SIZE_X && currentRow >= 0 && currentRow < GridManager.GRID_SIZE_Y) {
                         GridBlock gb = gridArray[currentCol][currentRow].GetComponentInChildren<GridBlock>();
                         if (gb.IsSelectable()) {
                             gb.SetSelectable(false);

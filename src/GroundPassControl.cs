@@ -32,7 +32,10 @@ public class GroundPassControl : MonoBehaviour
 	/// </summary>
 	private void OnMouseUp()
 	{
-		base.transform.position = resetPoint;
+		if (resetPointSet)
+		{
+			base.transform.position = resetPoint;
+		}
 		resetPointSet = false;
 		masterMoveControl.playerControl.displayDraggingLine = false;
 		masterMoveControl.playerControl.clearCurrentWaypoint();

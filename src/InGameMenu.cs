@@ -931,9 +931,9 @@ public class InGameMenu : MonoBehaviour {
 						return;
 					}
 				}
-				// This is reached only after the shoot tip has been shown, so the shoot-distance
-				// branch is skipped.
-				if (!shownTipShoot && !shownTipShootDistance) {
+				// This is reached only after the shoot tip has been shown; the shoot-distance tip
+				// follows it.
+				if (shownTipShoot && !shownTipShootDistance) {
 					showHelpTips(new int[] { TIP_SHOOT_DISTANCE, TIP_SHOOT_DISTANCE_WARN });
 					shownTipShootDistance = true;
 				} else if (!shownTipCamera) {

@@ -65,7 +65,7 @@ public class KeeperControl : BasicPlayerControl {
 				// Within 1 unit of the ball the keeper keeps its heading, avoiding a spin from a
 				// near-zero look direction.
 				if (!keeperHoldingBallForThrowIn && Vector3.Distance(transform.position, processor.soccerBallControl.gameObject.transform.position) > 1) {
-					transform.LookAt(processor.soccerBallControl.gameObject.transform.position - transform.position);
+					transform.LookAt(processor.soccerBallControl.gameObject.transform.position);
 					// Only yaw is kept so the keeper never tilts toward the ball's height.
 					transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
 				} else if (keeperHoldingBallForThrowIn) {
@@ -214,9 +214,8 @@ public class KeeperControl : BasicPlayerControl {
 					modeIK = AvatarIKGoal.LeftHand;
 				}
 
-				// The weight is set straight to the increment, so it stays at 0.2 and never ramps
-				// up.
-				ikMovement = ikMovementInc;
+				// The weight ramps up by the increment each frame, up to 1.
+				ikMovement += ikMovementInc;
 				if (ikMovement > 1) {
 					ikMovement = 1;
 				}

@@ -23,7 +23,9 @@ public class LobPassControl : MonoBehaviour {
     /// The handle always returns to where the drag began, whether or not a target was chosen.
     /// </summary>
     void OnMouseUp() {
-        transform.position = resetPoint;
+        if (resetPointSet) {
+            transform.position = resetPoint;
+        }
 
         resetPointSet = false;
         masterMoveControl.playerControl.displayDraggingLine = false;

@@ -298,6 +298,8 @@ public class PopupManager : MonoBehaviour
 
     public void showPopupWaitingForServer(bool withCancel)
     {
+        // Each waiting popup starts with no timeout; only its own wait can set one.
+        this.popupWithOutCancelTimedOut = false;
         this.waitingOnServerPopup.SetActive(true);
         this.waitingOnServerText.text = this.client.textTranslator.getTextForKey("TK_WAITING_ON_DATA_FROM_SERVER", false);
         if (withCancel)
@@ -363,8 +365,8 @@ public class PopupManager : MonoBehaviour
     {
         this.hidePopups();
         // This flag is only set in Update, once a popup without a cancel button has waited five
-        // seconds. Nothing in this class clears it again, so every later cancel of the waiting
-        // popup also shows the server error.
+        // seconds. Each new waiting popup clears it, so only a cancel of that popup shows the
+        // server error.
         if (this.popupWithOutCancelTimedOut)
         {
             this.showServerErrorPopup();

@@ -29,7 +29,7 @@ public class Russian : LangFile
         langMap.Add("TK_USERNAME_MIN_LENGTH", "Минимум TKS_MIN_USERNAME_LENGTH знаков!");
         // The token written here is kept character for character. Whatever number replaces it
         // comes from the token name, not from the key name.
-        langMap.Add("TK_USERNAME_MAX_LENGTH", "Максимум TKS_MIN_USERNAME_LENGTH знаков!");
+        langMap.Add("TK_USERNAME_MAX_LENGTH", "Максимум TKS_MAX_USERNAME_LENGTH знаков!");
         langMap.Add("TK_OPPONENT_FORFIETED", "Ваш оппонент отменил игру");
         langMap.Add("TK_OPPONENT_IS_OFFLINE", "Игра будет перемещена в Список Возобновляемых Игр");
         langMap.Add("TK_PICK_SHOOT_DIR", "Выберите Направление Для Удара");

@@ -296,7 +296,7 @@ public class Spanish : LangFile
 		// step with the cost that is actually charged.
 		this.langMap.Add("TK_LABEL_SKILLS_SPECIAL_DESC", "Esas poderosas habilidades requieren 50 puntos por incremeto");
 		this.langMap.Add("TK_LABEL_SKILLS_GOALKEEPER_SKILLS", "Habilidades del portero");
-		this.langMap.Add("TK_COMMENTARY_TEXT_KEY2", "Pase descuidado por  + TextTranslator.TKS_COMMENTARY_PLAYER_ID");
+		this.langMap.Add("TK_COMMENTARY_TEXT_KEY2", "Pase descuidado por TKS_COMMENTARY_PLAYER_ID");
 		// TKS_COMMENTARY_PLAYER_ID is replaced with the player being described. The token can sit
 		// anywhere in the sentence, so the word order can follow Spanish grammar.
 		this.langMap.Add("TK_COMMENTARY_TEXT_KEY4", "TKS_COMMENTARY_PLAYER_ID intenta un gol…");
@@ -357,7 +357,7 @@ public class Spanish : LangFile
 		// line sits in this list does not matter.
 		this.langMap.Add("TK_TUTORIAL_TEXT_TURN_1", "Empieza pasando el balon- TOCA DOBLE Y PRESIONA CUALQUIER ESPACIO VACIO");
 		this.langMap.Add("TK_TUTORIAL_TEXT_TURN_4", "Para mover A Un Jugador, Solo CLICK Y MANTEN");
-		this.langMap.Add("TK_TUTORIAL_TEXT_END_FIRST_TURN", "Ahora que le has dicho a algunos jugadores que hacer, puedes terminar este turno.\nLos turnos terminan cuando el tiempo acaba, o puedes acelerarlo si PRESIONAS Y MANTIENES el contador.\nEn una partida normal, puedes mover a todos tus jugadores y cambiar s");
+		this.langMap.Add("TK_TUTORIAL_TEXT_END_FIRST_TURN", "Ahora que le has dicho a algunos jugadores que hacer, puedes terminar este turno.\nLos turnos terminan cuando el tiempo acaba, o puedes acelerarlo si PRESIONAS Y MANTIENES el contador.\nEn una partida normal, puedes mover a todos tus jugadores y cambiar sus movimientos - hasta que el tiempo se acabe!");
 		this.langMap.Add("TK_TUTORIAL_TEXT_TURN_8", "CLICK Y MANTEN Este jugador para empezar un movimiento");
 		this.langMap.Add("TK_TUTORIAL_TEXT_TURN_10", "Has otro pase- TOCA DOBLE VEZ Y MANTEN en un espacio VACIO");
 		this.langMap.Add("TK_TUTORIAL_TEXT_TURN_12", "Estas cerca para intentar un DISPARO! PRESIONA el boton de tiro");

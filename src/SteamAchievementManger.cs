@@ -107,9 +107,9 @@ public class SteamAchievementManger : MonoBehaviour
             {
                 if (statMap.ContainsKey(statKey))
                 {
-                    // Player level stops increasing once it reaches 6; from 5 an increment of 3
-                    // still gives 8, since only the current value is checked.
-                    if (statKey == STAT_KEY_PLAYER_LEVEL && statMap[statKey] >= 6)
+                    // Player level never goes past 6: an increment that would take it past 6 is
+                    // dropped, as setStat drops such a value.
+                    if (statKey == STAT_KEY_PLAYER_LEVEL && statMap[statKey] + amount > 6)
                     {
                         return;
                     }

@@ -27,6 +27,9 @@ public JSONObject pendingAiMessage;
 
 
 public void connectToServer(bool forceConnection){
+		if (tc != null) {
+			tc.Close();
+		}
 		tc = new System.Net.Sockets.TcpClient(EvvarexClient.activeIp, 12358);
 		ns = tc.GetStream();
 		streamToServer = new System.IO.StreamWriter(ns);

@@ -513,22 +513,22 @@ public class TextTranslator : MonoBehaviour {
 	/// <summary>
 	/// Sets a button's label even when the button is hidden, and leaves its active state as it was,
 	/// so a hidden button stays hidden after this call. The label is written to the first Text
-	/// component found on the button or its children, so each button needs one. btn must not be
-	/// null.
+	/// component found on the button or its children, shown or not, so each button needs one. btn
+	/// must not be null.
 	/// </summary>
 	public void SetTextForButton(Button btn,string translationKey, bool caps = false){
         if(btn.gameObject.activeSelf){
             string val = getTextForKey(translationKey, caps);
             // GetComponentInChildren also checks the button's own object first, so a Text on the
             // button itself is used before any child's.
-            btn.GetComponentInChildren<Text>().text = val;
+            btn.GetComponentInChildren<Text>(true).text = val;
         }else{//Unity will give us errors if we try getting components of gameObjects that are invisible
             // The object is switched on only long enough to reach its Text child and write the
             // label. It is switched off again straight after, so a label set while hidden is
             // already in place when the button is next shown.
             btn.gameObject.SetActive(true);
             string val = getTextForKey(translationKey, caps);
-            btn.GetComponentInChildren<Text>().text = val;
+            btn.GetComponentInChildren<Text>(true).text = val;
             btn.gameObject.SetActive(false);
         }
 	}

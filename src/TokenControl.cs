@@ -38,11 +38,13 @@ public class TokenControl : MonoBehaviour {
 		hasBallColor1.r = 1.0f;
 		hasBallColor1.g = 1.0f;
 		hasBallColor1.b = 1.0f;
+		hasBallColor1.a = 1.0f;
 		
 		beingDraggedColor = new Color();
 		beingDraggedColor.r = 0.1f;
 		beingDraggedColor.g = 0.1f;
 		beingDraggedColor.b = 0.1f;
+		beingDraggedColor.a = 1.0f;
 	}
 
 	public void moveToHigherLove(){

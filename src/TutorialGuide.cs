@@ -299,6 +299,7 @@ public class TutorialGuide : MonoBehaviour
 				break;
 			case STEP_18_STEAL_MOVE_PLAYER_2:
 				//Arrow to move the next player forward
+				disableMoving();
 				enableMovingFor(8, STEP_10_RELEASE_PLAYER);
 				disablePassing();
 				displayFor(

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
@@ -34,6 +35,20 @@ public class LanguageTests
 		Assert.Equal(TextTranslator.TK_GERMAN, translator.activeLangString);
 		translator.prevLangage();
 		Assert.Equal(TextTranslator.TK_RUSSIAN, translator.activeLangString);
+	}
+
+	[Fact]
+	public void EachLanguageTellsOnlineFromOfflineLinksToTheGameAndHoldsNoCode()
+	{
+		TextTranslator translator = NewTranslator();
+		foreach (KeyValuePair<string, LangFile> lang in translator.availableLangsMap) {
+			Dictionary<string, string> texts = lang.Value.langMap;
+			string offline = texts["TK_OFFLINE_FRIENDS"];
+			Assert.All(new[] { "TK_ONLINE_FRIENDS", "TK_BTN_PLAY_ONLINE" }, key => Assert.DoesNotContain(offline, texts[key], StringComparison.OrdinalIgnoreCase));
+			string share = texts["TK_SOCIAL_GENERAL_SHARE"];
+			Assert.NotEqual("/", new Uri(share.Substring(share.IndexOf("http", StringComparison.OrdinalIgnoreCase))).AbsolutePath);
+			Assert.All(texts.Values, text => Assert.DoesNotContain("TextTranslator.", text));
+		}
 	}
 
 	[Fact]

@@ -353,11 +353,23 @@ public class FlowTests
 		// From the team page, a reset gives the spent points back (CRTP -> SCPCI) and reopens the custom players page.
 		Harness.Press(Menu.backButton);
 		Harness.Press(Menu.resetPointsButton);
-		Harness.Press(Popups.resetPlayerPointsPopupResetButton);
+		// The server is slow to answer: five seconds on, the waiting popup offers its cancel button.
+		lock (server.State) {
+			Harness.Press(Popups.resetPlayerPointsPopupResetButton);
+			EngineLoop.RunFor(6);
+			Assert.True(Popups.waitingOnServerCancelButton.gameObject.activeSelf);
+		}
 		Harness.Until(() => !Waiting);
 		Assert.Equal(50, Client.upgradePoints);
 		Assert.Equal(State.BaseSkill, a.Players[0].Psps);
 		Assert.Equal("50", Menu.customizePlayersPointsAvailableValue.text);
+
+		// A later wait, cancelled at once, is no server error.
+		Harness.Press(Menu.backButton);
+		Harness.Press(Menu.backButton);
+		Harness.Press(Menu.leadersButton);
+		Harness.Press(Popups.waitingOnServerCancelButton);
+		Assert.False(Popups.serverErrorPopup.activeSelf);
 	}
 
 	[Fact]

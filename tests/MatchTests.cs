@@ -62,6 +62,10 @@ public class MatchTests
 		using Running server = Server.Start();
 		Game g = StartSolo(server, "6101");
 		Assert.Equal(1, Game.turnNumber);
+		// The holder's token flashes white rather than turning see-through.
+		Material token = Game.soccerBallControl.possessingPlayer.tokenControl.meshRenderer.material;
+		Harness.Until(() => token.color.a != 0.5f, 2);
+		Assert.Equal(1f, token.color.a);
 		PlayerControl mover = Player(g.HomePlayers[1].I);
 		int col = mover.getCurrentCol(), row = mover.getCurrentRow();
 		Harness.Drag(mover.gameObject, Cell(col + 2, row) + Vector3.up);
@@ -132,6 +136,12 @@ public class MatchTests
 		});
 		Assert.Equal(shooter, Game.soccerBallControl.possessingPlayer.id);
 		Assert.Equal(18, Player(shooter).getCurrentCol());
+		// The keepers face the ball.
+		foreach (KeeperControl keeper in new[] { Game.homeGoalKeeper(), Game.awayGoalKeeper() }) {
+			Vector3 toBall = Game.soccerBall.transform.position - keeper.transform.position;
+			toBall.y = 0;
+			Assert.True(Vector3.Dot(keeper.transform.forward, toBall.normalized) > 0.9999f, keeper.name);
+		}
 
 		Harness.Click(Game.goalZone.awayShootButton);
 		Assert.True(Game.myTargetShootSelectorControl.currentlyShowing);
@@ -183,7 +193,7 @@ public class MatchTests
 	public void HalfTimeSwapsTheSides()
 	{
 		using Running server = Server.Start();
-		StartSolo(server, "6103");
+		Game g = StartSolo(server, "6103");
 		while (Game.turnNumber <= 15) EndTurn();
 
 		Assert.False(Game.firstHalf);
@@ -193,6 +203,56 @@ public class MatchTests
 		// The computer kicks off the second half from the centre, now on the left.
 		PlayerControl taker = Game.soccerBallControl.possessingPlayer;
 		Assert.Equal(new[] { 1, 10, 6 }, new[] { taker.id, taker.getCurrentCol(), taker.getCurrentRow() });
+
+		// The user's player gets the ball at (10,6), teammates standing nine and eight columns from the computer's goal on the left
+		// and the computer's field players at the far end: a ground pass to the first is no combo, to the second it is.
+		int tn = Game.turnNumber, holder = g.HomePlayers[0].I, far = g.HomePlayers[1].I, near = g.HomePlayers[2].I;
+		Harness.Hold(Scene.doneButton);
+		Harness.Until(() => { lock (server.State) return g.Crs[0] != null && (int)g.Crs[0]["tn"] == tn; });
+		lock (server.State) {
+			g.Crs[0]["acpp"] = holder;
+			foreach (JsonNode p in g.Crs[0]["crd"]["ppo"].AsArray()) {
+				int i = (int)p["i"];
+				int[] cell = i == holder ? new[] { 10, 6 } : i == far ? new[] { 8, 4 } : i == near ? new[] { 7, 8 } : null;
+				if (cell == null && g.HomePlayers.Concat(g.AwayPlayers).Any(x => x.I == i && !x.Gk)) cell = new[] { 21, (int)p["r"] };
+				if (cell != null) { p["c"] = cell[0]; p["r"] = cell[1]; }
+			}
+		}
+		Harness.Until(() => Game.humanTurnInProgress && Game.turnNumber == tn + 1);
+		Harness.Until(() => Scene.popupManager.conflictPopup.activeSelf);
+		Harness.Press(Scene.popupManager.conflictPopupButtonOK);
+		Assert.Equal(holder, Game.soccerBallControl.possessingPlayer.id);
+		GameObject pitch = GameObject.Find("MagicPassSelector");
+		Harness.Click(pitch);
+		Harness.Drag(pitch, Cell(8, 4));
+		Assert.False(Scene.inGameMenu.comboBoostBtn.button.interactable);
+		Harness.Click(pitch);
+		Harness.Drag(pitch, Cell(7, 8));
+		Assert.True(Scene.inGameMenu.comboBoostBtn.button.interactable);
+	}
+
+	[Fact]
+	public void TheComputersDefenderOnTheBallPassesToTheNearerOfItsMidfielderAndForwards()
+	{
+		using Running server = Server.Start();
+		// The computer's defender 4 holds the ball at (17,6); its midfielder 3 stands five cells away, forward 1 two and forward 2,
+		// up and left, nine.
+		Game g = StartSolo(server, "6110", report: (game, crs) => {
+			crs["acpp"] = 4;
+			foreach (JsonNode p in crs["crd"]["ppo"].AsArray()) {
+				int[] cell = (int)p["i"] switch { 4 => new[] { 17, 6 }, 3 => new[] { 17, 11 }, 1 => new[] { 15, 6 }, 2 => new[] { 12, 2 }, _ => null };
+				if (cell != null) { p["c"] = cell[0]; p["r"] = cell[1]; }
+			}
+		});
+		Harness.Until(() => Scene.popupManager.conflictPopup.activeSelf);
+		Harness.Press(Scene.popupManager.conflictPopupButtonOK);
+		Assert.Equal(4, Game.soccerBallControl.possessingPlayer.id);
+		EndTurn();
+		lock (server.State) {
+			JsonNode turn = g.Turns[1], run = turn["mo"].AsArray().Single(m => (int)m["pi"] == 1);
+			Assert.Equal(((int)run["tc"], (int)run["tr"]), ((int)turn["bd"]["dc"], (int)turn["bd"]["dr"]));
+			Assert.Equal(4, (int)turn["bd"]["kpid"]);
+		}
 	}
 
 	[Fact]
