@@ -531,7 +531,7 @@ public class BallControl : MonoBehaviour {
 			// make sure there is someone with possession of the ball
 			if ((processor.soccerBallControl.possessingPlayer != null && processor.selectedManager.IsPlayerOnMyTeam(processor.soccerBallControl.possessingPlayer.gameObject)) || throwInScenario) {
 				
-				if (!processor.clientMoveCollector.activeComboMoveConfirmed ||
+				if (!processor.clientMoveCollector.activeComboMoveConfirmed || processor.soccerBallControl.possessingPlayer == null ||
 				    (processor.clientMoveCollector.activeComboKickingPlayer != processor.soccerBallControl.possessingPlayer.id &&
 					 processor.clientMoveCollector.activeComboPassingPlayer != processor.soccerBallControl.possessingPlayer.id)) {
 					

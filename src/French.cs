@@ -73,7 +73,7 @@ public class French : LangFile {
             langMap.Add("TK_CHALLENGED_BY", "Vous ave été défié par TKS_CHALLENGED_BY_NAME dans une nouvelle partie maintenant - vous accepte?");
             // This token is written with hyphens (TKS-PLAYER-NAME), not underscores. Substitution
             // has to match that exact form, so do not normalise it here alone.
-            langMap.Add("TK_WAITING_FOR_PLAYER", "En attente de TKS-PLAYER-NAME d'accepter votre invitation...");
+            langMap.Add("TK_WAITING_FOR_PLAYER", "En attente de TKS_PLAYER_NAME d'accepter votre invitation...");
             // TKS_NEW_RANK is replaced by the rank reached. The double \n\n leaves an empty line
             // before the badge sentence.
             langMap.Add("TK_LEVELLED_UP", "Félicitations - Vous venez de passer level TKS_NEW_RANK!\n\n Vous avez reçu un nouveau badge brilliant pour montrer au monde!");

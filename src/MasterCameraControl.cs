@@ -85,8 +85,8 @@ public class MasterCameraControl : MonoBehaviour {
             activeCam.fieldOfView = newPos.targetFieldOfView;
             if(v2ModeKey == (int)Constants.CAMERA_POSITIONS_ID.inGameTurn) {
                 justSwitchedCamToInGameTurnCam = true;
-                // Resets the stored zoom to 55 only after the FOV was applied, so the turn view
-                // opens at its own preset and the next zoom input starts from 55.
+                // Each switch to the turn view resets its stored zoom to 55, which the zoom
+                // handling below applies this frame, so every turn opens at the default zoom.
                 v2ModeActiveCam.targetFieldOfView = DEFAULT_ZOOM_PC;
             }
 

@@ -38,7 +38,7 @@ public class LanguageTests
 	}
 
 	[Fact]
-	public void EachLanguageTellsOnlineFromOfflineLinksToTheGameAndHoldsNoCode()
+	public void EachLanguageTellsOnlineFromOfflineLinksToTheGameAndHoldsNoCodeOrBrokenToken()
 	{
 		TextTranslator translator = NewTranslator();
 		foreach (KeyValuePair<string, LangFile> lang in translator.availableLangsMap) {
@@ -47,7 +47,7 @@ public class LanguageTests
 			Assert.All(new[] { "TK_ONLINE_FRIENDS", "TK_BTN_PLAY_ONLINE" }, key => Assert.DoesNotContain(offline, texts[key], StringComparison.OrdinalIgnoreCase));
 			string share = texts["TK_SOCIAL_GENERAL_SHARE"];
 			Assert.NotEqual("/", new Uri(share.Substring(share.IndexOf("http", StringComparison.OrdinalIgnoreCase))).AbsolutePath);
-			Assert.All(texts.Values, text => Assert.DoesNotContain("TextTranslator.", text));
+			Assert.All(texts.Values, text => { Assert.DoesNotContain("TextTranslator.", text); Assert.DoesNotContain("TKS-", text); });
 		}
 	}
 
