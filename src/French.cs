@@ -71,8 +71,7 @@ public class French : LangFile {
             // involve. Both must survive any rewording.
             langMap.Add("TK_RESUMABLE_GAMES_PENDING", "Vous avez TKS_WAITING_ON_GAMES_COUNT partie résumable qui sont prêtes maintenant!\nIncluding games with TKS_WAITING_ON_GAMES_WITH");
             langMap.Add("TK_CHALLENGED_BY", "Vous ave été défié par TKS_CHALLENGED_BY_NAME dans une nouvelle partie maintenant - vous accepte?");
-            // This token is written with hyphens (TKS-PLAYER-NAME), not underscores. Substitution
-            // has to match that exact form, so do not normalise it here alone.
+            // TKS_PLAYER_NAME is replaced by the challenged player's name (showPopupWaitingForPlayer).
             langMap.Add("TK_WAITING_FOR_PLAYER", "En attente de TKS_PLAYER_NAME d'accepter votre invitation...");
             // TKS_NEW_RANK is replaced by the rank reached. The double \n\n leaves an empty line
             // before the badge sentence.

@@ -32,11 +32,7 @@ public class GroundPassControl : MonoBehaviour
 	/// </summary>
 	private void OnMouseUp()
 	{
-		if (resetPointSet)
-		{
-			base.transform.position = resetPoint;
-		}
-		resetPointSet = false;
+		moveToResetPoint();
 		masterMoveControl.playerControl.displayDraggingLine = false;
 		masterMoveControl.playerControl.clearCurrentWaypoint();
 		if (processor.arePlayerMovesAllowed() && hoveringOverGrid != null)

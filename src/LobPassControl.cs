@@ -23,11 +23,7 @@ public class LobPassControl : MonoBehaviour {
     /// The handle always returns to where the drag began, whether or not a target was chosen.
     /// </summary>
     void OnMouseUp() {
-        if (resetPointSet) {
-            transform.position = resetPoint;
-        }
-
-        resetPointSet = false;
+        moveToResetPoint();
         masterMoveControl.playerControl.displayDraggingLine = false;
         masterMoveControl.playerControl.clearCurrentWaypoint();
 
