@@ -358,10 +358,9 @@ public class BallProcessingModule : MonoBehaviour
 	{
 		// If the ball arrives before the keeper finishes the dive, a save is finalised here
 		// instead, outside a shootout.
-		if (!saveEventHandeled && currentShotKickSaved && !processor.masterCameraControls.penaltyShootoutInProgress)
+		if (!saveEventHandeled && currentShotKickWillBeSaved && !processor.masterCameraControls.penaltyShootoutInProgress)
 		{
-			savingKeeper.setKeeperHoldingBallForThrowIn(true);
-			saveEventHandeled = true;
+			keeperCompletedSave();
 		}
 	}
 

@@ -289,7 +289,7 @@ public class KeeperControl : BasicPlayerControl {
 
 		// In a shootout the keeper is not flagged as holding the ball afterwards.
 		if (!processor.masterCameraControls.penaltyShootoutInProgress) {
-			if (processor.ballProcessor.currentShotKickSaved || processor.ballProcessor.currentShotKickMissed) {
+			if (processor.ballProcessor.currentShotKickWillBeSaved || processor.ballProcessor.currentShotKickWillBeMissed) {
 				anim.SetBool("SavedBall", true);
 			}
 		}
