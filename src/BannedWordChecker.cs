@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class BannedWordChecker : MonoBehaviour
 {
-	private List<string> array;
+	private List<string> bannedWords;
 
 	/// <summary>
 	/// Lower-cases the name and strips everything but ASCII letters and digits, then rejects it if
@@ -18,9 +18,9 @@ public class BannedWordChecker : MonoBehaviour
 		Regex regex = new Regex("[^a-zA-Z0-9]");
 		text = regex.Replace(text, string.Empty);
 		List<string> arrayOfBannedWords = getArray();
-		foreach (string item in arrayOfBannedWords)
+		foreach (string bannedWord in arrayOfBannedWords)
 		{
-			if (text.Contains(item))
+			if (text.Contains(bannedWord))
 			{
 				return false;
 			}
@@ -33,91 +33,91 @@ public class BannedWordChecker : MonoBehaviour
 	/// </summary>
 	public List<string> getArray()
 	{
-		if (array == null)
+		if (bannedWords == null)
 		{
-			array = new List<string>();
-			array.Add("anal");
-			array.Add("anus");
-			array.Add("ass");
-			array.Add("cock");
-			array.Add("coon");
-			array.Add("cunt");
-			array.Add("dick");
-			array.Add("fag");
-			array.Add("fuck");
-			array.Add("homo");
-			array.Add("penis");
-			array.Add("queer");
-			array.Add("shit");
-			array.Add("vagina");
-			array.Add("whore");
-			array.Add("nigger");
-			array.Add("nigga");
-			array.Add("kanker");
-			array.Add("flikker");
-			array.Add("tering");
-			array.Add("neger");
-			array.Add("teef");
-			array.Add("homofiel");
-			array.Add("mongool");
-			array.Add("klootzak");
-			array.Add("kankermoslim");
-			array.Add("putain");
-			array.Add("pépdé");
-			array.Add("négro");
-			array.Add("bite");
-			array.Add("pétasse");
-			array.Add("salope");
-			array.Add("pute");
-			array.Add("fotze");
-			array.Add("schlampe");
-			array.Add("wichser");
-			array.Add("arschloch");
-			array.Add("arschgesicht");
-			array.Add("schwanzlutscher");
-			array.Add("ficker");
-			array.Add("fickfehler");
-			array.Add("arschlecker");
-			array.Add("schlitzpisser");
-			array.Add("schwuchtel");
-			array.Add("nutte");
-			array.Add("arschgeburt");
-			array.Add("cazzo");
-			array.Add("figa");
-			array.Add("vaffanculo");
-			array.Add("coglione");
-			array.Add("merda");
-			array.Add("negro");
-			array.Add("frocio");
-			array.Add("porcodio");
-			array.Add("minchia");
-			array.Add("stronzo");
-			array.Add("puttana");
-			array.Add("baldracca");
-			array.Add("zoccola");
-			array.Add("fottiti");
-			array.Add("negro");
-			array.Add("negra");
-			array.Add("homosexual");
-			array.Add("lesbiana");
-			array.Add("pendej");
-			array.Add("desgraciad");
-			array.Add("maldit");
-			array.Add("gilipollas");
-			array.Add("zorra");
-			array.Add("merda");
-			array.Add("caralho");
-			array.Add("bosta");
-			array.Add("pinto");
-			array.Add("piroca");
-			array.Add("rola");
-			array.Add("cuzão");
-			array.Add("puta");
-			array.Add("puto");
-			array.Add("viado");
-			array.Add("bixa");
-			array.Add("porra");
+			bannedWords = new List<string>();
+			bannedWords.Add("anal");
+			bannedWords.Add("anus");
+			bannedWords.Add("ass");
+			bannedWords.Add("cock");
+			bannedWords.Add("coon");
+			bannedWords.Add("cunt");
+			bannedWords.Add("dick");
+			bannedWords.Add("fag");
+			bannedWords.Add("fuck");
+			bannedWords.Add("homo");
+			bannedWords.Add("penis");
+			bannedWords.Add("queer");
+			bannedWords.Add("shit");
+			bannedWords.Add("vagina");
+			bannedWords.Add("whore");
+			bannedWords.Add("nigger");
+			bannedWords.Add("nigga");
+			bannedWords.Add("kanker");
+			bannedWords.Add("flikker");
+			bannedWords.Add("tering");
+			bannedWords.Add("neger");
+			bannedWords.Add("teef");
+			bannedWords.Add("homofiel");
+			bannedWords.Add("mongool");
+			bannedWords.Add("klootzak");
+			bannedWords.Add("kankermoslim");
+			bannedWords.Add("putain");
+			bannedWords.Add("pépdé");
+			bannedWords.Add("négro");
+			bannedWords.Add("bite");
+			bannedWords.Add("pétasse");
+			bannedWords.Add("salope");
+			bannedWords.Add("pute");
+			bannedWords.Add("fotze");
+			bannedWords.Add("schlampe");
+			bannedWords.Add("wichser");
+			bannedWords.Add("arschloch");
+			bannedWords.Add("arschgesicht");
+			bannedWords.Add("schwanzlutscher");
+			bannedWords.Add("ficker");
+			bannedWords.Add("fickfehler");
+			bannedWords.Add("arschlecker");
+			bannedWords.Add("schlitzpisser");
+			bannedWords.Add("schwuchtel");
+			bannedWords.Add("nutte");
+			bannedWords.Add("arschgeburt");
+			bannedWords.Add("cazzo");
+			bannedWords.Add("figa");
+			bannedWords.Add("vaffanculo");
+			bannedWords.Add("coglione");
+			bannedWords.Add("merda");
+			bannedWords.Add("negro");
+			bannedWords.Add("frocio");
+			bannedWords.Add("porcodio");
+			bannedWords.Add("minchia");
+			bannedWords.Add("stronzo");
+			bannedWords.Add("puttana");
+			bannedWords.Add("baldracca");
+			bannedWords.Add("zoccola");
+			bannedWords.Add("fottiti");
+			bannedWords.Add("negro");
+			bannedWords.Add("negra");
+			bannedWords.Add("homosexual");
+			bannedWords.Add("lesbiana");
+			bannedWords.Add("pendej");
+			bannedWords.Add("desgraciad");
+			bannedWords.Add("maldit");
+			bannedWords.Add("gilipollas");
+			bannedWords.Add("zorra");
+			bannedWords.Add("merda");
+			bannedWords.Add("caralho");
+			bannedWords.Add("bosta");
+			bannedWords.Add("pinto");
+			bannedWords.Add("piroca");
+			bannedWords.Add("rola");
+			bannedWords.Add("cuzão");
+			bannedWords.Add("puta");
+			bannedWords.Add("puto");
+			bannedWords.Add("viado");
+			bannedWords.Add("bixa");
+			bannedWords.Add("porra");
 		}
-		return array;
+		return bannedWords;
 	}
 }
