@@ -471,15 +471,15 @@ public class TextTranslator : MonoBehaviour {
 	/// as "PLAY".
 	/// </summary>
 	public string getTextForKey(string key, bool caps = false){
-		string val;
+		string text;
 		// activeLang is null until SetLang has run once, which initTextTranslator does. This check
 		// lets lookups made before that return the marker text instead of failing.
 		if(activeLang!=null && activeLang.langMap.ContainsKey(key)){
-			val = activeLang.langMap[key];
+			text = activeLang.langMap[key];
 			if(caps){
-				return val.ToUpper();
+				return text.ToUpper();
 			}else{
-				return val;
+				return text;
 			}
 		}else{
 			return "NO_TRANS_FOUND";
@@ -518,17 +518,17 @@ public class TextTranslator : MonoBehaviour {
 	/// </summary>
 	public void SetTextForButton(Button btn,string translationKey, bool caps = false){
         if(btn.gameObject.activeSelf){
-            string val = getTextForKey(translationKey, caps);
+            string label = getTextForKey(translationKey, caps);
             // GetComponentInChildren also checks the button's own object first, so a Text on the
             // button itself is used before any child's.
-            btn.GetComponentInChildren<Text>(true).text = val;
+            btn.GetComponentInChildren<Text>(true).text = label;
         }else{//Unity will give us errors if we try getting components of gameObjects that are invisible
             // The object is switched on only long enough to reach its Text child and write the
             // label. It is switched off again straight after, so a label set while hidden is
             // already in place when the button is next shown.
             btn.gameObject.SetActive(true);
-            string val = getTextForKey(translationKey, caps);
-            btn.GetComponentInChildren<Text>(true).text = val;
+            string label = getTextForKey(translationKey, caps);
+            btn.GetComponentInChildren<Text>(true).text = label;
             btn.gameObject.SetActive(false);
         }
 	}
