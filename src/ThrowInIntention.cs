@@ -14,7 +14,7 @@ public class ThrowInIntention : MoveIntention
 	
 	public ThrowInIntention(int targetCol,int targetRow,int keeperId,int throwingAccuracy,int goalKeeperPlayerId)
 	{
-		moveType = 5;
+		moveType = MOVE_TYPE_KEEPER_THROW_IN;
 		this.targetCol = targetCol;
 		this.targetRow = targetRow;	
 
