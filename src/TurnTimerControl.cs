@@ -103,11 +103,11 @@ public class TurnTimerControl : MonoBehaviour {
 
 					// In the tutorial the timer expires only on steps 8, 13, 15, 19 and 28; on
 					// every other step it refills.
-					if( processor.tutorialGuide.getCurrentStep() != 8 &&
-						   processor.tutorialGuide.getCurrentStep() != 13
-						&& processor.tutorialGuide.getCurrentStep() != 15 && 
-						   processor.tutorialGuide.getCurrentStep() != 19 &&
-						    processor.tutorialGuide.getCurrentStep() != 28) {
+					if( processor.tutorialGuide.getCurrentStep() != TutorialGuide.STEP_6_END_TURN_1 &&
+						   processor.tutorialGuide.getCurrentStep() != TutorialGuide.STEP_13_END_TURN_2
+						&& processor.tutorialGuide.getCurrentStep() != TutorialGuide.STEP_15_END_TURN_3 && 
+						   processor.tutorialGuide.getCurrentStep() != TutorialGuide.STEP_19_END_TURN &&
+						    processor.tutorialGuide.getCurrentStep() != TutorialGuide.STEP_28_END_TURN) {
 					GiveExtraTime(true);
 
 					}
@@ -142,16 +142,16 @@ public class TurnTimerControl : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		float val = (maxProg - prog);
-		val = val / 100f;
+		float remainingShare = (maxProg - prog);
+		remainingShare = remainingShare / 100f;
 		
-		// A finished turn stops effect type 11 and empties the slider.
+		// A finished turn stops the timer's click and empties the slider.
 		if (complete) {
-			this.processor.networkManager.evvarexClient.musicManager.stopFxOfType(11);
-			val = 0;
+			this.processor.networkManager.evvarexClient.musicManager.stopFxOfType(MusicManager.SFX_TIMER_CLICK);
+			remainingShare = 0;
 			decreaseSpeedToNormal();
 		}
 		
-		turnProgressSlider.value = val;
+		turnProgressSlider.value = remainingShare;
 	}
 }
