@@ -159,12 +159,12 @@ public class ClientMoveCollector : MonoBehaviour {
         Vector3 pos = processor.gridManager.getPositionVectorForGrid(block.col, block.row);
         processor.showGoalKeeperThrowInControlOnTurnStart = false;
         // -2 marks the away keeper's throw-in and -3 the home keeper's.
-        int teamPlayerId = -2;
+        int teamPlayerId = BallProcessingModule.AWAY_KEEPER_PLAYER_ID;
         int throwingSkill = -1;
 
         int playerId = 0;
         if (processor.isHomePlayer) {
-            teamPlayerId = -3;
+            teamPlayerId = BallProcessingModule.HOME_KEEPER_PLAYER_ID;
             // Waypoint type -1 is passed for the throw-in instead of a MoveIntention move type.
             processor.homeGoalKeeper().setCurrenntWaypoint(pos, -1);
             throwingSkill = processor.homeGoalKeeper().throwingSkill;
@@ -259,7 +259,7 @@ public class ClientMoveCollector : MonoBehaviour {
 
         // Moves the tutorial on only when it is waiting at this exact step, so a combo shot made
         // at any other time leaves the tutorial in place.
-        if (processor.tutorialMode && processor.tutorialGuide.getCurrentStep() == 27) {
+        if (processor.tutorialMode && processor.tutorialGuide.getCurrentStep() == TutorialGuide.STEP_27_FLASH_COMBO_BOOST) {
             processor.tutorialGuide.stepForward();
         }
     }
@@ -300,7 +300,7 @@ public class ClientMoveCollector : MonoBehaviour {
 
         processor.masterCameraControls.reenableActionCams();
 
-        if (processor.tutorialMode && processor.tutorialGuide.getCurrentStep() == 14) {
+        if (processor.tutorialMode && processor.tutorialGuide.getCurrentStep() == TutorialGuide.STEP_14_SLAP_SHOT) {
             processor.tutorialGuide.stepForward();
         }
     }
