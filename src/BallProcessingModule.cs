@@ -55,21 +55,21 @@ public class BallProcessingModule : MonoBehaviour
 		{
 			return;
 		}
-		int num = (int)ballData.GetField("kpid").f;
-		if (num != -1 && num != -2 && num != -3)
+		int kickingPlayerId = (int)ballData.GetField("kpid").f;
+		if (kickingPlayerId != NOBODY && kickingPlayerId != AWAY_KEEPER_PLAYER_ID && kickingPlayerId != HOME_KEEPER_PLAYER_ID)
 		{
-			processor.soccerBallControl.kickingPlayer = processor.allPlayersMap[num].GetComponent<PlayerControl>();
+			processor.soccerBallControl.kickingPlayer = processor.allPlayersMap[kickingPlayerId].GetComponent<PlayerControl>();
 			return;
 		}
 		processor.homeGoalKeeper().keeperHoldingBallForThrowIn = false;
 		processor.awayGoalKeeper().keeperHoldingBallForThrowIn = false;
 		// If no keeper was picked by an earlier shot, -3 maps to the left-side keeper and -2 to
 		// the right-side keeper.
-		if (num == -2 || num == -3)
+		if (kickingPlayerId == AWAY_KEEPER_PLAYER_ID || kickingPlayerId == HOME_KEEPER_PLAYER_ID)
 		{
 			if (savingKeeper == null)
 			{
-				if (num == -3)
+				if (kickingPlayerId == HOME_KEEPER_PLAYER_ID)
 				{
 					savingKeeper = processor.leftSideGoalKeeper;
 				}
@@ -92,32 +92,32 @@ public class BallProcessingModule : MonoBehaviour
 		currentTurnBallData = ballData;
 		processor.soccerBallControl.pendingKick = false;
 		nextAnimType = -1;
-		int num = processor.soccerBallControl.currentCol;
-		int num2 = processor.soccerBallControl.currentRow;
+		int ballCol = processor.soccerBallControl.currentCol;
+		int ballRow = processor.soccerBallControl.currentRow;
 		// When resuming a game on turn 16 the ball keeps its current cell. Otherwise the server
 		// cell is used, unless a forced player overrides it once and is then cleared.
 		if (!processor.specialEdgeCaseResumingGameOnTurn16)
 		{
-			num = (int)ballData.GetField("c").f;
-			num2 = (int)ballData.GetField("r").f;
+			ballCol = (int)ballData.GetField("c").f;
+			ballRow = (int)ballData.GetField("r").f;
 			if (processor.forceBallToPlayer != null)
 			{
-				num = processor.forceBallToPlayer.getCurrentCol();
-				num2 = processor.forceBallToPlayer.getCurrentRow();
+				ballCol = processor.forceBallToPlayer.getCurrentCol();
+				ballRow = processor.forceBallToPlayer.getCurrentRow();
 				processor.forceBallToPlayer = null;
 			}
 		}
-		int num3 = (int)ballData.GetField("dc").f;
-		int num4 = (int)ballData.GetField("dr").f;
-		int num5 = (int)ballData.GetField("s").f;
+		int destinationCol = (int)ballData.GetField("dc").f;
+		int destinationRow = (int)ballData.GetField("dr").f;
+		int speed = (int)ballData.GetField("s").f;
 		ballMovementType = (int)ballData.GetField("mt").f;
 		// An interception destination ("idc"/"idr") replaces the normal destination when present.
 		if (ballData.HasField("idc"))
 		{
-			num3 = (int)ballData.GetField("idc").f;
-			num4 = (int)ballData.GetField("idr").f;
+			destinationCol = (int)ballData.GetField("idc").f;
+			destinationRow = (int)ballData.GetField("idr").f;
 		}
-		processor.soccerBallControl.speed = num5;
+		processor.soccerBallControl.speed = speed;
 		if (processor.soccerBallControl.isBallEnsuredToMoveForReplay())
 		{
 			processor.soccerBallControl.movingWithPlayer = true;
@@ -130,20 +130,19 @@ public class BallProcessingModule : MonoBehaviour
 		processor.soccerBallControl.interceptable = false;
 		// Movement types: 0 is interceptable, 1 with speed above zero is a dribble, 2 is a ground
 		// pass, 3 is a lob, 4 is a shot, 5 is a throw-in.
-		if (ballMovementType == 0)
+		if (ballMovementType == BallControl.MOVEMENT_TYPE_NOTMOVING)
 		{
 			processor.soccerBallControl.interceptable = true;
 		}
-		if (ballMovementType == 1 && num5 > 0)
+		if (ballMovementType == BallControl.MOVEMENT_TYPE_POSSESSED && speed > 0)
 		{
 			processor.homeGoalKeeper().keeperHoldingBallForThrowIn = false;
 			processor.awayGoalKeeper().keeperHoldingBallForThrowIn = false;
 			processor.soccerBallControl.movingWithPlayer = true;
 		}
-		if (ballMovementType == 3 || ballMovementType == 2)
+		if (ballMovementType == BallControl.MOVEMENT_TYPE_LOBPASS || ballMovementType == BallControl.MOVEMENT_TYPE_GROUNDPASS)
 		{
-			Vector3 vector = processor.gridManager.getPositionVectorForGrid(num3, num4);
-			processor.soccerBallControl.setCurrentDestination(vector);
+			processor.soccerBallControl.setCurrentDestination(processor.gridManager.getPositionVectorForGrid(destinationCol, destinationRow));
 			// A delayed kicker does not kick straight away, so the kick stays pending until the
 			// delay ends.
 			if (!processor.soccerBallControl.kickingPlayer.isPlayerDelayed())
@@ -155,35 +154,34 @@ public class BallProcessingModule : MonoBehaviour
 				processor.soccerBallControl.pendingKick = false;
 			}
 			processor.soccerBallControl.kickingPlayer.needsRotation = true;
-			nextAnimType = 1;
-			if (ballMovementType == 2)
+			nextAnimType = ANIM_TYPE_LOB;
+			if (ballMovementType == BallControl.MOVEMENT_TYPE_GROUNDPASS)
 			{
-				nextAnimType = 2;
+				nextAnimType = ANIM_TYPE_GROUND_KICK;
 			}
 			// Pass distance is the Manhattan distance in cells, e.g. from (2,3) to (5,7) it is
 			// 3+4=7. It later scales the kick time.
-			currentPassDistance = Mathf.Abs(num - num3) + Mathf.Abs(num2 - num4);
+			currentPassDistance = Mathf.Abs(ballCol - destinationCol) + Mathf.Abs(ballRow - destinationRow);
 		}
 		// A keeper still holding the ball also throws, whatever the movement type. This needs
 		// savingKeeper to be set.
-		if (ballMovementType == 5 || (savingKeeper != null && savingKeeper.keeperHoldingBallForThrowIn))
+		if (ballMovementType == BallControl.MOVEMENT_TYPE_THROW_IN || (savingKeeper != null && savingKeeper.keeperHoldingBallForThrowIn))
 		{
-			Vector3 vector2 = processor.gridManager.getPositionVectorForGrid(num3, num4);
-			processor.soccerBallControl.setCurrentDestination(vector2);
-			nextAnimType = 3;
+			processor.soccerBallControl.setCurrentDestination(processor.gridManager.getPositionVectorForGrid(destinationCol, destinationRow));
+			nextAnimType = ANIM_TYPE_THROW;
 			savingKeeper.performAThrowIn = true;
 			// Throw distance is measured from the middle of the keeper's goal line: column 0 for
 			// the home keeper and GRID_SIZE_X for the away keeper, both at row GRID_SIZE_Y/2.
 			if (savingKeeper == processor.homeGoalKeeper())
 			{
-				currentPassDistance = Mathf.Abs(num3) + Mathf.Abs(GridManager.GRID_SIZE_Y / 2 - num4);
+				currentPassDistance = Mathf.Abs(destinationCol) + Mathf.Abs(GridManager.GRID_SIZE_Y / 2 - destinationRow);
 			}
 			else
 			{
-				currentPassDistance = Mathf.Abs(GridManager.GRID_SIZE_X - num3) + Mathf.Abs(GridManager.GRID_SIZE_Y / 2 - num4);
+				currentPassDistance = Mathf.Abs(GridManager.GRID_SIZE_X - destinationCol) + Mathf.Abs(GridManager.GRID_SIZE_Y / 2 - destinationRow);
 			}
 		}
-		if (ballMovementType == 4)
+		if (ballMovementType == BallControl.MOVEMENT_TYPE_SHOOT)
 		{
 			HandleShootCase();
 		}
@@ -191,12 +189,11 @@ public class BallProcessingModule : MonoBehaviour
 
 	public void HandleShootCase()
 	{
-		JSONObject jSONObject = currentTurnBallData;
-		int num = (int)jSONObject.GetField("bsh").f;
-		int num2 = (int)jSONObject.GetField("bsad").f;
-		int num3 = (int)jSONObject.GetField("bsd").f;
-		currentShotDistanceToGoal = (int)jSONObject.GetField("dtg").f;
-		Vector3 empty = new Vector3(0f, 0f, 0f);
+		int shootingHumanId = (int)currentTurnBallData.GetField("bsh").f;
+		int saveDirection = (int)currentTurnBallData.GetField("bsad").f;
+		int shotDirection = (int)currentTurnBallData.GetField("bsd").f;
+		currentShotDistanceToGoal = (int)currentTurnBallData.GetField("dtg").f;
+		Vector3 shotDestination = new Vector3(0f, 0f, 0f);
 		currentShotKickMissed = false;
 		bool shootingDriectlyAtPost = false;
 		currentShotKickSaved = false;
@@ -206,11 +203,11 @@ public class BallProcessingModule : MonoBehaviour
 		// When the shot direction equals the keeper's save direction, the shot is saved. Any other
 		// direction of 3 or more misses. Directions below 3 are aimed at the frame and score
 		// unless they are intercepted.
-		if (num3 == num2)
+		if (shotDirection == saveDirection)
 		{
 			currentShotKickWillBeSaved = true;
 		}
-		else if (num3 >= 3)
+		else if (shotDirection >= 3)
 		{
 			currentShotKickWillBeMissed = true;
 		}
@@ -223,51 +220,51 @@ public class BallProcessingModule : MonoBehaviour
 		// The keeper who saves is the opponent of the shooter, as seen from the local player's
 		// side. Exactly one of the four checks below matches.
 		savingKeeper = null;
-		if (num == processor.playingAsOrSpectatingAsHumanId && processor.isOnHomeSide)
+		if (shootingHumanId == processor.playingAsOrSpectatingAsHumanId && processor.isOnHomeSide)
 		{
 			savingKeeper = processor.rightSideGoalKeeper;
 		}
-		if (num == processor.playingAsOrSpectatingAsHumanId && !processor.isOnHomeSide)
+		if (shootingHumanId == processor.playingAsOrSpectatingAsHumanId && !processor.isOnHomeSide)
 		{
 			savingKeeper = processor.leftSideGoalKeeper;
 		}
-		if (num != processor.playingAsOrSpectatingAsHumanId && processor.isOnHomeSide)
+		if (shootingHumanId != processor.playingAsOrSpectatingAsHumanId && processor.isOnHomeSide)
 		{
 			savingKeeper = processor.leftSideGoalKeeper;
 		}
-		if (num != processor.playingAsOrSpectatingAsHumanId && !processor.isOnHomeSide)
+		if (shootingHumanId != processor.playingAsOrSpectatingAsHumanId && !processor.isOnHomeSide)
 		{
 			savingKeeper = processor.rightSideGoalKeeper;
 		}
-		if (num == processor.playingAsOrSpectatingAsHumanId)
+		if (shootingHumanId == processor.playingAsOrSpectatingAsHumanId)
 		{
 			if (processor.isOnHomeSide)
 			{
-				empty = processor.awayShootSelectorControl.getBallShootDestForDirection(num3, shootingDriectlyAtPost, currentShotKickWillBeMissed);
+				shotDestination = processor.awayShootSelectorControl.getBallShootDestForDirection(shotDirection, shootingDriectlyAtPost, currentShotKickWillBeMissed);
 				enableBallCamTowardsNeutral = false;
 			}
 			else
 			{
-				empty = processor.homeShootSelectorControl.getBallShootDestForDirection(num3, shootingDriectlyAtPost, currentShotKickWillBeMissed);
+				shotDestination = processor.homeShootSelectorControl.getBallShootDestForDirection(shotDirection, shootingDriectlyAtPost, currentShotKickWillBeMissed);
 				enableBallCamTowardsNeutral = true;
 			}
 		}
 		else if (processor.isOnHomeSide)
 		{
-			empty = processor.homeShootSelectorControl.getBallShootDestForDirection(num3, shootingDriectlyAtPost, currentShotKickWillBeMissed);
+			shotDestination = processor.homeShootSelectorControl.getBallShootDestForDirection(shotDirection, shootingDriectlyAtPost, currentShotKickWillBeMissed);
 			enableBallCamTowardsNeutral = true;
 		}
 		else
 		{
-			empty = processor.awayShootSelectorControl.getBallShootDestForDirection(num3, shootingDriectlyAtPost, currentShotKickWillBeMissed);
+			shotDestination = processor.awayShootSelectorControl.getBallShootDestForDirection(shotDirection, shootingDriectlyAtPost, currentShotKickWillBeMissed);
 			enableBallCamTowardsNeutral = false;
 		}
-		nextAnimType = 4;
-		processor.soccerBallControl.setCurrentDestination(empty);
+		nextAnimType = ANIM_TYPE_SHOOT;
+		processor.soccerBallControl.setCurrentDestination(shotDestination);
 		processor.soccerBallControl.kickingPlayer.needsRotation = true;
 		// The keeper dives in the direction "bsad" even on a miss or a goal. Completion arrives
 		// later through keeperCompletedSave.
-		savingKeeper.PerformSave(num2);
+		savingKeeper.PerformSave(saveDirection);
 		processor.masterCameraControls.enableBallCamTowardsSide(enableBallCamTowardsNeutral);
 		processor.goalRendered = true;
 	}
@@ -284,15 +281,15 @@ public class BallProcessingModule : MonoBehaviour
 		}
 		saveEventHandeled = true;
 		Time.timeScale = EvvarexClient.TimeScaleFullSpeed;
-		bool flag = false;
+		bool interceptedByOtherThanComboShooter = false;
 		if (processor.soccerBallControl.playerWaitingForComboShot != null && processor.soccerBallControl.playerWaitingForComboShot.id != interceptingPlayerId)
 		{
-			flag = true;
+			interceptedByOtherThanComboShooter = true;
 		}
 		// An interception overrides the shot result, unless it is a combo shot by the player who
 		// was waiting for it. goalStatusCode then holds the intercepting player's id, and -1 means
 		// the shot resolved normally.
-		if ((ballIntercepted && (!processor.soccerBallControl.comboShotJustHappenened || processor.soccerBallControl.playerWaitingForComboShot == null)) || (ballIntercepted && processor.soccerBallControl.comboShotJustHappenened && flag))
+		if ((ballIntercepted && (!processor.soccerBallControl.comboShotJustHappenened || processor.soccerBallControl.playerWaitingForComboShot == null)) || (ballIntercepted && processor.soccerBallControl.comboShotJustHappenened && interceptedByOtherThanComboShooter))
 		{
 			processor.goalStatusCode = interceptingPlayerId;
 			savingKeeper.keeperHoldingBallForThrowIn = false;
@@ -306,13 +303,13 @@ public class BallProcessingModule : MonoBehaviour
 			{
 				if (currentShotKickSaved)
 				{
-					processor.networkManager.evvarexClient.musicManager.playFX(24);
-					processor.inGameMenu.displayIcon(2, processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_GOAL_SAVED"));
+					processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_GOAL_SAVED);
+					processor.inGameMenu.displayIcon(InGameMenu.ICON_TYPE_SAVED, processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_GOAL_SAVED"));
 				}
 				else
 				{
-					processor.networkManager.evvarexClient.musicManager.playFX(23);
-					processor.inGameMenu.displayIcon(4, processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_GOAL_MISSED"));
+					processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_GOAL_MISSED);
+					processor.inGameMenu.displayIcon(InGameMenu.ICON_TYPE_MISS, processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_GOAL_MISSED"));
 				}
 				processor.soccerBallControl.ballMotionCompleted();
 				if (!processor.masterCameraControls.penaltyShootoutInProgress)
@@ -329,7 +326,7 @@ public class BallProcessingModule : MonoBehaviour
 			{
 				savingKeeper.keeperHoldingBallForThrowIn = false;
 				savingKeeper.keeperHoldingBallForThrowIn = false;
-				processor.inGameMenu.displayIcon(3, processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_GOAL_SCORED"));
+				processor.inGameMenu.displayIcon(InGameMenu.ICON_TYPE_GOAL, processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_GOAL_SCORED"));
 				processor.networkManager.evvarexClient.musicManager.playFX(26);
 				// In a penalty shootout the score is changed here on the client. Outside a
 				// shootout this method leaves the score alone.
@@ -372,29 +369,29 @@ public class BallProcessingModule : MonoBehaviour
 	/// </summary>
 	public void kickingPlayerConnectedWithBall()
 	{
-		int soundFxId = 21;
+		int soundFxId = MusicManager.SFX_PLAYER_KICKING_SOUND;
 		if (nextAnimType == -1)
 		{
 			return;
 		}
-		float num = 2f;
-		if (nextAnimType == 2)
+		float flightTime = 2f;
+		if (nextAnimType == ANIM_TYPE_GROUND_KICK)
 		{
-			soundFxId = 21;
-			num = (float)currentPassDistance * 0.2f;
+			soundFxId = MusicManager.SFX_PLAYER_KICKING_SOUND;
+			flightTime = currentPassDistance * 0.2f;
 			if (currentPassDistance > 5)
 			{
-				num = (float)currentPassDistance * 0.4f;
+				flightTime = currentPassDistance * 0.4f;
 			}
 		}
-		if (nextAnimType == 3)
+		if (nextAnimType == ANIM_TYPE_THROW)
 		{
-			soundFxId = 21;
-			num = (float)currentPassDistance * 0.3f;
+			soundFxId = MusicManager.SFX_PLAYER_KICKING_SOUND;
+			flightTime = currentPassDistance * 0.3f;
 		}
-		if (nextAnimType == 4)
+		if (nextAnimType == ANIM_TYPE_SHOOT)
 		{
-			num = (float)currentShotDistanceToGoal * 0.16f;
+			flightTime = currentShotDistanceToGoal * 0.16f;
 		}
 		processor.homeGoalKeeper().keeperHoldingBallForThrowIn = false;
 		processor.awayGoalKeeper().keeperHoldingBallForThrowIn = false;
@@ -411,18 +408,18 @@ public class BallProcessingModule : MonoBehaviour
 		{
 			processor.soccerBallControl.possessingPlayer.canIntercept = false;
 		}
-		if (num > 2f)
+		if (flightTime > 2f)
 		{
-			num = 2f;
+			flightTime = 2f;
 		}
 		// A failure while computing or applying the kick is logged and nothing more, so
 		// nextAnimType stays set and the turn does not count as finished.
 		try
 		{
-			Vector3 impactAtForECUnit = BallControl.calculateBestKickSpeed(processor.soccerBallControl.transform.position, processor.soccerBallControl.currentDestination, num);
+			Vector3 kickForce = BallControl.calculateBestKickSpeed(processor.soccerBallControl.transform.position, processor.soccerBallControl.currentDestination, flightTime);
 			processor.soccerBallControl.possessingPlayer = null;
 			nextAnimType = -1;
-			processor.soccerBallControl.applyForceToBall(impactAtForECUnit);
+			processor.soccerBallControl.applyForceToBall(kickForce);
 			if (soundFxId != -1)
 			{
 				processor.networkManager.evvarexClient.musicManager.playFX(soundFxId);
