@@ -22,8 +22,7 @@ public class GroundPassControl : MonoBehaviour
 
 	private void Awake()
 	{
-		GameObject obj = GameObject.Find("Code");
-		processor = obj.GetComponent<ClientGameProcessor>();
+		processor = GameObject.Find("Code").GetComponent<ClientGameProcessor>();
 	}
 
 	/// <summary>
@@ -58,11 +57,11 @@ public class GroundPassControl : MonoBehaviour
 			processor.clientMoveCollector.removeMovesForPlayer(masterMoveControl.playerControl.id);
 			masterMoveControl.playerControl.clearCurrentWaypoint();
 			masterMoveControl.playerControl.waypointRenderer.resetAllRenderers();
-			resetPoint = base.transform.position;
+			resetPoint = transform.position;
 			resetPointSet = true;
 			masterMoveControl.playerControl.displayDraggingLine = true;
 			masterMoveControl.playerControl.draggingLineOrigin = masterMoveControl.playerControl.transform.position;
-			masterMoveControl.playerControl.draggingLineMoveType = 3;
+			masterMoveControl.playerControl.draggingLineMoveType = MoveIntention.MOVE_TYPE_GROUND_PASS;
 			isRenderingMovementGrid = true;
 			processor.gridManager.makeAllGridsSelectableInRange(masterMoveControl.playerControl.getCurrentCol(), masterMoveControl.playerControl.getCurrentRow(), masterMoveControl.playerControl.GetGroundPassRange(), 0, false, true);
 		}
@@ -73,22 +72,21 @@ public class GroundPassControl : MonoBehaviour
 		}
 		// Keeps the cursor's depth from the camera so the handle follows the mouse, then flattens
 		// it onto the pitch at y=0.
-		float z = processor.masterCameraControls.activeCam.WorldToScreenPoint(base.gameObject.transform.position).z;
-		Vector3 vector = processor.masterCameraControls.activeCam.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, z));
-		base.transform.position = new Vector3(vector.x, 0f, vector.z);
-		Collider[] array = Physics.OverlapSphere(base.transform.position, 1f);
-		bool flag = false;
-		bool flag2 = false;
-		Collider[] array2 = array;
-		foreach (Collider collider in array2)
+		float z = processor.masterCameraControls.activeCam.WorldToScreenPoint(gameObject.transform.position).z;
+		Vector3 mouseWorldPos = processor.masterCameraControls.activeCam.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, z));
+		transform.position = new Vector3(mouseWorldPos.x, 0f, mouseWorldPos.z);
+		Collider[] hitColliders = Physics.OverlapSphere(transform.position, 1f);
+		bool foundSelectable = false;
+		bool foundFloor = false;
+		foreach (Collider collider in hitColliders)
 		{
 			if (collider.tag == "selectablePlane")
 			{
-				GridBlockSelectablePlane component = collider.gameObject.GetComponent<GridBlockSelectablePlane>();
-				if (!component.isUnselectable())
+				GridBlockSelectablePlane plane = collider.gameObject.GetComponent<GridBlockSelectablePlane>();
+				if (!plane.isUnselectable())
 				{
-					flag = true;
-					hoveringOverGrid = component;
+					foundSelectable = true;
+					hoveringOverGrid = plane;
 					hoveringOverGrid.markAsHighlight();
 				}
 				// Only the first selectable plane found is used, even if it cannot be selected.
@@ -96,12 +94,12 @@ public class GroundPassControl : MonoBehaviour
 			}
 			if (collider.tag == "floor")
 			{
-				flag2 = true;
+				foundFloor = true;
 			}
 		}
 		// If the cursor is over the floor but outside the range, the nearest cell towards the
 		// player is highlighted instead.
-		if (!flag && flag2)
+		if (!foundSelectable && foundFloor)
 		{
 			determineAndHighlightClosestGridSquare();
 		}
@@ -111,7 +109,7 @@ public class GroundPassControl : MonoBehaviour
 	{
 		if (resetPointSet)
 		{
-			base.transform.position = resetPoint;
+			transform.position = resetPoint;
 			resetPointSet = false;
 		}
 	}
@@ -122,30 +120,30 @@ public class GroundPassControl : MonoBehaviour
 	/// </summary>
 	private void determineAndHighlightClosestGridSquare()
 	{
-		RaycastHit[] array;
-		Vector3 vector = new Vector3(base.transform.position.x, 0.5f, base.transform.position.z);
-		Vector3 vector2 = new Vector3(masterMoveControl.playerControl.transform.position.x, 0.5f, masterMoveControl.playerControl.transform.position.z);
-		Vector3 vector3 = vector2 - vector;
-		array = Physics.RaycastAll(vector, vector3);
-		int num = array.Length - 1;
-		float num2 = 10000f;
-		int num3 = -1;
-		while (num >= 0)
+		RaycastHit[] hits;
+		Vector3 origin = new Vector3(transform.position.x, 0.5f, transform.position.z);
+		Vector3 target = new Vector3(masterMoveControl.playerControl.transform.position.x, 0.5f, masterMoveControl.playerControl.transform.position.z);
+		Vector3 direction = target - origin;
+		hits = Physics.RaycastAll(origin, direction);
+		int index = hits.Length - 1;
+		float minLength = 10000f;
+		int minIndex = -1;
+		while (index >= 0)
 		{
-			RaycastHit raycastHit = array[num];
-			if (raycastHit.collider.tag == "selectablePlane" && (double)raycastHit.distance < (double)num2)
+			RaycastHit hit = hits[index];
+			if (hit.collider.tag == "selectablePlane" && hit.distance < minLength)
 			{
-				num2 = raycastHit.distance;
-				num3 = num;
+				minLength = hit.distance;
+				minIndex = index;
 			}
-			num--;
+			index--;
 		}
-		if (num3 > -1)
+		if (minIndex > -1)
 		{
-			GridBlockSelectablePlane component = array[num3].collider.gameObject.GetComponent<GridBlockSelectablePlane>();
-			if (!component.isUnselectable())
+			GridBlockSelectablePlane plane = hits[minIndex].collider.gameObject.GetComponent<GridBlockSelectablePlane>();
+			if (!plane.isUnselectable())
 			{
-				hoveringOverGrid = component;
+				hoveringOverGrid = plane;
 				hoveringOverGrid.markAsHighlight();
 			}
 		}
