@@ -49,14 +49,14 @@ public class BasicPlayerControl : MonoBehaviour
 	/// </summary>
 	public bool updateRotationOnlyConfirmWhenFinished()
 	{
-		Quaternion quaternion = Quaternion.LookRotation(processor.soccerBallControl.currentDestination - base.transform.position);
-		bool result = IsThisLinedUpCorrectly(quaternion);
+		Quaternion wantedRotation = Quaternion.LookRotation(processor.soccerBallControl.currentDestination - transform.position);
+		bool result = IsThisLinedUpCorrectly(wantedRotation);
 		if (!result)
 		{
-			float num = Quaternion.Angle(base.transform.rotation, quaternion);
-			float num2 = num / playerRotationSpeed;
-			float t = Mathf.Min(1f, EvvarexClient.DELTA_CONSTANT / num2 * (fixedAngle / num));
-			base.transform.rotation = Quaternion.Slerp(base.transform.rotation, quaternion, t);
+			float angleLeft = Quaternion.Angle(transform.rotation, wantedRotation);
+			float timeToTurn = angleLeft / playerRotationSpeed;
+			float t = Mathf.Min(1f, EvvarexClient.DELTA_CONSTANT / timeToTurn * (fixedAngle / angleLeft));
+			transform.rotation = Quaternion.Slerp(transform.rotation, wantedRotation, t);
 		}
 		return result;
 	}
@@ -76,7 +76,7 @@ public class BasicPlayerControl : MonoBehaviour
 		{
 			if (pc != null)
 			{
-				setCurrenntWaypoint(pc.transform.position, 6);
+				setCurrenntWaypoint(pc.transform.position, MoveIntention.MOVE_TYPE_MARK);
 			}
 			else
 			{
@@ -118,7 +118,7 @@ public class BasicPlayerControl : MonoBehaviour
 
 	public bool IsThisLinedUpCorrectly(Quaternion wantedRotation)
 	{
-		if (Mathf.Abs(Quaternion.Angle(base.transform.rotation, wantedRotation)) > rotationTolerance)
+		if (Mathf.Abs(Quaternion.Angle(transform.rotation, wantedRotation)) > rotationTolerance)
 		{
 			return false;
 		}
@@ -127,16 +127,16 @@ public class BasicPlayerControl : MonoBehaviour
 
 	public void MakePlayerStandFlat()
 	{
-		base.transform.rotation = Quaternion.Euler(0f, base.transform.eulerAngles.y, 0f);
+		transform.rotation = Quaternion.Euler(0f, transform.eulerAngles.y, 0f);
 	}
 
 	/// <summary>
-	/// The delay lasts 65 frames, as in framesToDelay.
+	/// The delay lasts framesToDelay (65) frames.
 	/// </summary>
 	public void markAsDelayed()
 	{
 		isDelayed = true;
-		delayedFrameCount = 65;
+		delayedFrameCount = framesToDelay;
 	}
 
 	public bool isPlayerDelayed()
