@@ -15,8 +15,7 @@ public class LobPassControl : MonoBehaviour {
     private GridBlockSelectablePlane hoveringOverGrid;
 
     void Awake() {
-        GameObject o = GameObject.Find("Code");
-		processor = o.GetComponent<ClientGameProcessor> ();
+		processor = GameObject.Find("Code").GetComponent<ClientGameProcessor> ();
     }
     
     /// <summary>
@@ -60,7 +59,7 @@ public class LobPassControl : MonoBehaviour {
 
                 masterMoveControl.playerControl.displayDraggingLine = true;
                 masterMoveControl.playerControl.draggingLineOrigin = masterMoveControl.playerControl.transform.position;
-                masterMoveControl.playerControl.draggingLineMoveType = 1;
+                masterMoveControl.playerControl.draggingLineMoveType = MoveIntention.MOVE_TYPE_LOB_PASS;
 
                 isRenderingMovementGrid = true;
                 processor.gridManager.makeAllGridsSelectableInRange(masterMoveControl.playerControl.getCurrentCol(),

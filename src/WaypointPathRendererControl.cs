@@ -80,12 +80,12 @@ public class WaypointPathRendererControl : BasicWaypointPathRendererControl {
 			if(playerControl.hasWaypoint)
 			{
 				float cylHeight = 0.1f;
-				if(playerControl.moveType == 1 || playerControl.moveType == 3)
+				if(playerControl.moveType == MoveIntention.MOVE_TYPE_LOB_PASS || playerControl.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS)
 				{
 					// Move types 1 and 3 always draw in colour 4 instead of team colour.
 					newColor = 4;
 				}
-				if(playerControl.moveType == 6)
+				if(playerControl.moveType == MoveIntention.MOVE_TYPE_MARK)
 				{
 					cylHeight = 0.1f;
 					newColor = 5;
@@ -94,7 +94,7 @@ public class WaypointPathRendererControl : BasicWaypointPathRendererControl {
 				Vector3 cylinderStart = this.gameObject.transform.position;
 				cylinderStart.y = cylHeight;
 				Vector3 cylinderEnd = playerControl.waypointVector;
-				if(playerControl.moveType == 6)
+				if(playerControl.moveType == MoveIntention.MOVE_TYPE_MARK)
 				{
 					// Move type 6 ends the line at the marked player rather than at the waypoint.
 					cylinderEnd = playerControl.getMarkingPlayer().transform.position;
@@ -107,15 +107,15 @@ public class WaypointPathRendererControl : BasicWaypointPathRendererControl {
 			{
 				Vector3 cylinderEnd = playerControl.draggingLineOrigin;
 				Vector3 cylinderStart = playerControl.transform.position;
-				if(playerControl.draggingLineMoveType == 1
-				   || playerControl.draggingLineMoveType == 3)
+				if(playerControl.draggingLineMoveType == MoveIntention.MOVE_TYPE_LOB_PASS
+				   || playerControl.draggingLineMoveType == MoveIntention.MOVE_TYPE_GROUND_PASS)
 				{
 					// For drag types 1 and 3 the line starts at the ball instead of the player.
 					cylinderStart = playerControl.processor.soccerBallControl.transform.position;
 					newColor = 4;
 				}
 				
-				if(playerControl.draggingLineMoveType == 5)
+				if(playerControl.draggingLineMoveType == MoveIntention.MOVE_TYPE_KEEPER_THROW_IN)
 				{
 					cylinderStart = playerControl.processor.soccerBallControl.transform.position;
 				}
