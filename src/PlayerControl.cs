@@ -86,8 +86,7 @@ public class PlayerControl : BasicPlayerControl {
     /// </summary>
     private void Awake ()
     {
-        GameObject gameObject = GameObject.Find("Code");
-        this.processor = gameObject.GetComponent<ClientGameProcessor>();
+        this.processor = GameObject.Find("Code").GetComponent<ClientGameProcessor>();
     }
 
 	
@@ -110,7 +109,7 @@ public class PlayerControl : BasicPlayerControl {
 			needsRunningAnim = true;
 		} else
 		{
-			this.anim.SetFloat("Speed",(float)newSpeed);
+			this.anim.SetFloat("Speed",newSpeed);
 		}
 	}
 
@@ -194,7 +193,7 @@ public class PlayerControl : BasicPlayerControl {
                         bool alertConditionsMet = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
-                            if (mi.moveType == 0 &&
+                            if (mi.moveType == MoveIntention.MOVE_TYPE_MOVE &&
                                 mi.dest == this.processor.gridManager.gridArray[8][7].GetComponentInChildren<GridBlock>())
                             {
                                 alertConditionsMet = true;
@@ -214,7 +213,7 @@ public class PlayerControl : BasicPlayerControl {
                         bool alertConditionsMetAlsoAgain = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
-                            if (mi.moveType == 0 &&
+                            if (mi.moveType == MoveIntention.MOVE_TYPE_MOVE &&
                                 mi.dest == this.processor.gridManager.gridArray[14][6].GetComponentInChildren<GridBlock>())
                             {
                                 alertConditionsMetAlsoAgain = true;
@@ -234,7 +233,7 @@ public class PlayerControl : BasicPlayerControl {
                         bool alertConditionsMetOnceAgain = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
-                            if (mi.moveType == 0 &&
+                            if (mi.moveType == MoveIntention.MOVE_TYPE_MOVE &&
                                 mi.dest == this.processor.gridManager.gridArray[12][3].GetComponentInChildren<GridBlock>())
                             {
                                 alertConditionsMetOnceAgain = true;
@@ -251,7 +250,7 @@ public class PlayerControl : BasicPlayerControl {
                         bool alertConditionsMetOnceMore = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
-                            if (mi.moveType == 0 &&
+                            if (mi.moveType == MoveIntention.MOVE_TYPE_MOVE &&
                                 mi.dest == this.processor.gridManager.gridArray[12][10].GetComponentInChildren<GridBlock>())
                             {
                                 alertConditionsMetOnceMore = true;
@@ -269,7 +268,7 @@ public class PlayerControl : BasicPlayerControl {
                         bool alertConditionsMetOnceFinal = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
-                            if (mi.moveType == 0 &&
+                            if (mi.moveType == MoveIntention.MOVE_TYPE_MOVE &&
                                 mi.dest == this.processor.gridManager.gridArray[15][6].GetComponentInChildren<GridBlock>())
                             {
                                 alertConditionsMetOnceFinal = true;
@@ -362,10 +361,10 @@ public class PlayerControl : BasicPlayerControl {
                     
                     this.draggingLineOrigin = this.transform.position;
                     this.displayDraggingLine = true;
-                    this.draggingLineMoveType = 0;
+                    this.draggingLineMoveType = MoveIntention.MOVE_TYPE_MOVE;
 
                     this.isRenderingMovementGrid = true;
-                    this.processor.gridManager.makeAllGridsSelectableInRange(this.currentCol, this.currentRow, this.GetMovementRange(), PlayerControl.PLAYER_TYPE_DEFENDER, false, false, true);
+                    this.processor.gridManager.makeAllGridsSelectableInRange(this.currentCol, this.currentRow, this.GetMovementRange(), 0, false, false, true);
                 }
                 else
                 {
@@ -386,9 +385,9 @@ public class PlayerControl : BasicPlayerControl {
                     this.processor.soccerBallControl.MoveBallInFrontOfPlayer();
 
                 Collider[] hitColliders = Physics.OverlapSphere(this.transform.position, 1.0f);
-                bool allDone = false;
-                bool unselectableFoundButStillAllDone = false;
-                bool allDoneAlsoForMarking = false;
+                bool foundSelectable = false;
+                bool foundFloor = false;
+                bool foundMarkingTarget = false;
 
                 // In marking mode an opponent within radius 1 takes precedence over any grid
                 // square; if several are found, the last one wins.
@@ -398,13 +397,13 @@ public class PlayerControl : BasicPlayerControl {
                     {
                         if (hitCollider.tag == "otherTeamPlayer")
                         {
-                            allDoneAlsoForMarking = true;
+                            foundMarkingTarget = true;
                             this.hoveringOverPlayer = hitCollider.gameObject;
                         }
                     }
                 }
 
-                if (allDoneAlsoForMarking == false)
+                if (foundMarkingTarget == false)
                 {
                     // The loop stops at the first selectable-plane collider, usable or not. The
                     // raycast fallback runs only when no usable plane was taken and a floor
@@ -416,7 +415,7 @@ public class PlayerControl : BasicPlayerControl {
                             GridBlockSelectablePlane gbsp = hitCollider.gameObject.GetComponent<GridBlockSelectablePlane>();
                             if (!gbsp.isUnselectable())
                             {
-                                allDone = true;
+                                foundSelectable = true;
                                 this.hoveringOverGrid = gbsp;
                                 this.hoveringOverGrid.markAsHighlight();
                             }
@@ -425,11 +424,11 @@ public class PlayerControl : BasicPlayerControl {
                         }
                         else if (hitCollider.tag == "floor")
                         {
-                            unselectableFoundButStillAllDone = true;
+                            foundFloor = true;
                         }
                     }
 
-                    if (!allDone && unselectableFoundButStillAllDone)
+                    if (!foundSelectable && foundFloor)
                     {
                         determineAndHighlightClosestGridSquare();
                     }
@@ -482,8 +481,8 @@ public class PlayerControl : BasicPlayerControl {
         }
 
         Collider[] hitColliders = Physics.OverlapSphere(this.transform.position, 1.0f);
-        bool allDone = false;
-        bool unselectableFoundButStillAllDone = false;
+        bool foundSelectable = false;
+        bool foundFloor = false;
 
         foreach (Collider hitCollider in hitColliders)
         {
@@ -492,7 +491,7 @@ public class PlayerControl : BasicPlayerControl {
                 GridBlockSelectablePlane gbsp = hitCollider.gameObject.GetComponent<GridBlockSelectablePlane>();
                 if (!gbsp.isUnselectable())
                 {
-                    allDone = true;
+                    foundSelectable = true;
                     this.hoveringOverGrid = gbsp;
                     this.hoveringOverGrid.markAsHighlight();
                 }
@@ -501,7 +500,7 @@ public class PlayerControl : BasicPlayerControl {
             }
             else if (hitCollider.tag == "floor")
             {
-                unselectableFoundButStillAllDone = true;
+                foundFloor = true;
             }
 
             else if(hitCollider.tag == "soccerPlayer")
@@ -512,7 +511,7 @@ public class PlayerControl : BasicPlayerControl {
             }
         }
 
-        if (!allDone && unselectableFoundButStillAllDone)
+        if (!foundSelectable && foundFloor)
         {
             determineAndHighlightClosestGridSquare();
         }
@@ -776,7 +775,7 @@ public class PlayerControl : BasicPlayerControl {
                 if (this.needsRunningAnim)
                 {
                     this.needsRunningAnim = false;
-                    this.anim.SetFloat("Speed", (float)this.playerSpeed);
+                    this.anim.SetFloat("Speed", this.playerSpeed);
                 }
 
                 if (this.processor.soccerBallControl != null && this.processor.soccerBallControl.possessingPlayer == this && !this.processor.soccerBallControl.ballJustPickedUp)
@@ -798,13 +797,13 @@ public class PlayerControl : BasicPlayerControl {
                 this.transform.position = pos;
 
                 Quaternion q = Quaternion.LookRotation(this.currentDestination - this.transform.position);
-                float f = Quaternion.Angle(this.transform.rotation, q);
-                float h = f / this.playerRotationSpeed;
+                float angleLeft = Quaternion.Angle(this.transform.rotation, q);
+                float timeToTurn = angleLeft / this.playerRotationSpeed;
                 // This reduces to DELTA_CONSTANT * playerRotationSpeed * fixedAngle / f², capped
                 // at 1. Small remaining angles slerp the whole way in one step; large ones take a
                 // fraction.
-                float f2 = Mathf.Min(1.0f, EvvarexClient.DELTA_CONSTANT / h * (this.fixedAngle / f));
-                this.transform.rotation = Quaternion.Slerp(this.transform.rotation, q, f2);
+                float turnFraction = Mathf.Min(1.0f, EvvarexClient.DELTA_CONSTANT / timeToTurn * (this.fixedAngle / angleLeft));
+                this.transform.rotation = Quaternion.Slerp(this.transform.rotation, q, turnFraction);
 
                 // On arrival the position snaps exactly to the destination, and the grid
                 // coordinates change only here. Until then currentCol and currentRow still hold
@@ -833,7 +832,7 @@ public class PlayerControl : BasicPlayerControl {
                 if (this.needsRunningAnim)
                 {
                     this.needsRunningAnim = false;
-                    this.anim.SetFloat("Speed", (float)this.playerSpeed);
+                    this.anim.SetFloat("Speed", this.playerSpeed);
                 }
 
                 if (this.processor.soccerBallControl != null && this.processor.soccerBallControl.possessingPlayer == this && !this.processor.soccerBallControl.ballJustPickedUp)
@@ -856,10 +855,10 @@ public class PlayerControl : BasicPlayerControl {
                 this.transform.position = pos;
 
                 Quaternion q = Quaternion.LookRotation(this.currentDestination - this.transform.position);
-                float f = Quaternion.Angle(this.transform.rotation, q);
-                float h = f / this.playerRotationSpeed;
-                float f2 = Mathf.Min(1.0f, EvvarexClient.DELTA_CONSTANT / h * (this.fixedAngle / f));
-                this.transform.rotation = Quaternion.Slerp(this.transform.rotation, q, f2);
+                float angleLeft = Quaternion.Angle(this.transform.rotation, q);
+                float timeToTurn = angleLeft / this.playerRotationSpeed;
+                float turnFraction = Mathf.Min(1.0f, EvvarexClient.DELTA_CONSTANT / timeToTurn * (this.fixedAngle / angleLeft));
+                this.transform.rotation = Quaternion.Slerp(this.transform.rotation, q, turnFraction);
 
                 // Same arrival rule as above: snap to the destination and take its grid
                 // coordinates.
@@ -1037,7 +1036,7 @@ public class PlayerControl : BasicPlayerControl {
         float adjustment = 0.0f;
 
         if (this.statPointsTackling > 0.0f)
-            adjustment = maxAdjustedRadiusPower / 100.0f * (float)this.statPointsTackling;
+            adjustment = maxAdjustedRadiusPower / 100.0f * this.statPointsTackling;
 
         this.triggerCollider.radius = 1.0f + adjustment;
     }
@@ -1054,9 +1053,9 @@ public class PlayerControl : BasicPlayerControl {
         {
             if (id != this.id)
             {
-                PlayerControl PC = this.processor.allPlayersMap[id].GetComponent<PlayerControl>();
+                PlayerControl teammate = this.processor.allPlayersMap[id].GetComponent<PlayerControl>();
 
-                if (this.clickCollider.bounds.Intersects(PC.clickCollider.bounds))
+                if (this.clickCollider.bounds.Intersects(teammate.clickCollider.bounds))
                 {
                     this.clickCollider.radius = 2.0f;
                 }
