@@ -469,13 +469,13 @@ public class BallControl : MonoBehaviour {
 				// ================= Tutorial Mode actions =========================
 				// =================================================================
 				if (processor.tutorialMode) {
-					// Each case advances the tutorial only if a lob pass to the named grid block
+					// Each case advances the tutorial only if a ground pass to the named grid block
 					// was stored; cases 4 and 12 step back otherwise, case 22 waits.
 					switch(processor.tutorialGuide.getCurrentStep()) {
 					case 4:
 						bool pass11atArchIn = false;
 						foreach (MoveIntention mi in processor.clientMoveCollector.playerMoves.Values) {
-							if (mi.moveType == MOVEMENT_TYPE_LOBPASS && mi.dest == processor.gridManager.gridArray[8][7].GetComponentInChildren<GridBlock>()) {
+							if (mi.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS && mi.dest == processor.gridManager.gridArray[8][7].GetComponentInChildren<GridBlock>()) {
 								pass11atArchIn = true;
 							}
 						}
@@ -489,7 +489,7 @@ public class BallControl : MonoBehaviour {
 					case 12:
 						bool theLobBallTutorialAssignment = false;
 						foreach (MoveIntention mi in processor.clientMoveCollector.playerMoves.Values) {
-							if (mi.moveType == MOVEMENT_TYPE_LOBPASS && mi.dest == processor.gridManager.gridArray[14][6].GetComponentInChildren<GridBlock>()) {
+							if (mi.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS && mi.dest == processor.gridManager.gridArray[14][6].GetComponentInChildren<GridBlock>()) {
 								theLobBallTutorialAssignment = true;
 							}
 						}
@@ -503,7 +503,7 @@ public class BallControl : MonoBehaviour {
 					case 22:
 						bool toCross = false;
 						foreach (MoveIntention mi in processor.clientMoveCollector.playerMoves.Values) {
-							if (mi.moveType == MOVEMENT_TYPE_LOBPASS && mi.dest == processor.gridManager.gridArray[15][6].GetComponentInChildren<GridBlock>()) {
+							if (mi.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS && mi.dest == processor.gridManager.gridArray[15][6].GetComponentInChildren<GridBlock>()) {
 								toCross = true;
 							}
 						}
@@ -612,10 +612,10 @@ public class BallControl : MonoBehaviour {
 					if (!throwInScenario) {
 						
 						int range = processor.soccerBallControl.possessingPlayer.GetGroundPassRange();
-						processor.gridManager.makeAllGridsSelectableInRange(currentCol, currentRow, range, BallControl.MOVEMENT_TYPE_POSSESSED, false, true, false);
+						processor.gridManager.makeAllGridsSelectableInRange(currentCol, currentRow, range, 1, false, true, false);
 						
 					} else {
-						processor.gridManager.updateGridForMoveType (BallControl.MOVEMENT_TYPE_THROW_IN);
+						processor.gridManager.updateGridForMoveType (MoveIntention.MOVE_TYPE_KEEPER_THROW_IN);
 					}
 					
 					// Keeping the ball's screen depth maps the mouse onto a world point at the
