@@ -65,9 +65,9 @@ public class BoostManager : MonoBehaviour
 		}
 		else
 		{
-			foreach (BoostButtonGroup allBoostButton in processor.inGameMenu.allBoostButtons)
+			foreach (BoostButtonGroup boostButton in processor.inGameMenu.allBoostButtons)
 			{
-				allBoostButton.stopFlash();
+				boostButton.stopFlash();
 			}
 			if (processor.tutorialGuide.getCurrentStep() == 21 || processor.tutorialGuide.getCurrentStep() == 24)
 			{
@@ -94,22 +94,22 @@ public class BoostManager : MonoBehaviour
 	/// </summary>
 	public int areThereAnyMovementRangeBonuses()
 	{
-		int num = 0;
+		int bonus = 0;
 		if (boostsActivatedThisTurn.Contains(EvvarexClient.BOOST_TYPE_SPEED))
 		{
-			num += 2;
+			bonus += 2;
 		}
-		return num;
+		return bonus;
 	}
 
 	public int areThereAnyPassingRangeBonuses()
 	{
-		int num = 0;
+		int bonus = 0;
 		if (boostsActivatedThisTurn.Contains(EvvarexClient.BOOST_TYPE_ACCURACY))
 		{
-			num += 2;
+			bonus += 2;
 		}
-		return num;
+		return bonus;
 	}
 
 	public bool isMarkingModeActive()
@@ -129,14 +129,14 @@ public class BoostManager : MonoBehaviour
 	public void disableMarkingModeActiveIfLimitHit()
 	{
 		markingsMadeThisTurn++;
-		if (markingsMadeThisTurn >= 3)
+		if (markingsMadeThisTurn >= MAX_MARKINGS_PER_TURN)
 		{
 			markingModeActive = false;
-			foreach (BoostButtonGroup allBoostButton in processor.inGameMenu.allBoostButtons)
+			foreach (BoostButtonGroup boostButton in processor.inGameMenu.allBoostButtons)
 			{
-				if (allBoostButton.boostType == 3)
+				if (boostButton.boostType == EvvarexClient.BOOST_TYPE_MARKING)
 				{
-					allBoostButton.setStateActive(false);
+					boostButton.setStateActive(false);
 					markingsMadeThisTurn = 0;
 				}
 			}
@@ -154,30 +154,28 @@ public class BoostManager : MonoBehaviour
 	/// </summary>
 	public void addBoostsActivatedThisTurnForTransport(JSONObject msg)
 	{
-		JSONObject jSONObject = new JSONObject();
+		JSONObject boostsJson = new JSONObject();
 		if (boostsActivatedThisTurn.Count > 0 && !processor.tutorialMode)
 		{
-			foreach (int item in boostsActivatedThisTurn)
+			foreach (int boostType in boostsActivatedThisTurn)
 			{
-				JSONObject val = new JSONObject((float)item);
-				jSONObject.Add(val);
+				boostsJson.Add(new JSONObject((float)boostType));
 			}
 		}
 		else
 		{
-			JSONObject val2 = new JSONObject("-1", -2, false, false);
-			jSONObject.Add(val2);
+			boostsJson.Add(new JSONObject("-1", -2, false, false));
 		}
-		msg.AddField("a", jSONObject);
+		msg.AddField("a", boostsJson);
 		boostsActivatedThisTurn.Clear();
 		markingsMadeThisTurn = 0;
 	}
 
 	public void blockAllBoosts()
 	{
-		foreach (BoostButtonGroup allBoostButton in processor.inGameMenu.allBoostButtons)
+		foreach (BoostButtonGroup boostButton in processor.inGameMenu.allBoostButtons)
 		{
-			allBoostButton.disableButton();
+			boostButton.disableButton();
 		}
 	}
 
@@ -191,25 +189,25 @@ public class BoostManager : MonoBehaviour
 
 	public void enableAndFlashBoost(int boostType)
 	{
-		foreach (BoostButtonGroup allBoostButton in processor.inGameMenu.allBoostButtons)
+		foreach (BoostButtonGroup boostButton in processor.inGameMenu.allBoostButtons)
 		{
-			if (allBoostButton.boostType == boostType)
+			if (boostButton.boostType == boostType)
 			{
-				allBoostButton.enableButton();
-				allBoostButton.flash();
-				processor.networkManager.evvarexClient.musicManager.playFX(0);
+				boostButton.enableButton();
+				boostButton.flash();
+				processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_BOOST_AVAILABLE);
 			}
 		}
 	}
 
 	public void enableNoFlash(int boostType)
 	{
-		foreach (BoostButtonGroup allBoostButton in processor.inGameMenu.allBoostButtons)
+		foreach (BoostButtonGroup boostButton in processor.inGameMenu.allBoostButtons)
 		{
-			if (allBoostButton.boostType == boostType)
+			if (boostButton.boostType == boostType)
 			{
-				allBoostButton.enableButton();
-				processor.networkManager.evvarexClient.musicManager.playFX(0);
+				boostButton.enableButton();
+				processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_BOOST_AVAILABLE);
 			}
 		}
 	}
