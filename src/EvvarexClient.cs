@@ -229,18 +229,18 @@ public class EvvarexClient : MonoBehaviour {
 	{
 		var result = new List<JSONObject>();
 
-		foreach(var obj in list)
+		foreach(var boost in list)
 		{
-			var idNumualValue = (int)obj.GetField("ty").f;	
+			var boostType = (int)boost.GetField("ty").f;	
 
-			var availableValue = (int)obj.GetField("av").f;	
+			var availableValue = (int)boost.GetField("av").f;	
 
 			var newAttachment = new JSONObject();
-				newAttachment.AddField("n", textTranslator.getTextForKey("TK_BOOST_DATA_NAME_TYPE_"+idNumualValue));	
-				newAttachment.AddField("shortName", textTranslator.getTextForKey("TK_BOOST_DATA_SHORT_NAME_TYPE_"+idNumualValue));	
-				newAttachment.AddField("description", textTranslator.getTextForKey("TK_BOOST_DATA_DESC_TYPE_"+idNumualValue));	
+				newAttachment.AddField("n", textTranslator.getTextForKey("TK_BOOST_DATA_NAME_TYPE_"+boostType));	
+				newAttachment.AddField("shortName", textTranslator.getTextForKey("TK_BOOST_DATA_SHORT_NAME_TYPE_"+boostType));	
+				newAttachment.AddField("description", textTranslator.getTextForKey("TK_BOOST_DATA_DESC_TYPE_"+boostType));	
 				newAttachment.AddField("av", availableValue);	
-				newAttachment.AddField("ty", idNumualValue);	
+				newAttachment.AddField("ty", boostType);	
 			result.Add(newAttachment);
 
 		}
@@ -402,17 +402,17 @@ public class EvvarexClient : MonoBehaviour {
 			
 			// For server events 1 and 4 the method returns early unless the ball data carries a
 			// real destination cell; a cell of -1,-1 also returns early.
-			if(se == 1 || se == 4)
+			if(se == ClientGameProcessor.SPECIAL_EVENT_GOAL_ATTEMPT || se == ClientGameProcessor.SPECIAL_EVENT_RENDER_GOAL)
 			{
-				if(se == 1 || se == 4)
+				if(se == ClientGameProcessor.SPECIAL_EVENT_GOAL_ATTEMPT || se == ClientGameProcessor.SPECIAL_EVENT_RENDER_GOAL)
 				{
 					if( ! message.HasField("bd")) return;
-					var e = message.GetField("bd");
+					var eventBallData = message.GetField("bd");
 					
-					if( ! e.HasField("dc")) return;
+					if( ! eventBallData.HasField("dc")) return;
 					
-					var targetCol = (int)e.GetField("dc").f;
-					var targetRow = (int)e.GetField("dr").f;
+					var targetCol = (int)eventBallData.GetField("dc").f;
+					var targetRow = (int)eventBallData.GetField("dr").f;
 					
 					if(targetRow == -1 && targetCol == -1) return;
 					ballMovedOnKeeperSweep = true;
@@ -426,37 +426,37 @@ public class EvvarexClient : MonoBehaviour {
 
 		// The fields "app", "acc" and "acr" are read before the half time check, so a message
 		// missing any of them throws even when no update is applied.
-		var n = (int)message.GetField("app").f;
+		var possessingPlayerId = (int)message.GetField("app").f;
 		
-		var f = (int)message.GetField("acc").f;
+		var ballCol = (int)message.GetField("acc").f;
 		
-		var g = (int)message.GetField("acr").f;
+		var ballRow = (int)message.GetField("acr").f;
 		
 		// THIS IS THE KEY HERE
 
 		if (!this.gameProcessor.processHalfTime && ! this.gameProcessor.processPlayerResetAndBallSwitch) {
-				if(n != -1)
+				if(possessingPlayerId != -1)
 				{
-					this.gameProcessor.soccerBallControl.setPossessingPlayerToPlayer(gameProcessor.allPlayersMap[n].GetComponent<PlayerControl>());
+					this.gameProcessor.soccerBallControl.setPossessingPlayerToPlayer(gameProcessor.allPlayersMap[possessingPlayerId].GetComponent<PlayerControl>());
 				}
 				else
 				{
 					// With no possessing player the ball cell comes from "bc" and "br", which
 					// replace the earlier values.
-					f = (int)message.GetField("bc").f;
+					ballCol = (int)message.GetField("bc").f;
 					
-					g = (int)message.GetField("br").f;
+					ballRow = (int)message.GetField("br").f;
 
-					this.gameProcessor.soccerBallControl.currentCol = f;
-					this.gameProcessor.soccerBallControl.currentRow = g;
+					this.gameProcessor.soccerBallControl.currentCol = ballCol;
+					this.gameProcessor.soccerBallControl.currentRow = ballRow;
 
 					this.gameProcessor.soccerBallControl.possessingPlayer = null;
 
 					// to help give a visual update even if not
 					foreach(GameObject go in this.gameProcessor.allPlayersMap.Values)
 					{
-						var pc = go.GetComponent<PlayerControl>() as PlayerControl;
-						if(pc.getCurrentCol() == f && pc.getCurrentRow() == g)
+						var pc = go.GetComponent<PlayerControl>();
+						if(pc.getCurrentCol() == ballCol && pc.getCurrentRow() == ballRow)
 						{
 							this.gameProcessor.soccerBallControl.setPossessingPlayerToPlayer(pc);
 							break;
