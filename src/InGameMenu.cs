@@ -167,7 +167,7 @@ public class InGameMenu : MonoBehaviour {
 	/// Tips fade slowly at 1/15 per second from .9 down to .6, about 4.5 seconds. Below that they
 	/// fade at .4 per second, about 1.5 more seconds.
 	/// </summary>
-	private float tipsAlphaMultiplier = (float)(1f / 15f);
+	private float tipsAlphaMultiplier = 1f / 15f;
 	private float tipsAlphaMultiplierSpeedUp = .4f;
 	private float tipsAlpha = .9f;
 
@@ -231,8 +231,8 @@ public class InGameMenu : MonoBehaviour {
 	public void displayOpponentsBoostUsed(List<JSONObject> used, string text) {
 		if (used.Count > 0) {
 			boostsUsedAlpha = iconStartingAlpha;
-			foreach (JSONObject btn in used) {
-				int boostType = (int)btn.GetField("bt").f;
+			foreach (JSONObject usedBoost in used) {
+				int boostType = (int)usedBoost.GetField("bt").f;
 				if (boostType != -1) {
 					opponentUsedBoostsText.text = text;
 					opponentUsedBoostsText.gameObject.SetActive(true);
@@ -327,11 +327,11 @@ public class InGameMenu : MonoBehaviour {
 		stopFlashingTurnTimer();
 
 		//Boost Buttons
-		bool boostsStillAllowed = false;
-		// The name reads the wrong way round: this flag is true when the resumed game has already
-		// used every boost, and in that case every button is disabled below.
+		bool allBoostsUsed = false;
+		// This flag is true when the resumed game has already used every boost, and in that case
+		// every button is disabled below.
 		if (processor.resumingGameUsedBoostCount == EvvarexClient.MAX_BOOSTS_PER_GAME) {
-			boostsStillAllowed = true;
+			allBoostsUsed = true;
 		}
 		// The boost manager is reset from the resumed count before any button can be clicked, so
 		// canUseBoostsInThisGame reflects the boosts already spent.
@@ -344,7 +344,7 @@ public class InGameMenu : MonoBehaviour {
 			BoostButtonGroup tempThisBoostButton = thisBoostButton;
 
 			thisBoostButton.setStateActive(false);
-			if (boostsStillAllowed == true) {
+			if (allBoostsUsed == true) {
 				thisBoostButton.disableButton();
 			}
 			// Listeners are cleared first, because this method runs once per game on the same
@@ -686,12 +686,12 @@ public class InGameMenu : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Holding the done button speeds the turn timer up to its maximum and plays FX 11.
+	/// Holding the done button speeds the turn timer up to its maximum and plays the timer click.
 	/// handleDoneButtonUp undoes both, so the two must stay paired.
 	/// </summary>
 	public void handleDoneButtonDown() {
 		processor.turnTimerControl.increaseSpeedToMax();
-		processor.networkManager.evvarexClient.musicManager.playFX(11);
+		processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_TIMER_CLICK);
 	}
 
 
@@ -705,7 +705,7 @@ public class InGameMenu : MonoBehaviour {
 	}
 
 	public void handleDoneButtonUp() {
-		processor.networkManager.evvarexClient.musicManager.stopFxOfType(11);
+		processor.networkManager.evvarexClient.musicManager.stopFxOfType(MusicManager.SFX_TIMER_CLICK);
 		processor.turnTimerControl.decreaseSpeedToNormal();
 	}
 
@@ -756,7 +756,7 @@ public class InGameMenu : MonoBehaviour {
 	public void enableComboButton() {
 		// The sound plays only when the button goes from disabled to enabled.
 		if (comboBoostBtn.button.interactable == false) {
-			processor.networkManager.evvarexClient.musicManager.playFX(0);
+			processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_BOOST_AVAILABLE);
 		}
 		comboBoostBtn.enableButton();
 	}
@@ -770,8 +770,8 @@ public class InGameMenu : MonoBehaviour {
 		}
 	}
 
-	public void showAccuracyBoost(bool b) {
-		if (b && processor.boostManager.canUseBoostsInThisGame()) {
+	public void showAccuracyBoost(bool haveBall) {
+		if (haveBall && processor.boostManager.canUseBoostsInThisGame()) {
 			accuracyBoostBtn.enableButton();
 		} else {
 			accuracyBoostBtn.disableButton();
@@ -944,11 +944,11 @@ public class InGameMenu : MonoBehaviour {
 					shownTipSpeedTimer = true;
 
 				} else if (!shownTipDirArrow || !shownTipsReplayLeaderboard) {
-					int[] tt = new int[] { TIP_REPLAY_LEADERBOARD };
+					int[] tips = new int[] { TIP_REPLAY_LEADERBOARD };
 					if (!shownTipDirArrow) {
-						tt = new int[] { TIP_REPLAY_LEADERBOARD, TIP_DIR_ARROW };
+						tips = new int[] { TIP_REPLAY_LEADERBOARD, TIP_DIR_ARROW };
 					}
-					showHelpTips(tt);
+					showHelpTips(tips);
 					shownTipDirArrow = true;
 					shownTipsReplayLeaderboard = true;
 				} else if (!shownTipPlayerTypeAtt) {
