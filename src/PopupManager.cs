@@ -167,21 +167,21 @@ public class PopupManager : MonoBehaviour
         List<string> diffPlayerNames = new List<string>();
         List<string> AllPlayerNames = new List<string>();
         int gamesLeft = 0;
-        foreach (JSONObject g in this.client.resumableGamesList)
+        foreach (JSONObject game in this.client.resumableGamesList)
         {
-            int htpi = (int)g.GetField("htpi").f;
-            int atpi = (int)g.GetField("atpi").f;
-            int hprt = (int)g.GetField("hprt").f;
-            int aprt = (int)g.GetField("aprt").f;
+            int htpi = (int)game.GetField("htpi").f;
+            int atpi = (int)game.GetField("atpi").f;
+            int hprt = (int)game.GetField("hprt").f;
+            int aprt = (int)game.GetField("aprt").f;
             // A game counts as pending when my own side's field is not -1, or when both sides'
             // fields are -1.
             if ((htpi == this.client.myHumanId && hprt != -1) || (atpi == this.client.myHumanId && aprt != -1) || (hprt == -1 && aprt == -1))
             {
                 gamesLeft++;
-                string name = g.GetField("atn").str;
+                string name = game.GetField("atn").str;
                 if (htpi != this.client.myHumanId)
                 {
-                    name = g.GetField("htn").str;
+                    name = game.GetField("htn").str;
                 }
                 // Each opponent is listed once. The check runs while the count is 3 or less, so up
                 // to four different names are shown.
@@ -199,15 +199,15 @@ public class PopupManager : MonoBehaviour
         // counted game adds a name unless that name is already present.
         if (gamesLeft > 0)
         {
-            string pnsString = (string)diffPlayerNames[0];
+            string pnsString = diffPlayerNames[0];
             // Two or more names are joined with ", ". A single name is used as it is.
             if (diffPlayerNames.Count > 1)
             {
                 pnsString = string.Empty;
-                for (int pc = 0; pc < diffPlayerNames.Count; pc++)
+                for (int i = 0; i < diffPlayerNames.Count; i++)
                 {
-                    pnsString = pnsString + diffPlayerNames[pc];
-                    if (pc < diffPlayerNames.Count - 1)
+                    pnsString = pnsString + diffPlayerNames[i];
+                    if (i < diffPlayerNames.Count - 1)
                     {
                         pnsString = pnsString + ", ";
                     }
@@ -610,10 +610,10 @@ public class PopupManager : MonoBehaviour
         if (this.pointsPurchased)
         {
             // The label must hold a plain integer, because int.Parse throws on any other text.
-            int totalPointsStr = int.Parse(this.purchasedPointsTotalPointsVal.text);
+            int totalPoints = int.Parse(this.purchasedPointsTotalPointsVal.text);
             // Counting stops once the shown total reaches 1800 or nothing is left to add. Both
             // pending amounts are zeroed and the My Team button is revealed.
-            if (totalPointsStr >= 1800 || pointsWaitingToBeAdded == 0 && this.resetsWaitingToBeAdded == 0)
+            if (totalPoints >= 1800 || pointsWaitingToBeAdded == 0 && this.resetsWaitingToBeAdded == 0)
             {
                 this.pointsWaitingToBeAdded = 0;
                 this.resetsWaitingToBeAdded = 0;
@@ -631,14 +631,14 @@ public class PopupManager : MonoBehaviour
                     {
                         pointsAddingInc = pointsWaitingToBeAdded;
                     }
-                    this.purchasedPointsTotalPointsVal.text = string.Empty + (totalPointsStr + this.pointsAddingInc);
+                    this.purchasedPointsTotalPointsVal.text = string.Empty + (totalPoints + this.pointsAddingInc);
                     this.purchasedPointsTotalPointsVal.color = Color.yellow;
                     this.pointsWaitingToBeAdded -= this.pointsAddingInc;
                 }
                 if (this.resetsWaitingToBeAdded > 0)
                 {
-                    int totalResetStr = int.Parse(this.purchasedPointsTotalResetsVal.text);
-                    this.purchasedPointsTotalResetsVal.text = string.Empty + (totalResetStr + 1);
+                    int totalResets = int.Parse(this.purchasedPointsTotalResetsVal.text);
+                    this.purchasedPointsTotalResetsVal.text = string.Empty + (totalResets + 1);
                     this.purchasedPointsTotalResetsVal.color = Color.yellow;
                     this.resetsWaitingToBeAdded = this.resetsWaitingToBeAdded - 1;
                 }
@@ -678,8 +678,8 @@ public class PopupManager : MonoBehaviour
     {
         this.client.gameProcessor.turnTimerControl.resume();
         this.helpTipsIntroPopup.SetActive(false);
-        this.client.gameProcessor.inGameMenu.displayIcon(0, client.textTranslator.getTextForKey("TK_TITLE_KICK_OFF", false));
-        client.musicManager.playFX(13);
+        this.client.gameProcessor.inGameMenu.displayIcon(InGameMenu.ICON_TYPE_WHISTLE, client.textTranslator.getTextForKey("TK_TITLE_KICK_OFF", false));
+        client.musicManager.playFX(MusicManager.SFX_WHISTLE_SINGLE);
     }
 
     public void openBoostsStore()
@@ -731,7 +731,7 @@ public class PopupManager : MonoBehaviour
         this.penaltyShootoutPopup.SetActive(true);
         this.penaltyShootoutPopupText.text = this.client.textTranslator.getTextForKey("TK_TEXT_PENALTY_SHOOTOUT_STARTED", false);
         this.client.textTranslator.SetTextForButton(this.penaltyShootoutPopupOKBtn, "TK_BTN_OK", false);
-        client.musicManager.playFX(12);
+        client.musicManager.playFX(MusicManager.SFX_PENALTY_SHOOTOUT);
     }
 
     public void dismissPenaltyShootoutPopup()
