@@ -140,13 +140,13 @@ public void reqestRewatchableGames() {
 /// </summary>
 void Update() {
     //process incoming messages here first
-    bool hasMessagesFromServer = false;
-    // The flag name is inverted: it turns true when there is nothing left to read, which ends the
-    // loop. ReadLine blocks until a full line arrives, so a message split across packets can stall
-    // the frame once DataAvailable is true.
-    while(!hasMessagesFromServer){
+    bool noMoreMessagesFromServer = false;
+    // The flag turns true when there is nothing left to read, which ends the loop. ReadLine
+    // blocks until a full line arrives, so a message split across packets can stall the frame
+    // once DataAvailable is true.
+    while(!noMoreMessagesFromServer){
         if(ns == null || !ns.DataAvailable) {
-            hasMessagesFromServer = true;
+            noMoreMessagesFromServer = true;
         } else {
             string message = streamFromServer.ReadLine();
             processMessage(message);  
@@ -373,7 +373,7 @@ public void createAccountFor(string uid, string username, string steamId, string
         message.AddField("kjagger", steamId);
         message.AddField("sn", steamName);
         message.AddField("un", username);
-        message.AddField("plat", 1);
+        message.AddField("plat", EvvarexClient.platformCode);
     message.AddField("lang", evvarexClient.textTranslator.activeLangString);
     addSteamFriendsInfo(message);
 
@@ -419,9 +419,9 @@ public void loginSuccess(int humanId, string teamName, int teamFormation, int pr
     if (firstGame) {
         evvarexClient.gameProcessor.preGameMenu.popupManager.showForcedTutorialPopup();
     }
-    // A resumable list that was not applied while games exist raises the pending-games popup
-    // instead, and only after the menu has switched.
-    bool resumablesSet = evvarexClient.setResumableGamesList(resumableGames);
+    // Below the resumable-games limit, existing games raise the pending-games popup instead of
+    // the limit warning, and only after the menu has switched.
+    bool atResumableGamesLimit = evvarexClient.setResumableGamesList(resumableGames);
     evvarexClient.friends = friends;
     evvarexClient.setLeaderBoardData (leaderBoardData);
     evvarexClient.setBoostData(boostData);
@@ -434,7 +434,7 @@ public void loginSuccess(int humanId, string teamName, int teamFormation, int pr
     evvarexClient.steamAchievementManager.updateStatsAndLeadboardData();
 	evvarexClient.gameProcessor.preGameMenu.shiftToMenuForState(1);
 
-    if (!resumablesSet && resumableGames.Count > 0) {
+    if (!atResumableGamesLimit && resumableGames.Count > 0) {
         evvarexClient.gameProcessor.preGameMenu.popupManager.showPopupGamesPending();
     }
 
@@ -578,8 +578,7 @@ public void processMessage(string messageString){
         evvarexClient.gameProcessor.stopGame();
 		// The reply stores each side's points under a field named after the human id, so the
 		// lookup uses this client's id as the key.
-		int pp = (int)message.GetField (evvarexClient.myHumanId + "").f;
-		evvarexClient.prestiegePoints = pp;
+		evvarexClient.prestiegePoints = (int)message.GetField (evvarexClient.myHumanId + "").f;
 
         try {
             evvarexClient.steamAchievementManager.setLeaderBoardPoints("TOTAL_POINTS", "NO-STAT-TRACKED", evvarexClient.prestiegePoints);
@@ -595,7 +594,7 @@ public void processMessage(string messageString){
         } catch (System.Exception e) {
             evvarexClient.ttsLog (e.StackTrace);
             }
-                evvarexClient.musicManager.playFX(15);
+                evvarexClient.musicManager.playFX(MusicManager.SFX_WHISTLE_END_GAME);
 		
 		evvarexClient.gameProcessor.preGameMenu.updatePostGameScreen(message);
         evvarexClient.canRecieveChallenges = true;
@@ -900,7 +899,7 @@ public void processMessage(string messageString){
             break;
 
         case "SPGDRG":
-            evvarexClient.musicManager.playFX (15);
+            evvarexClient.musicManager.playFX (MusicManager.SFX_WHISTLE_END_GAME);
             evvarexClient.gameProcessor.preGameMenu.updatePostGameScreen(message);
             evvarexClient.gameProcessor.preGameMenu.popupManager.hidePopups();
             break;
@@ -962,8 +961,7 @@ public void processMessage(string messageString){
         case "SCPCI":
             evvarexClient.totalUpgradePointsForAllPlayers = (int) message.GetField("aup").f;
             evvarexClient.upgradePoints = (int) message.GetField("up").f;
-            List<JSONObject> myTeamInfo2 = message.GetField("mti").list;
-            evvarexClient.setMyTeamInfo(myTeamInfo2);
+            evvarexClient.setMyTeamInfo(message.GetField("mti").list);
 
             if (evvarexClient.preGameMenu.popupManager.waitingForLatestCustomDataPopup.activeSelf) {
                 evvarexClient.preGameMenu.shiftToMenuForState((int) EvvarexClient.menuStates.CUSTOM_PLAYER_PAGE);
@@ -977,8 +975,7 @@ public void processMessage(string messageString){
             break;
 
         case "SCPFD":
-            List<JSONObject> myTeamInfo3 = message.GetField("mti").list;
-            evvarexClient.setMyTeamInfo(myTeamInfo3);
+            evvarexClient.setMyTeamInfo(message.GetField("mti").list);
 
             if (evvarexClient.preGameMenu.popupManager.waitingForLatestCustomDataPopup.activeSelf) {
                 evvarexClient.preGameMenu.popupManager.waitingForLatestCustomDataPopup.SetActive(false);
@@ -1066,11 +1063,11 @@ public void addSteamFriendsInfo(JSONObject message) {
                 int steamFriendCount = Steamworks.SteamFriends.GetFriendCount(Steamworks.EFriendFlags.k_EFriendFlagImmediate); // immediate friends only
 
                 for (int index = 0; index < steamFriendCount; index++) {
-                    Steamworks.CSteamID friendIndex = Steamworks.SteamFriends.GetFriendByIndex(index, Steamworks.EFriendFlags.k_EFriendFlagImmediate);
+                    Steamworks.CSteamID steamFriendId = Steamworks.SteamFriends.GetFriendByIndex(index, Steamworks.EFriendFlags.k_EFriendFlagImmediate);
 
-                    JSONObject friendId = new JSONObject();
-                    friendId.AddField("i", friendIndex.ToString());
-                    steamFriendsOut.Add(friendId);
+                    JSONObject friendJson = new JSONObject();
+                    friendJson.AddField("i", steamFriendId.ToString());
+                    steamFriendsOut.Add(friendJson);
                 }
                 if (steamFriendCount > 0) {
                     message.AddField("sf", steamFriendsOut);
