@@ -439,7 +439,7 @@ public class ClientGameProcessor : MonoBehaviour {
 
 		// -2 and -3 mean a keeper holds the ball. A real field kicker, one that is not itself a
 		// keeper code, takes precedence over the keeper.
-		if((ballsPossessingPlayerID == -2 || ballsPossessingPlayerID == -3) && ballsKickingPlayerId != -1 && ballsKickingPlayerId != -2 && ballsKickingPlayerId != -3) {
+		if((ballsPossessingPlayerID == BallProcessingModule.AWAY_KEEPER_PLAYER_ID || ballsPossessingPlayerID == BallProcessingModule.HOME_KEEPER_PLAYER_ID) && ballsKickingPlayerId != BallProcessingModule.NOBODY && ballsKickingPlayerId != BallProcessingModule.AWAY_KEEPER_PLAYER_ID && ballsKickingPlayerId != BallProcessingModule.HOME_KEEPER_PLAYER_ID) {
 			ballsPossessingPlayerID = ballsKickingPlayerId;
 		}
 
@@ -479,7 +479,7 @@ public class ClientGameProcessor : MonoBehaviour {
 			// A saved movement with mvt 0 overrides the reset cell with its final cell. A resumed
 			// game therefore starts where the players last stood.
 			if(mvmData.ContainsKey(playeridNum)){ //Last position before leaving the game is used to start the game here
-				if(mvmData[playeridNum].GetField("mvt").f == 0){
+				if(mvmData[playeridNum].GetField("mvt").f == MoveIntention.MOVE_TYPE_MOVE){
 					currentPlayerControl.setCurrentCol((int)mvmData[playeridNum].GetField("fc").f);
 					currentPlayerControl.setCurrentRow((int)mvmData[playeridNum].GetField("fr").f);
 				}
@@ -596,7 +596,7 @@ public class ClientGameProcessor : MonoBehaviour {
 			currentPlayerControl.setCurrentCol((int)playerStruct.GetField("rc").f);
 			currentPlayerControl.setCurrentRow((int)playerStruct.GetField("rr").f);
 			if(mvmData.ContainsKey(playeridNum)){ //corrections for last known position if player left the match
-				if(mvmData[playeridNum].GetField("mvt").f == 0){
+				if(mvmData[playeridNum].GetField("mvt").f == MoveIntention.MOVE_TYPE_MOVE){
 					currentPlayerControl.setCurrentCol((int)mvmData[playeridNum].GetField("fc").f);
 					currentPlayerControl.setCurrentRow((int)mvmData[playeridNum].GetField("fr").f);
 				}
@@ -776,8 +776,8 @@ public class ClientGameProcessor : MonoBehaviour {
 		soccerBallControl.ensureBallIsMovedForFirstReplayTurn(false);//repositions the ball in a clean way first
 		// -3 gives the ball to the home keeper and -2 to the away keeper. Which physical keeper
 		// that is depends on firstHalf, so firstHalf must be settled before this point.
-		if (ballsPossessingPlayerID == -2 || ballsPossessingPlayerID == -3) {
-			if(ballsPossessingPlayerID == -3) {
+		if (ballsPossessingPlayerID == BallProcessingModule.AWAY_KEEPER_PLAYER_ID || ballsPossessingPlayerID == BallProcessingModule.HOME_KEEPER_PLAYER_ID) {
+			if(ballsPossessingPlayerID == BallProcessingModule.HOME_KEEPER_PLAYER_ID) {
 				ballProcessor.savingKeeper = homeGoalKeeper();
 			}else{
 				ballProcessor.savingKeeper = awayGoalKeeper();
@@ -847,19 +847,19 @@ public class ClientGameProcessor : MonoBehaviour {
 				masterCameraControls.centerCamOnField ();
 			}
 			lockOutPlayerClicks(true);
-			inGameMenu.displayIcon(5,networkManager.evvarexClient.textTranslator.getTextForKey("TK_RECAP"));
+			inGameMenu.displayIcon(InGameMenu.ICON_TYPE_RECAP,networkManager.evvarexClient.textTranslator.getTextForKey("TK_RECAP"));
 		} else {
 			if (replayMode) {
 				lockOutPlayerClicks (true);
-				inGameMenu.displayIcon (6, networkManager.evvarexClient.textTranslator.getTextForKey ("TK_BTN_REPLAY"));
+				inGameMenu.displayIcon (InGameMenu.ICON_TYPE_REWATCH, networkManager.evvarexClient.textTranslator.getTextForKey ("TK_BTN_REPLAY"));
 				inGameMenu.speedUpTimerTextTip.gameObject.SetActive(false);
 			} else {
-				inGameMenu.displayIcon (0, networkManager.evvarexClient.textTranslator.getTextForKey ("TK_TITLE_KICK_OFF"));
+				inGameMenu.displayIcon (InGameMenu.ICON_TYPE_WHISTLE, networkManager.evvarexClient.textTranslator.getTextForKey ("TK_TITLE_KICK_OFF"));
 			}
 			// A fresh start reports turn 0 as rendered straight away; a resumed game skips this.
 			renderingComplete(playingAsOrSpectatingAsHumanId, 0, gameId, -1, goalRendered);
 			masterCameraControls.centerCamOnField ();
-			networkManager.evvarexClient.musicManager.playFX (13);
+			networkManager.evvarexClient.musicManager.playFX (MusicManager.SFX_WHISTLE_SINGLE);
 		}
 
 	}
@@ -958,9 +958,9 @@ public class ClientGameProcessor : MonoBehaviour {
 			}else{
 				// Integer division: with 30 total turns the second half banner shows on turn 15 of
 				// the replay.
-				if(turnNumber == (int)(totalTurns/2)){
-					inGameMenu.displayIcon(0, networkManager.evvarexClient.textTranslator.getTextForKey("TK_SECOND_HALF"));
-					networkManager.evvarexClient.musicManager.playFX (14);
+				if(turnNumber == totalTurns/2){
+					inGameMenu.displayIcon(InGameMenu.ICON_TYPE_WHISTLE, networkManager.evvarexClient.textTranslator.getTextForKey("TK_SECOND_HALF"));
+					networkManager.evvarexClient.musicManager.playFX (MusicManager.SFX_WHISTLE_DOUBLE);
 				}
 
 				// replayCounter was already incremented above, so subtracting 1 indexes the turn
@@ -968,7 +968,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				JSONObject turnData = preGameMenu.client.allreplayTurnData[preGameMenu.client.replayCounter - 1];
 
 				// A goal with no special turn event triggers the player and ball reset.
-				if(turnData.GetField("gs").b && (int)turnData.GetField("ste").f == 0){
+				if(turnData.GetField("gs").b && (int)turnData.GetField("ste").f == SPECIAL_TURN_EVENT_NOTHING){
 					processPlayerResetAndBallSwitch = true;
 				}
 				homeTeamScore = (int)turnData.GetField("hs").f;
@@ -1323,14 +1323,14 @@ public class ClientGameProcessor : MonoBehaviour {
 		allPlayers.AddRange(homeTeamPlayers);
 		allPlayers.AddRange(awayTeamPlayers);
 
-		int ballCol = 10;
-		int ballRow = 6;
+		int ballCol = BallControl.BALL_START_POS_HOME_COL;
+		int ballRow = BallControl.BALL_START_POS_HOME_ROW;
 
 		// The kick-off cell is 10,6 or 11,6. A player standing exactly there takes the ball;
 		// otherwise possession is set to null.
 		if(!ballStartingOnHomeSide){
-			ballCol = 11;
-			ballRow = 6;
+			ballCol = BallControl.BALL_START_POS_AWAY_COL;
+			ballRow = BallControl.BALL_START_POS_AWAY_ROW;
 		}
 
 		PlayerControl possessionPlayer = null;
@@ -1685,20 +1685,20 @@ public class ClientGameProcessor : MonoBehaviour {
 		}
 		// With 30 total turns: "almost half time" at 12, "second half" at 16 and "almost end" at
 		// 27.
-		if(turnNumber == (int)(totalTurns/2)-3){
-			inGameMenu.displayIcon(1,networkManager.evvarexClient.textTranslator.getTextForKey("TK_ALMOST_HALF_TIME"));
+		if(turnNumber == totalTurns/2-3){
+			inGameMenu.displayIcon(InGameMenu.ICON_TYPE_TIMER,networkManager.evvarexClient.textTranslator.getTextForKey("TK_ALMOST_HALF_TIME"));
 		}
-		if(turnNumber == (int)(totalTurns/2)+1){
-			inGameMenu.displayIcon(0,networkManager.evvarexClient.textTranslator.getTextForKey("TK_SECOND_HALF"));
-			networkManager.evvarexClient.musicManager.playFX (14);
+		if(turnNumber == totalTurns/2+1){
+			inGameMenu.displayIcon(InGameMenu.ICON_TYPE_WHISTLE,networkManager.evvarexClient.textTranslator.getTextForKey("TK_SECOND_HALF"));
+			networkManager.evvarexClient.musicManager.playFX (MusicManager.SFX_WHISTLE_DOUBLE);
 		}
 		if(turnNumber == totalTurns - 3){
-			inGameMenu.displayIcon(1,networkManager.evvarexClient.textTranslator.getTextForKey("TK_ALMOST_END_GAME"));
+			inGameMenu.displayIcon(InGameMenu.ICON_TYPE_TIMER,networkManager.evvarexClient.textTranslator.getTextForKey("TK_ALMOST_END_GAME"));
 		}
 
 		if(tutorialMode) {
 			// These tutorial steps wait for a confirmed turn before advancing.
-			if(tutorialGuide.getCurrentStep() == 8 || tutorialGuide.getCurrentStep() == 13 || tutorialGuide.getCurrentStep() == 15 || tutorialGuide.getCurrentStep() == 19 || tutorialGuide.getCurrentStep() == 28){
+			if(tutorialGuide.getCurrentStep() == TutorialGuide.STEP_6_END_TURN_1 || tutorialGuide.getCurrentStep() == TutorialGuide.STEP_13_END_TURN_2 || tutorialGuide.getCurrentStep() == TutorialGuide.STEP_15_END_TURN_3 || tutorialGuide.getCurrentStep() == TutorialGuide.STEP_19_END_TURN || tutorialGuide.getCurrentStep() == TutorialGuide.STEP_28_END_TURN){
 				tutorialGuide.stepForward();
 				
 			}
@@ -1921,10 +1921,10 @@ public class ClientGameProcessor : MonoBehaviour {
 			PlayerControl forwardOrTMoveCapable = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_DEFENDER, aiTeamPlayers, null);
 
 			// Keeper codes match the start-up rule: -3 is the home keeper and -2 the away keeper.
-			int throwKickingKeeperId = -2;
+			int throwKickingKeeperId = BallProcessingModule.AWAY_KEEPER_PLAYER_ID;
 			throwingKeeperId = awayGoalKeeper().id;
 			if(aiTeamShootingAway){
-				throwKickingKeeperId = -3;
+				throwKickingKeeperId = BallProcessingModule.HOME_KEEPER_PLAYER_ID;
 				throwingKeeperId = homeGoalKeeper().id;
 			}
 			kickingKeeperId = throwKickingKeeperId;
@@ -2349,7 +2349,7 @@ public class ClientGameProcessor : MonoBehaviour {
 				
 				int middle = 11;
 				int row = 10;
-				MoveIntention mi = new MoveIntention(3, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_GROUND_PASS, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
@@ -2411,17 +2411,16 @@ public class ClientGameProcessor : MonoBehaviour {
 	}
 
 	private void aiCreateMovePassToPlayer(PlayerControl fromPlayer, int targetCol, int targetRow, JSONObject moveIntentions, bool isAIOnHomeSide){
-		// fromGb holds the pass target's cell and gb the passer's cell. dist is their Manhattan
-		// distance.
-		GridBlock fromGb = gridManager.gridArray[targetCol][targetRow].GetComponentInChildren<GridBlock>();
-		GridBlock gb = gridManager.gridArray[fromPlayer.getCurrentCol()][fromPlayer.getCurrentRow()].GetComponentInChildren<GridBlock>();
-		int colDif = Mathf.Abs(fromGb.col - gb.col);
-		int rowDif = Mathf.Abs(fromGb.row - gb.row);
+		// dist is the Manhattan distance between the passer's cell and the pass target's.
+		GridBlock gbTo = gridManager.gridArray[targetCol][targetRow].GetComponentInChildren<GridBlock>();
+		GridBlock gbFrom = gridManager.gridArray[fromPlayer.getCurrentCol()][fromPlayer.getCurrentRow()].GetComponentInChildren<GridBlock>();
+		int colDif = Mathf.Abs(gbTo.col - gbFrom.col);
+		int rowDif = Mathf.Abs(gbTo.row - gbFrom.row);
 		int dist = colDif + rowDif;
 		int passingRange = fromPlayer.GetGroundPassRange();
-		int passType = 3;
-		int finalTargetCol = fromGb.col;
-		int finalTargetRow = fromGb.row;
+		int passType = MoveIntention.MOVE_TYPE_GROUND_PASS;
+		int finalTargetCol = gbTo.col;
+		int finalTargetRow = gbTo.row;
 		//sprint to targetPlayer if they are out of pass range
 		if(dist > passingRange){ //out of range
 			MoveIntention mi = aiCreateMoveTowardsGrid(fromPlayer.getCurrentCol(), fromPlayer.getCurrentRow(), targetCol, targetRow, fromPlayer.GetMovementRange(), fromPlayer, 2, true, -1);
@@ -2438,9 +2437,9 @@ public class ClientGameProcessor : MonoBehaviour {
 			moveIntentions.Add(mi.GetJSONForTransport());
 			aiConsectiveSprints++;
 		}else{
-			GridBlock gb2 = gridManager.gridArray[finalTargetCol][finalTargetRow].GetComponentInChildren<GridBlock>();
+			GridBlock dest = gridManager.gridArray[finalTargetCol][finalTargetRow].GetComponentInChildren<GridBlock>();
 			
-			MoveIntention mi = new MoveIntention(passType, fromPlayer, gb2);
+			MoveIntention mi = new MoveIntention(passType, fromPlayer, dest);
 			moveIntentions.Add(mi.GetJSONForTransport());
 			aiConsectiveSprints = 0;
 		}
@@ -2647,7 +2646,7 @@ public class ClientGameProcessor : MonoBehaviour {
 	public void renderPenaltyShootout(List<int> homeShoots, List<int> awayShoots, List<int> homeSaves, List<int> awaySaves){
 		homeGoalKeeper().keeperHoldingBallForThrowIn = false;
 		awayGoalKeeper().keeperHoldingBallForThrowIn = false;
-		networkManager.evvarexClient.musicManager.playFX (16);
+		networkManager.evvarexClient.musicManager.playFX (MusicManager.SFX_WHISTLE_PENALTIES);
 
 		inGameMenu.directionToggleBtn.SetActive (false);
 		inGameMenu.namesToggleButton.gameObject.SetActive(false);
@@ -2737,9 +2736,9 @@ public class ClientGameProcessor : MonoBehaviour {
 			activeAwaySaves = penShootHomeSaves;
 		}
 		int shootDirAfterGoalieDecision = activeHomeShots[penShootOutPlayerIndex];
-		int actionFlag = activeAwaySaves[penShootOutPlayerIndex];
+		int saveDir = activeAwaySaves[penShootOutPlayerIndex];
 		penShootActiveKeeper = activeKeeperControl;
-		penShootActiveKeeperSaveDir = actionFlag;
+		penShootActiveKeeperSaveDir = saveDir;
 
 		PlayerControl shootingPc = activePlayerObjs[penShootOutPlayerIndex].GetComponent<PlayerControl>();
 
@@ -2751,7 +2750,7 @@ public class ClientGameProcessor : MonoBehaviour {
 		soccerBallControl.setPossessingPlayerToPlayer(shootingPc);
 		ballProcessor.currentShotDistanceToGoal = 6;
 		// The last-but-one argument is true when the shot and save directions differ.
-		soccerBallControl.currentDestination =activeShootSelectorControl.getBallShootDestForDirection(shootDirAfterGoalieDecision, !(shootDirAfterGoalieDecision == actionFlag), false);
+		soccerBallControl.currentDestination =activeShootSelectorControl.getBallShootDestForDirection(shootDirAfterGoalieDecision, !(shootDirAfterGoalieDecision == saveDir), false);
 
 		ballProcessor.saveEventHandeled = false;
 		shootingPc.performingPenaltyKick = true;
@@ -2760,7 +2759,7 @@ public class ClientGameProcessor : MonoBehaviour {
 		ballProcessor.currentShotKickMissed = false;
 		ballProcessor.currentShotKickWillBeMissed = false;
 
-		if(shootDirAfterGoalieDecision == actionFlag){
+		if(shootDirAfterGoalieDecision == saveDir){
 			ballProcessor.currentShotKickWillBeSaved = true;
 			ballProcessor.currentShotKickSaved = true;
 		}else{
@@ -2775,13 +2774,13 @@ public class ClientGameProcessor : MonoBehaviour {
 
 
 	public void penaltyKickingPlayerConnectedWithBall(){
-		networkManager.evvarexClient.musicManager.playFX (21);
+		networkManager.evvarexClient.musicManager.playFX (MusicManager.SFX_PLAYER_KICKING_SOUND);
 		soccerBallControl.movingWithPlayer = false;
-		// With the fixed distance of 6 set for penalties, inc is 0.96.
-		float inc = ballProcessor.currentShotDistanceToGoal * 0.16f;
-		Vector3 heading = BallControl.calculateBestKickSpeed(soccerBallControl.transform.position, soccerBallControl.currentDestination, inc);
+		// With the fixed distance of 6 set for penalties, flightTime is 0.96.
+		float flightTime = ballProcessor.currentShotDistanceToGoal * 0.16f;
+		Vector3 kickForce = BallControl.calculateBestKickSpeed(soccerBallControl.transform.position, soccerBallControl.currentDestination, flightTime);
 		soccerBallControl.possessingPlayer = null;
-		soccerBallControl.applyForceToBall(heading);
+		soccerBallControl.applyForceToBall(kickForce);
 		penShootActiveKeeper.PerformSave(penShootActiveKeeperSaveDir);
 	}
 
