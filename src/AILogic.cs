@@ -59,7 +59,7 @@ public class AILogic : MonoBehaviour {
     /// per-turn lists and maps are rebuilt here, so nothing from an earlier turn carries over.
     /// </summary>
     public JSONObject createMoves() {
-        if (processor.aiDifficulty == 4) {
+        if (processor.aiDifficulty == ClientGameProcessor.AI_LEVEL_TUTORIAL) {
             return tutorialMode();
         }
 
@@ -142,7 +142,7 @@ public class AILogic : MonoBehaviour {
             pieceOfPlay = true;
         }
 
-        int horizontalSectionBallIsIn = getVerticalSectorBallIsIn(processor.soccerBallControl.currentCol, aiOnAwaySide);
+        int verticalSectorBallIsIn = getVerticalSectorBallIsIn(processor.soccerBallControl.currentCol, aiOnAwaySide);
 
         // Reset positions must be loaded before the distance map and any move that targets
         // resetCol/resetRow.
@@ -155,12 +155,12 @@ public class AILogic : MonoBehaviour {
         if (aiKeeperHasBall) {
             // The throw-in goes to the first AI player of type 0. Their destination cell, filled
             // in by the keeper case below, becomes the throw target.
-            PlayerControl receivingPlayer = getPlayerOfTYpe(0, null);
+            PlayerControl receivingPlayer = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_DEFENDER, null);
             // The throw-in type depends on which side the AI is on: -3 when the flag is true, -2
             // otherwise.
-            throwInType = -2;
+            throwInType = BallProcessingModule.AWAY_KEEPER_PLAYER_ID;
             if (aiOnAwaySide) {
-                throwInType = -3;
+                throwInType = BallProcessingModule.HOME_KEEPER_PLAYER_ID;
             }
             throwInPlayerIdToReceive = receivingPlayer.id;
         }
@@ -215,7 +215,7 @@ public class AILogic : MonoBehaviour {
                         mi.player = p;
                         // Move type 6 is a marking intention. It carries no destination cell, and
                         // the marked player is set by setMarkingPlayer just before.
-                        mi.moveType = 6;
+                        mi.moveType = MoveIntention.MOVE_TYPE_MARK;
                         moveIntentions.Add(mi.GetJSONForTransport());
                     }
                 }
@@ -228,8 +228,8 @@ public class AILogic : MonoBehaviour {
                 // players. The pass target is the nearer one, and it counts as open when it is 6 or
                 // more cells away. If it is open, the pass goes to the type-0 player instead.
                 if (playerWithBallObject.id == 4 || playerWithBallObject.id == 5) {
-                    PlayerControl targetPlayerToPassTo = getPlayerOfTYpe(1, playerWithBallObject);
-                    PlayerControl otherForward = getPlayerOfTYpe(2, playerWithBallObject);
+                    PlayerControl targetPlayerToPassTo = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_CENTER, playerWithBallObject);
+                    PlayerControl otherForward = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_ATTACKER, playerWithBallObject);
                     int distToMid = getDistanceBetweenPlayers(playerWithBallObject, targetPlayerToPassTo);
                     int distToFore = getDistanceBetweenPlayers(playerWithBallObject, otherForward);
 
@@ -243,7 +243,7 @@ public class AILogic : MonoBehaviour {
                     // Whoever is picked here gets the receiving run below. Their final cell
                     // becomes the pass target used after the switch.
                     if (forwardIsOpen) {
-                        passingMoveIntoThisPlayer = getPlayerOfTYpe(0, playerWithBallObject);
+                        passingMoveIntoThisPlayer = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_DEFENDER, playerWithBallObject);
                     }
 
                     foreach (PlayerControl p in aiTeamPlayers) {
@@ -254,16 +254,16 @@ public class AILogic : MonoBehaviour {
                                 moveIntentions.Add(mi.GetJSONForTransport());
                                 passColToThrowTo = mi.finalCol;
                                 passRowToThrowTo = mi.finalRow;
-                            } else if (forwardIsOpen && p.playerType == 1) {
+                            } else if (forwardIsOpen && p.playerType == PlayerControl.PLAYER_TYPE_CENTER) {
                                 MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, playerWithBallObject.currentCol, playerWithBallObject.currentRow, p.GetMovementRange(), p, 
                                     2, true, AI_GRID_CENTER_SUPPORT_HOME_COL-1, aiOnAwaySide, -1, -1);
                                 moveIntentions.Add(mi.GetJSONForTransport());
                             } else {
-                                PlayerControl p1 = bestTrackingCanidateMap[p];
-                                p.setMarkingPlayer(p1, true);
+                                PlayerControl playerToTrack = bestTrackingCanidateMap[p];
+                                p.setMarkingPlayer(playerToTrack, true);
                                 MoveIntention mi = new MoveIntention();
                                 mi.player = p;
-                                mi.moveType = 6;
+                                mi.moveType = MoveIntention.MOVE_TYPE_MARK;
                                 moveIntentions.Add(mi.GetJSONForTransport());
                             }
                         }
@@ -292,7 +292,7 @@ public class AILogic : MonoBehaviour {
                             if (processor.turnNumber == 15 || processor.turnNumber >= 30) {
                                 playerWillShoot = true;
                             }
-                            else if (playerWithBallObject.playerType == 2 && playerWithBallObject.getCurrentCol() > GridManager.GRID_SIZE_X-playerWithBallObject.GetShootRange()-1) {
+                            else if (playerWithBallObject.playerType == PlayerControl.PLAYER_TYPE_ATTACKER && playerWithBallObject.getCurrentCol() > GridManager.GRID_SIZE_X-playerWithBallObject.GetShootRange()-1) {
                                 // For type-2 players the chance to shoot rises near the goal line.
                                 // Each column of distance costs 4 points. Random.Range(0,100)
                                 // gives 0..99, so a value of 12 means an 89% chance, and only when
@@ -314,7 +314,7 @@ public class AILogic : MonoBehaviour {
                             if (processor.turnNumber == 15 || processor.turnNumber >= 30) {
                                 playerWillShoot = true;
                             }
-                            else if (playerWithBallObject.playerType == 2 && playerWithBallObject.getCurrentCol() < playerWithBallObject.GetShootRange()) {
+                            else if (playerWithBallObject.playerType == PlayerControl.PLAYER_TYPE_ATTACKER && playerWithBallObject.getCurrentCol() < playerWithBallObject.GetShootRange()) {
                                 // The same falloff applies on this side, measured from column 0.
                                 // At column 3 the value is 12, which gives an 89% chance.
                                 int multiple = playerWithBallObject.getCurrentCol()*4;
@@ -335,7 +335,7 @@ public class AILogic : MonoBehaviour {
                             distanceToGoal = playerWithBallObject.getCurrentCol()+1;
                         }
                         mi.distanceToGoal = distanceToGoal;
-                        mi.moveType = 4;
+                        mi.moveType = MoveIntention.MOVE_TYPE_SHOOT;
                         mi.player = playerWithBallObject;
                         // The float is cast down to an int, so the direction is 0, 1 or 2.
                         // Direction 2 comes up only 20% of the time (0.5 out of 2.5).
@@ -345,7 +345,7 @@ public class AILogic : MonoBehaviour {
                     }  else {
 
                         switch (playerWithBallObject.playerType) {
-                            case 2:
+                            case PlayerControl.PLAYER_TYPE_ATTACKER:
                                 bool shouldPassCenterMid = false;
                                 // A type-2 carrier passes with about a 46% chance (0..45 of 0..99)
                                 // when at most one player is adjacent. It never passes from the
@@ -371,7 +371,7 @@ public class AILogic : MonoBehaviour {
                                     moveIntentions.Add(mi.GetJSONForTransport());
                                 }
                                 break;
-                            case 1:
+                            case PlayerControl.PLAYER_TYPE_CENTER:
 
                                 bool shouldPassForward = false;
                                 // A type-1 carrier passes with about a 66% chance, and only when
@@ -387,11 +387,11 @@ public class AILogic : MonoBehaviour {
                                     // The fallback dribble target is the shooting cell for the
                                     // goal being attacked. With 5 as minDistFromGoal the carrier
                                     // stops at least 5 columns short of that goal.
-                                    int targetCol = 3;
-                                    int targetRow = 7;
+                                    int targetCol = AI_GRID_SHOOT_HOME_COL;
+                                    int targetRow = AI_GRID_SHOOT_HOME_ROW;
                                     if (aiOnAwaySide) {
-                                        targetCol = 18;
-                                        targetRow = 6;
+                                        targetCol = AI_GRID_SHOOT_AWAY_COL;
+                                        targetRow = AI_GRID_SHOOT_AWAY_ROW;
                                     }
                                     MoveIntention mi = aiCreateMoveTowardsGrid(playerWithBallObject.currentCol, playerWithBallObject.currentRow, targetCol, 
                                         targetRow, playerWithBallObject.GetMovementRange(), playerWithBallObject, 3, true, -1, aiOnAwaySide, 5, -1);
@@ -408,7 +408,7 @@ public class AILogic : MonoBehaviour {
                     // unless a shot is being taken this turn.
                     foreach (PlayerControl p in aiTeamPlayers) {
                         if (p.id != 4 && p.id != 5 && p.id != playerWithBallObject.id) {
-                            if (p.playerType == 2) {
+                            if (p.playerType == PlayerControl.PLAYER_TYPE_ATTACKER) {
                                 if (playerWillPass && passingMoveIntoThisPlayer.id == p.id) {
                                     int[] movementCoords = getDestForAttackingPlayer(getHorizontalSectionForAttacker(p.id), aiOnAwaySide);
                                     MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, movementCoords[0], movementCoords[1], p.GetMovementRange(), p, 
@@ -425,11 +425,11 @@ public class AILogic : MonoBehaviour {
                                 }
                             }
                             else {
-                                int targetCol = 3;
-                                int targetRow = 7;
+                                int targetCol = AI_GRID_SHOOT_HOME_COL;
+                                int targetRow = AI_GRID_SHOOT_HOME_ROW;
                                 if (aiOnAwaySide) {
-                                    targetCol = 18;
-                                    targetRow = 6;
+                                    targetCol = AI_GRID_SHOOT_AWAY_COL;
+                                    targetRow = AI_GRID_SHOOT_AWAY_ROW;
                                 }
                                 if (playerWillPass && passingMoveIntoThisPlayer.id == p.id) {
                                     MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, targetCol,
@@ -459,7 +459,7 @@ public class AILogic : MonoBehaviour {
                         // In the defending third the two defensive players split the top and
                         // bottom cover cells. Id 4 takes the half opposite its current row, and id
                         // 5 takes the other one.
-                        if (horizontalSectionBallIsIn == AI_SECTOR_DEFEND) {
+                        if (verticalSectorBallIsIn == AI_SECTOR_DEFEND) {
                             if (p.id == 4) {
                                 int col = -1;
                                 int row = -1;
@@ -532,8 +532,8 @@ public class AILogic : MonoBehaviour {
                             // When the assigned opponent is already marked, or the player is at
                             // the far end from the ball, they close on the carrier to within 2
                             // cells instead of marking.
-                            if (playersBeingTracked.Contains(opponentPlayer) || (horizontalSectionBallIsIn == AI_SECTOR_DEFEND 
-                                && getVerticalSectorBallIsIn(p.currentCol, aiOnAwaySide) == AI_SECTOR_ATTACK) || (horizontalSectionBallIsIn == AI_SECTOR_ATTACK && getVerticalSectorBallIsIn(p.currentCol, aiOnAwaySide) == AI_SECTOR_DEFEND)) {
+                            if (playersBeingTracked.Contains(opponentPlayer) || (verticalSectorBallIsIn == AI_SECTOR_DEFEND 
+                                && getVerticalSectorBallIsIn(p.currentCol, aiOnAwaySide) == AI_SECTOR_ATTACK) || (verticalSectorBallIsIn == AI_SECTOR_ATTACK && getVerticalSectorBallIsIn(p.currentCol, aiOnAwaySide) == AI_SECTOR_DEFEND)) {
                                 MoveIntention mi  = aiCreateMoveTowardsGrid(p.getCurrentCol(), p.getCurrentRow(), playerWithBallObject.currentCol, playerWithBallObject.currentRow, 
                                     p.GetMovementRange(), p, 1, true, 2, aiOnAwaySide, -1, -1);
                                 moveIntentions.Add(mi.GetJSONForTransport());
@@ -542,7 +542,7 @@ public class AILogic : MonoBehaviour {
                                 p.setMarkingPlayer(opponentPlayer, true);
                                 MoveIntention mi = new MoveIntention();
                                 mi.player = p;
-                                mi.moveType = 6;
+                                mi.moveType = MoveIntention.MOVE_TYPE_MARK;
                                 moveIntentions.Add(mi.GetJSONForTransport());
                             }
                         }
@@ -610,7 +610,7 @@ public class AILogic : MonoBehaviour {
                         p.setMarkingPlayer(playerToTrack, true);
                         MoveIntention mi = new MoveIntention();
                         mi.player = p;
-                        mi.moveType = 6;
+                        mi.moveType = MoveIntention.MOVE_TYPE_MARK;
                         moveIntentions.Add(mi.GetJSONForTransport());
                     }
                 }
@@ -651,7 +651,7 @@ public class AILogic : MonoBehaviour {
         List<PlayerControl> offensivePlayers = new List<PlayerControl>();
         foreach (PlayerControl p in aiTeamPlayers) {
             if (p.id != playerPassing.id) {
-                if (p.playerType == 2 || p.playerType == 1) {
+                if (p.playerType == PlayerControl.PLAYER_TYPE_ATTACKER || p.playerType == PlayerControl.PLAYER_TYPE_CENTER) {
                     offensivePlayers.Add(p);
                 }
             }
@@ -718,19 +718,19 @@ public class AILogic : MonoBehaviour {
     /// lists are searched, so the "ht"/"at" grouping does not matter for matching.
     /// </summary>
     private void setupResetPositionsOnPlayers() {
-        JSONObject aiObj = processor.mostRecentServerMessage.GetField("ht");
-        List<JSONObject> aiList = aiObj.GetField("ps").list;
-        JSONObject humanObj = processor.mostRecentServerMessage.GetField("at");
-        List<JSONObject> humanList = humanObj.GetField("ps").list;
+        JSONObject homeTeamData = processor.mostRecentServerMessage.GetField("ht");
+        List<JSONObject> homeTeamList = homeTeamData.GetField("ps").list;
+        JSONObject awayTeamData = processor.mostRecentServerMessage.GetField("at");
+        List<JSONObject> awayTeamList = awayTeamData.GetField("ps").list;
 
         List<JSONObject> allPlayersFromServer = new List<JSONObject>();
-        allPlayersFromServer.AddRange(aiList);
-        allPlayersFromServer.AddRange(humanList);
-        foreach (JSONObject stringPos in allPlayersFromServer) {
-          if (!stringPos.GetField("gk").b) {
-            int position_col = (int) stringPos.GetField("rc").f;
-            int position_row = (int) stringPos.GetField("rr").f;
-            int id = (int) stringPos.GetField("i").f;
+        allPlayersFromServer.AddRange(homeTeamList);
+        allPlayersFromServer.AddRange(awayTeamList);
+        foreach (JSONObject playerData in allPlayersFromServer) {
+          if (!playerData.GetField("gk").b) {
+            int position_col = (int) playerData.GetField("rc").f;
+            int position_row = (int) playerData.GetField("rr").f;
+            int id = (int) playerData.GetField("i").f;
 
             foreach (PlayerControl p in humanTeamPlayers) {
                 if (p.id == id) {
@@ -1065,8 +1065,7 @@ public class AILogic : MonoBehaviour {
             }
         }
 
-        MoveIntention mi = new MoveIntention(0, pc, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>()) {finalRow=desRow, finalCol=desCol};
-        return mi;
+        return new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>()) {finalRow=desRow, finalCol=desCol};
     }
 
     /// <summary>
@@ -1090,7 +1089,7 @@ public class AILogic : MonoBehaviour {
         int rowDiff = Mathf.Abs(gbTo.row-gbFrom.row);
         int range = colDiff+rowDiff;
         int maxPassRange = fromPlayer.GetGroundPassRange();
-        int passType = 3;
+        int passType = MoveIntention.MOVE_TYPE_GROUND_PASS;
         int finalCol = gbTo.col;
         int finalRow = gbTo.row;
 
@@ -1100,11 +1099,11 @@ public class AILogic : MonoBehaviour {
             moveIntentions.Add(mi.GetJSONForTransport());
         } else if (range < 1) {
             // Dribble away, random
-            int targetColGoal = 3;
-            int targetRowGoal = 7;
+            int targetColGoal = AI_GRID_SHOOT_HOME_COL;
+            int targetRowGoal = AI_GRID_SHOOT_HOME_ROW;
             if (isAIOnHomeSide) {
-                targetColGoal = 18;
-                targetRowGoal = 6;
+                targetColGoal = AI_GRID_SHOOT_AWAY_COL;
+                targetRowGoal = AI_GRID_SHOOT_AWAY_ROW;
             }
             MoveIntention mi  = aiCreateMoveTowardsGrid(fromPlayer.getCurrentCol(), fromPlayer.getCurrentRow(), targetColGoal, targetRowGoal, fromPlayer.GetMovementRange(), fromPlayer, 2, true, -1, isAIOnHomeSide, -1, -1);
             moveIntentions.Add(mi.GetJSONForTransport());
@@ -1132,7 +1131,7 @@ public class AILogic : MonoBehaviour {
             PlayerControl player = processor.allPlayersMap[1].GetComponent<PlayerControl>();
             int desCol = player.currentCol - 2;
             int desRow = player.currentRow;
-            MoveIntention m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            MoveIntention m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1140,7 +1139,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[2].GetComponent<PlayerControl>();
             desCol = player.currentCol-1;
             desRow = player.currentRow;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1148,7 +1147,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[3].GetComponent<PlayerControl>();
             desCol = player.currentCol + 2;
             desRow = player.currentRow-2;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1158,7 +1157,7 @@ public class AILogic : MonoBehaviour {
             PlayerControl player = processor.allPlayersMap[1].GetComponent<PlayerControl>();
             int desCol = player.currentCol;
             int desRow = player.currentRow + 3;
-            MoveIntention m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            MoveIntention m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1166,7 +1165,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[2].GetComponent<PlayerControl>();
             desCol = player.currentCol;
             desRow = player.currentRow - 2;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1174,7 +1173,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[3].GetComponent<PlayerControl>();
             desCol = player.currentCol-2;
             desRow = player.currentRow-1;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1182,7 +1181,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[4].GetComponent<PlayerControl>();
             desCol = player.currentCol-2;
             desRow = player.currentRow;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1190,7 +1189,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[5].GetComponent<PlayerControl>();
             desCol = player.currentCol-3;
             desRow = player.currentRow;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1200,7 +1199,7 @@ public class AILogic : MonoBehaviour {
             PlayerControl player = processor.allPlayersMap[4].GetComponent<PlayerControl>();
             int desCol = player.currentCol+4;
             int desRow = player.currentRow;
-            MoveIntention m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            MoveIntention m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1208,7 +1207,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[5].GetComponent<PlayerControl>();
             desCol = player.currentCol+4;
             desRow = player.currentRow;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1216,14 +1215,14 @@ public class AILogic : MonoBehaviour {
 
         if (processor.turnNumber == 4) {
             PlayerControl player = processor.allPlayersMap[1].GetComponent<PlayerControl>();
-            // This is the scripted pass (type 3) to a fixed cell.
-            MoveIntention m = new MoveIntention(3, player, processor.gridManager.gridArray[11][10].GetComponentInChildren<GridBlock>());
+            // This is the scripted ground pass to a fixed cell.
+            MoveIntention m = new MoveIntention(MoveIntention.MOVE_TYPE_GROUND_PASS, player, processor.gridManager.gridArray[11][10].GetComponentInChildren<GridBlock>());
             moveIntentions.Add(m.GetJSONForTransport());
 
             player = processor.allPlayersMap[3].GetComponent<PlayerControl>();
             int desCol = player.currentCol + 1;
             int desRow = player.currentRow + 2;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1233,7 +1232,7 @@ public class AILogic : MonoBehaviour {
             PlayerControl player = processor.allPlayersMap[1].GetComponent<PlayerControl>();
             int desCol = player.currentCol-3;
             int desRow = player.currentRow;
-            MoveIntention m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            MoveIntention m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1241,7 +1240,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[2].GetComponent<PlayerControl>();
             desCol = player.currentCol-3;
             desRow = player.currentRow;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
@@ -1249,7 +1248,7 @@ public class AILogic : MonoBehaviour {
             player = processor.allPlayersMap[3].GetComponent<PlayerControl>();
             desCol = player.currentCol-1;
             desRow = player.currentRow+2;
-            m = new MoveIntention(0, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
+            m = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, player, processor.gridManager.gridArray[desCol][desRow].GetComponentInChildren<GridBlock>());
             m.finalCol = desCol;
             m.finalRow = desRow;
             moveIntentions.Add(m.GetJSONForTransport());
