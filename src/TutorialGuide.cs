@@ -8,10 +8,6 @@ using UnityEngine.UI;
 public class TutorialGuide : MonoBehaviour
 {
 
-	/// <summary>
-	/// Step numbers double as plain integers: several grid coordinates below are written with these
-	/// constants, so renumbering steps moves arrows and unlocked players too.
-	/// </summary>
 	public const int STEP_001_CAMERA_PAN = 0;
 	public const int STEP_002_CAMERA_ZOOM = 1;
 	public const int STEP_003_FIRST_POPUP = 2;
@@ -93,11 +89,10 @@ public class TutorialGuide : MonoBehaviour
 				//Arrow to pan the camera
 				disableMoving();
 				disablePassing();
-				// Arrow and text positions are grid cells; STEP_10_RELEASE_PLAYER here is used as
-				// the number 10.
+				// Arrow and text positions are grid cells.
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(5, STEP_10_RELEASE_PLAYER),
-					processor.gridManager.getPositionVectorForGrid(8, STEP_10_RELEASE_PLAYER),
+					processor.gridManager.getPositionVectorForGrid(5, 10),
+					processor.gridManager.getPositionVectorForGrid(8, 10),
 					null,
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_6", false),
 					processor.gridManager.getPositionVectorForGrid(5, 8),
@@ -109,18 +104,18 @@ public class TutorialGuide : MonoBehaviour
 				disableMoving();
 				disablePassing();
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(STEP_10_RELEASE_PLAYER, 8),
-					processor.gridManager.getPositionVectorForGrid(STEP_13_END_TURN_2, 8),
+					processor.gridManager.getPositionVectorForGrid(10, 8),
+					processor.gridManager.getPositionVectorForGrid(13, 8),
 					null,
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_7", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_13_END_TURN_2, 6),
+					processor.gridManager.getPositionVectorForGrid(13, 6),
 					false
 					);
 				// Second arrow points the other way toward the same cell, shown together with the
 				// first.
 				displaySecondLine(
-					processor.gridManager.getPositionVectorForGrid(STEP_16_NICE_GOAL, 8),
-					processor.gridManager.getPositionVectorForGrid(STEP_13_END_TURN_2, 8)
+					processor.gridManager.getPositionVectorForGrid(16, 8),
+					processor.gridManager.getPositionVectorForGrid(13, 8)
 					);
 				break;
 			case STEP_003_FIRST_POPUP:
@@ -129,8 +124,7 @@ public class TutorialGuide : MonoBehaviour
 				// Only popup steps set this; the step advances elsewhere once the popup is
 				// dismissed.
 				waitingForPopupDismiss = true;
-				string text = processor.networkManager.evvarexClient.textTranslator.getTextForKey("TUTORIAL_TEXT_1", false);
-				processor.preGameMenu.popupManager.showGeneralTextPopup(text);
+				processor.preGameMenu.popupManager.showGeneralTextPopup(processor.networkManager.evvarexClient.textTranslator.getTextForKey("TUTORIAL_TEXT_1", false));
 				break;
 			case STEP_1_PASS_BALL_DRAG:
 				//Arrow to drag the ball indicating you need to select the highlighted player to make a pass
@@ -203,11 +197,11 @@ public class TutorialGuide : MonoBehaviour
 			case STEP_9_MOVE_PLAYER_FORWARD:
 				//Arrow to indicate you need to move the second player forward
 				disablePassing();
-				enableMovingFor(STEP_10_RELEASE_PLAYER, 6);
+				enableMovingFor(10, 6);
 				displayFor(
 					processor.gridManager.getPositionVectorForGrid(7, 6),
-					processor.gridManager.getPositionVectorForGrid(STEP_10_RELEASE_PLAYER, 6),
-					processor.gridManager.gridArray[STEP_10_RELEASE_PLAYER][6].GetComponentInChildren<GridBlock>(),
+					processor.gridManager.getPositionVectorForGrid(10, 6),
+					processor.gridManager.gridArray[10][6].GetComponentInChildren<GridBlock>(),
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_8", false),
 					processor.gridManager.getPositionVectorForGrid(9, 4),
 					false
@@ -217,11 +211,11 @@ public class TutorialGuide : MonoBehaviour
 				//Arrow to indicate you need release this player,
 				disablePassing();
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(STEP_17_STEAL_MOVE_PLAYER_1, 6),
-					processor.gridManager.getPositionVectorForGrid(STEP_14_SLAP_SHOT, 6),
-					processor.gridManager.gridArray[STEP_14_SLAP_SHOT][6].GetComponentInChildren<GridBlock>(),
+					processor.gridManager.getPositionVectorForGrid(17, 6),
+					processor.gridManager.getPositionVectorForGrid(14, 6),
+					processor.gridManager.gridArray[14][6].GetComponentInChildren<GridBlock>(),
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_9", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_13_END_TURN_2, 4),
+					processor.gridManager.getPositionVectorForGrid(13, 4),
 					false
 					);
 				break;
@@ -230,11 +224,11 @@ public class TutorialGuide : MonoBehaviour
 				disableMoving();
 				enablePassing();
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(STEP_11_PASS_BALL, 8),
-					processor.gridManager.getPositionVectorForGrid(STEP_14_SLAP_SHOT, 8),
-					processor.gridManager.gridArray[STEP_14_SLAP_SHOT][8].GetComponentInChildren<GridBlock>(),
+					processor.gridManager.getPositionVectorForGrid(11, 8),
+					processor.gridManager.getPositionVectorForGrid(14, 8),
+					processor.gridManager.gridArray[14][8].GetComponentInChildren<GridBlock>(),
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_10", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_14_SLAP_SHOT, 6),
+					processor.gridManager.getPositionVectorForGrid(14, 6),
 					false
 					);
 				break;
@@ -242,11 +236,11 @@ public class TutorialGuide : MonoBehaviour
 				//Arrow to indicate you need to release the ball here
 				disableMoving();
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(STEP_11_PASS_BALL, 6),
-					processor.gridManager.getPositionVectorForGrid(STEP_14_SLAP_SHOT, 6),
-					processor.gridManager.gridArray[STEP_14_SLAP_SHOT][6].GetComponentInChildren<GridBlock>(),
+					processor.gridManager.getPositionVectorForGrid(11, 6),
+					processor.gridManager.getPositionVectorForGrid(14, 6),
+					processor.gridManager.gridArray[14][6].GetComponentInChildren<GridBlock>(),
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_11", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_14_SLAP_SHOT, 4),
+					processor.gridManager.getPositionVectorForGrid(14, 4),
 					false
 					);
 				break;
@@ -261,11 +255,11 @@ public class TutorialGuide : MonoBehaviour
 				disablePassing();
 				disableMoving();
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(STEP_17_STEAL_MOVE_PLAYER_1, 7),
+					processor.gridManager.getPositionVectorForGrid(17, 7),
 					processor.goalZone.awayShootButton.transform.position,
 					null,
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_12", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_18_STEAL_MOVE_PLAYER_2, 5),
+					processor.gridManager.getPositionVectorForGrid(18, 5),
 					true
 					);
 				// Seeds the flash clock with a frame delta, so the first toggle happens as soon as
@@ -290,24 +284,24 @@ public class TutorialGuide : MonoBehaviour
 				disablePassing();
 				displayFor(
 					processor.gridManager.getPositionVectorForGrid(8, 3),
-					processor.gridManager.getPositionVectorForGrid(STEP_12_RELEASE_BALL, 3),
-					processor.gridManager.gridArray[STEP_12_RELEASE_BALL][3].GetComponentInChildren<GridBlock>(),
+					processor.gridManager.getPositionVectorForGrid(12, 3),
+					processor.gridManager.gridArray[12][3].GetComponentInChildren<GridBlock>(),
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_14", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_10_RELEASE_PLAYER, 1),
+					processor.gridManager.getPositionVectorForGrid(10, 1),
 					false
 					);
 				break;
 			case STEP_18_STEAL_MOVE_PLAYER_2:
 				//Arrow to move the next player forward
 				disableMoving();
-				enableMovingFor(8, STEP_10_RELEASE_PLAYER);
+				enableMovingFor(8, 10);
 				disablePassing();
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(8, STEP_10_RELEASE_PLAYER),
-					processor.gridManager.getPositionVectorForGrid(STEP_12_RELEASE_BALL, STEP_10_RELEASE_PLAYER),
-					processor.gridManager.gridArray[STEP_12_RELEASE_BALL][STEP_10_RELEASE_PLAYER].GetComponentInChildren<GridBlock>(),
+					processor.gridManager.getPositionVectorForGrid(8, 10),
+					processor.gridManager.getPositionVectorForGrid(12, 10),
+					processor.gridManager.gridArray[12][10].GetComponentInChildren<GridBlock>(),
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_15", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_10_RELEASE_PLAYER, 8),
+					processor.gridManager.getPositionVectorForGrid(10, 8),
 					false
 					);
 				break;
@@ -341,11 +335,11 @@ public class TutorialGuide : MonoBehaviour
 				// Boosts are blocked again so nothing else can be picked while passing.
 				processor.boostManager.blockAllBoosts();
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(STEP_12_RELEASE_BALL, 8),
-					processor.gridManager.getPositionVectorForGrid(STEP_15_END_TURN_3, 6),
-					processor.gridManager.gridArray[STEP_15_END_TURN_3][6].GetComponentInChildren<GridBlock>(),
+					processor.gridManager.getPositionVectorForGrid(12, 8),
+					processor.gridManager.getPositionVectorForGrid(15, 6),
+					processor.gridManager.gridArray[15][6].GetComponentInChildren<GridBlock>(),
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_17", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_17_STEAL_MOVE_PLAYER_1, 8),
+					processor.gridManager.getPositionVectorForGrid(17, 8),
 					false
 					);
 				break;
@@ -364,14 +358,14 @@ public class TutorialGuide : MonoBehaviour
 				break;
 			case STEP_25_MOVE_PLAYER:
 				//Arrow to move with the BOOST activated
-				enableMovingFor(STEP_12_RELEASE_BALL, 3);
+				enableMovingFor(12, 3);
 				disablePassing();
 				displayFor(
-					processor.gridManager.getPositionVectorForGrid(STEP_12_RELEASE_BALL, 3),
-					processor.gridManager.getPositionVectorForGrid(STEP_15_END_TURN_3, 6),
-					processor.gridManager.gridArray[STEP_15_END_TURN_3][6].GetComponentInChildren<GridBlock>(),
+					processor.gridManager.getPositionVectorForGrid(12, 3),
+					processor.gridManager.getPositionVectorForGrid(15, 6),
+					processor.gridManager.gridArray[15][6].GetComponentInChildren<GridBlock>(),
 					processor.networkManager.evvarexClient.textTranslator.getTextForKey("TK_TUTORIAL_TEXT_TURN_19", false),
-					processor.gridManager.getPositionVectorForGrid(STEP_18_STEAL_MOVE_PLAYER_2, 7),
+					processor.gridManager.getPositionVectorForGrid(18, 7),
 					false
 					);
 				break;
@@ -603,8 +597,7 @@ public class TutorialGuide : MonoBehaviour
 	/// Keeps x and z and fixes y at 2; no camera projection is done.
 	/// </summary>
 	public Vector3 GetScreenPosition(Vector3 pos) {
-		Vector3 screenpos = new Vector3( pos.x, 2, pos.z );
-		return screenpos;
+		return new Vector3( pos.x, 2, pos.z );
 	}
 
 	/// <summary>
@@ -638,9 +631,9 @@ public class TutorialGuide : MonoBehaviour
 	/// </summary>
 	private void disableMoving()
 	{
-		foreach(GameObject prefab in processor.allPlayersMap.Values) 
+		foreach(GameObject playerObject in processor.allPlayersMap.Values) 
 		{
-			PlayerControl control = prefab.GetComponent<PlayerControl>();
+			PlayerControl control = playerObject.GetComponent<PlayerControl>();
 			control.clickCollider.enabled = false;
 		}
 	}
@@ -651,9 +644,9 @@ public class TutorialGuide : MonoBehaviour
 	/// </summary>
 	private void enableMovingFor(int col, int row)
 	{
-		foreach(GameObject prefab in processor.allPlayersMap.Values) 
+		foreach(GameObject playerObject in processor.allPlayersMap.Values) 
 		{
-			PlayerControl control = prefab.GetComponent<PlayerControl>();
+			PlayerControl control = playerObject.GetComponent<PlayerControl>();
 			if(control.currentCol == col && control.currentRow == row)
 			{
 				control.clickCollider.enabled = true;
