@@ -111,26 +111,26 @@ public class GridManager : MonoBehaviour {
 
 		// Columns are laid along world z and rows along world x, 3 units apart: col 0 at z
 		// -31.185, col 21 at z 31.815.
-		float xPos = -31.185f;
+		float zPos = -31.185f;
 		float gridSpacingXAxis = GRID_SIZE * 3;
 
 		for (int a = 0; a < GRID_SIZE_X; a++) {
 
 			gridArray[a] = new List<GameObject>(GRID_SIZE_Y);
 
-			float yPos = -19.305f;
+			float xPos = -19.305f;
 
 			for (int b = 0; b < GRID_SIZE_Y; b++) {
 				
-				GameObject gridBlock = Instantiate (gridPrefab) as GameObject;
+				GameObject gridBlock = Instantiate (gridPrefab);
 				GridBlock gb = gridBlock.GetComponentInChildren<GridBlock>();
 				gb.col = a;
 				gb.row = b;
 
 				gridBlock.transform.parent = gridBag.transform;
-				gridBlock.transform.position = new Vector3 (yPos, 0.2f, xPos);
+				gridBlock.transform.position = new Vector3 (xPos, 0.2f, zPos);
 				gridArray[a].Add(gridBlock);
-				yPos += gridSpacingXAxis;
+				xPos += gridSpacingXAxis;
 
 				// On both goal-line columns, rows 5 to 8 (14 / 2 - 2 to 14 / 2 + 1) are forbidden,
 				// presumably the goal mouth.
@@ -149,7 +149,7 @@ public class GridManager : MonoBehaviour {
 
 			}
 
-			xPos += gridSpacingXAxis;
+			zPos += gridSpacingXAxis;
 
 		}
 
@@ -329,7 +329,7 @@ public class GridManager : MonoBehaviour {
 
             foreach (PlayerControl blocker in playersBlockingWay) {
                 // depending upon which direction they are blocking us from, set route as impossible
-                string direction = figureOutNewTDBasedOnStartEndGrids(curCol, curRow, blocker.getCurrentCol(), blocker.getCurrentRow());
+                string direction = figureOutDirectionBasedOnStartEndGrids(curCol, curRow, blocker.getCurrentCol(), blocker.getCurrentRow());
 
                 int addCol = 0;
                 int addRow = 0;
@@ -377,7 +377,7 @@ public class GridManager : MonoBehaviour {
     /// Builds a compass code with north as lower row and west as lower column; equal squares fall
     /// back to N.
     /// </summary>
-    private string figureOutNewTDBasedOnStartEndGrids(int startCol, int startRow, int endCol, int endRow) {
+    private string figureOutDirectionBasedOnStartEndGrids(int startCol, int startRow, int endCol, int endRow) {
         
         string result = string.Empty;
         
