@@ -183,12 +183,12 @@ public class KeeperControl : BasicPlayerControl {
 			renderersReset = false;
 			LineRenderer lineRenderer = throwInDraggingLineRenderer;
 			lineRenderer.SetVertexCount(2);
-			Vector3 vec1 = draggingLineOrigin;
-			vec1.y = 0.3f;
-			lineRenderer.SetPosition(0, vec1);
-			Vector3 vec2 = transform.position;
-			vec2.y = 0.2f;
-			lineRenderer.SetPosition(1, vec2);
+			Vector3 lineStart = draggingLineOrigin;
+			lineStart.y = 0.3f;
+			lineRenderer.SetPosition(0, lineStart);
+			Vector3 lineEnd = transform.position;
+			lineEnd.y = 0.2f;
+			lineRenderer.SetPosition(1, lineEnd);
 		} else {
 			// The line is cleared only once after dragging stops, not every frame.
 			if (!renderersReset) {

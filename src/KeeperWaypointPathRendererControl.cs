@@ -35,12 +35,12 @@ public class KeeperWaypointPathRendererControl : BasicWaypointPathRendererContro
 			renderersReset = false;
 			LineRenderer lineRenderer = throwInWpLineRenderer;
 			lineRenderer.SetVertexCount(2);
-			Vector3 vec1 = gameObject.transform.position;
-			vec1.y = 0.3f;
-			lineRenderer.SetPosition(0, vec1);
-			Vector3 vec2 = keeperControl.waypointVector;
-			vec2.y = 0.3f;
-			lineRenderer.SetPosition(1, vec2);
+			Vector3 lineStart = gameObject.transform.position;
+			lineStart.y = 0.3f;
+			lineRenderer.SetPosition(0, lineStart);
+			Vector3 lineEnd = keeperControl.waypointVector;
+			lineEnd.y = 0.3f;
+			lineRenderer.SetPosition(1, lineEnd);
 		} else {
 			if (!renderersReset) {
 				throwInWpLineRenderer.SetVertexCount(0);
