@@ -13,7 +13,7 @@ public class ShootSelectorChoiceButton : MonoBehaviour {
     /// <summary>
     /// The default of 1 is DIRECTION_MIDDLE.
     /// </summary>
-    public int dir = 1;
+    public int dir = DIRECTION_MIDDLE;
 
     /// <summary>
     /// Unity calls this only when this object has a collider.

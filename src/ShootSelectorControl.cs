@@ -75,7 +75,7 @@ public class ShootSelectorControl : MonoBehaviour {
                 timePresented = -1;
                 if(!directionSelected) {
                     // On timeout direction 1, the middle, is picked for the player.
-                    userSelectedDirection (1);
+                    userSelectedDirection (ShootSelectorChoiceButton.DIRECTION_MIDDLE);
                 }
             } else {
                 // Truncated to whole seconds; e.g. 7 - 2.4 elapsed shows 4.
