@@ -67,8 +67,8 @@ public class MagicPassSelector : MonoBehaviour {
         if(readyForDrag && processor.arePlayerMovesAllowed()) {
             // While either keeper holds the ball for a throw-in, the normal possession check is
             // skipped and only the side that owns that keeper may drag.
-            bool stuffFromKeeperCatchNeeded = processor.homeGoalKeeper().keeperHoldingBallForThrowIn || processor.awayGoalKeeper().keeperHoldingBallForThrowIn;
-            if (!stuffFromKeeperCatchNeeded) {
+            bool throwInScenario = processor.homeGoalKeeper().keeperHoldingBallForThrowIn || processor.awayGoalKeeper().keeperHoldingBallForThrowIn;
+            if (!throwInScenario) {
                 //normal passes
                 if (processor.soccerBallControl.possessingPlayer != null && processor.selectedManager.IsPlayerOnMyTeam(processor.soccerBallControl.possessingPlayer.gameObject)) {
                     magicHappening = true;
@@ -76,7 +76,7 @@ public class MagicPassSelector : MonoBehaviour {
                 }
             }
 
-            if (stuffFromKeeperCatchNeeded) {
+            if (throwInScenario) {
                 if (processor.isHomePlayer && (processor.homeGoalKeeper().keeperHoldingBallForThrowIn)) {
                     magicHappening = true;
                     processor.soccerBallControl.HandleOnMouseDrag();

@@ -268,15 +268,15 @@ public class MasterCameraControl : MonoBehaviour {
 
 			float prevTouchDeltaMag = touchZeroPrevPos.magnitude - touchOnePrevPos.magnitude;
 
-            float ZDeltaPosition = touchZero.deltaPosition.magnitude / touchZero.deltaTime;
-            float OneDeltaPosition = touchOne.deltaPosition.magnitude / touchOne.deltaTime;
+            float touchZeroSpeed = touchZero.deltaPosition.magnitude / touchZero.deltaTime;
+            float touchOneSpeed = touchOne.deltaPosition.magnitude / touchOne.deltaTime;
 
             if ((touchZero.phase == TouchPhase.Moved) && (touchOne.phase == TouchPhase.Moved)) {
 
-                if ((prevTouchDeltaMag + varianceInDistances) <= 1 && (ZDeltaPosition > minPinchSpeed) && (OneDeltaPosition > minPinchSpeed)) {
+                if ((prevTouchDeltaMag + varianceInDistances) <= 1 && (touchZeroSpeed > minPinchSpeed) && (touchOneSpeed > minPinchSpeed)) {
 				    v2ModeActiveCam.targetFieldOfView = v2ModeActiveCam.targetFieldOfView + zoomSpeed;
 			    }
-			    if((prevTouchDeltaMag + varianceInDistances) > 1 && (ZDeltaPosition > minPinchSpeed) && (OneDeltaPosition > minPinchSpeed)) {
+			    if((prevTouchDeltaMag + varianceInDistances) > 1 && (touchZeroSpeed > minPinchSpeed) && (touchOneSpeed > minPinchSpeed)) {
 				    v2ModeActiveCam.targetFieldOfView = v2ModeActiveCam.targetFieldOfView - zoomSpeed;
 			    }
 		    }

@@ -51,11 +51,11 @@ public class SelectedManager : MonoBehaviour {
 
     public bool IsPlayerOnMyTeam(GameObject player){
         PlayerControl pc = player.GetComponent<PlayerControl>();
-        return processor.myPlayerIds.Contains(pc.id) ? true : false;
+        return processor.myPlayerIds.Contains(pc.id);
     }
 
     public bool IsPlayerOnMyTeam(PlayerControl pc){
-        return processor.myPlayerIds.Contains(pc.id) ? true : false;
+        return processor.myPlayerIds.Contains(pc.id);
     }
 
 

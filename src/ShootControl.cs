@@ -4,8 +4,7 @@ public class ShootControl : MonoBehaviour {
     ClientGameProcessor processor;
 
     void Awake() {
-        GameObject o = GameObject.Find("Code");
-        processor = o.GetComponent<ClientGameProcessor>();
+        processor = GameObject.Find("Code").GetComponent<ClientGameProcessor>();
     }
 
     /// <summary>
