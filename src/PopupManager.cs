@@ -329,9 +329,9 @@ public class PopupManager : MonoBehaviour
 
     public void handleCancelLiveChallengeButton()
     {
-        JSONObject m = new JSONObject();
-        m.AddField("ty", "CC");
-        this.client.networkManager.SendMessageToServer(m);
+        JSONObject message = new JSONObject();
+        message.AddField("ty", "CC");
+        this.client.networkManager.SendMessageToServer(message);
         this.hidePopups();
         // Challenges are allowed again once the player leaves the live-challenge flow.
         this.client.canRecieveChallenges = true;
@@ -339,17 +339,17 @@ public class PopupManager : MonoBehaviour
 
     public void handleDeclineLiveChallengeButton()
     {
-        JSONObject m = new JSONObject();
-        m.AddField("ty", "CDLC");
-        this.client.networkManager.SendMessageToServer(m);
+        JSONObject message = new JSONObject();
+        message.AddField("ty", "CDLC");
+        this.client.networkManager.SendMessageToServer(message);
         this.hidePopups();
         this.client.canRecieveChallenges = true;
     }
 
     public void handleAcceptLiveChallengeButton()
     {
-        JSONObject m = new JSONObject();
-        m.AddField("ty", "CALC");
+        JSONObject message = new JSONObject();
+        message.AddField("ty", "CALC");
         // hidePopups runs before the waiting popup is shown. Calling it afterwards would hide the
         // waiting popup and clear its timeout flag.
         this.hidePopups();
@@ -357,7 +357,7 @@ public class PopupManager : MonoBehaviour
         // the first five seconds of the accept.
         this.showPopupWaitingForServer(false);
 
-        client.networkManager.SendMessageToServerAndReadyRecieve(m);
+        client.networkManager.SendMessageToServerAndReadyRecieve(message);
         client.preGameMenu.shiftToMenuForState(7);
     }
 
@@ -792,9 +792,9 @@ public class PopupManager : MonoBehaviour
     public void handleResetPlayerPointsReset()
     {
         this.resetPlayerPointsPopup.SetActive(false);
-        JSONObject m = new JSONObject();
-        m.AddField("ty", "CRTP");
-        this.client.networkManager.SendMessageToServer(m);
+        JSONObject message = new JSONObject();
+        message.AddField("ty", "CRTP");
+        this.client.networkManager.SendMessageToServer(message);
         // No cancel button is shown for the first five seconds while the reset request is pending.
         this.showPopupWaitingForServer(false);
     }
@@ -852,12 +852,12 @@ public class PopupManager : MonoBehaviour
             {
                 playerId = this.client.gameProcessor.activeGameHomePlayerId;
             }
-            JSONObject m = new JSONObject();
-            m.AddField("ty", "RP");
-            m.AddField("dp", playerId);
-            m.AddField("dg", this.client.gameProcessor.gameId);
-            m.AddField("dt", this.client.gameProcessor.turnNumber);
-            this.client.networkManager.SendMessageToServer(m);
+            JSONObject message = new JSONObject();
+            message.AddField("ty", "RP");
+            message.AddField("dp", playerId);
+            message.AddField("dg", this.client.gameProcessor.gameId);
+            message.AddField("dt", this.client.gameProcessor.turnNumber);
+            this.client.networkManager.SendMessageToServer(message);
         }
         this.showReportPlayerConfirmedPopup();
     }
@@ -898,10 +898,10 @@ public class PopupManager : MonoBehaviour
         // An empty report is not sent, but the thank-you text is still shown.
         if (theBugReport.Length > 0)
         {
-            JSONObject m = new JSONObject();
-            m.AddField("ty", "RB");
-            m.AddField("d", theBugReport);
-            this.client.networkManager.SendMessageToServer(m);
+            JSONObject message = new JSONObject();
+            message.AddField("ty", "RB");
+            message.AddField("d", theBugReport);
+            this.client.networkManager.SendMessageToServer(message);
         }
         this.reportBugPopup.SetActive(false);
         this.showGeneralTextPopup(this.client.textTranslator.getTextForKey("TK_REPORT_BUG_OUTRO", false));
