@@ -759,13 +759,13 @@ public class EvvarexClient : MonoBehaviour {
 	{
 		
 		// Sends "CQ" to quit the current game on a fresh connection.
-		JSONObject quickResumeRequest = new JSONObject();
-		quickResumeRequest.AddField("ty", "CQ");
-		quickResumeRequest.AddField("gi", gameProcessor.gameId);
-		quickResumeRequest.AddField("h", myHumanId);
+		JSONObject quickQuitRequest = new JSONObject();
+		quickQuitRequest.AddField("ty", "CQ");
+		quickQuitRequest.AddField("gi", gameProcessor.gameId);
+		quickQuitRequest.AddField("h", myHumanId);
 		
 		networkManager.connectToServer(false);
-		networkManager.streamToServer.WriteLine (quickResumeRequest.ToString());
+		networkManager.streamToServer.WriteLine (quickQuitRequest.ToString());
 		networkManager.streamToServer.Flush ();
 		
 		networkManager.setSendingPollingSpeedsBackToNormalAndClear();

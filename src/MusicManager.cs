@@ -174,8 +174,8 @@ public class MusicManager : MonoBehaviour {
 	
 	private void randomizeMusicList () {
 		gameMusicUnPlayed = new List<AudioClip> ();
-		foreach (AudioClip game in gameMusic) {
-			gameMusicUnPlayed.Add (game);
+		foreach (AudioClip track in gameMusic) {
+			gameMusicUnPlayed.Add (track);
 		}
 		
 		//Fisher-Yates shuffle - http://stackoverflow.com/questions/273313/randomize-a-listt
