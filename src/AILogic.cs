@@ -70,12 +70,12 @@ public class AILogic : MonoBehaviour {
         bestTrackingCanidateMap = new Dictionary<PlayerControl, PlayerControl>();
         playersBeingTracked = new List<PlayerControl>();
 
-        // Every helper below takes this value in its parameter named for the home side. The code
-        // treats true as "the AI attacks toward the high-column goal".
-        bool aiOnAwaySide = !processor.isOnHomeSide;
+        // The AI is on the home side when the local player is not. The code treats true as "the
+        // AI attacks toward the high-column goal".
+        bool aiOnHomeSide = !processor.isOnHomeSide;
         bool aiHasBall = false;
         bool humanTeamHasBall = false;
-        bool pieceOfPlay = false;
+        bool looseBall = false;
         bool aiKeeperHasBall = false;
         bool humanKeeperHasBall = false;
 
@@ -98,7 +98,7 @@ public class AILogic : MonoBehaviour {
         // becomes the thrower.
         if (processor.leftSideGoalKeeper.keeperHoldingBallForThrowIn) {
             keeperHoldingBallForThrow = processor.leftSideGoalKeeper;
-            if (aiOnAwaySide) {
+            if (aiOnHomeSide) {
                 aiKeeperHasBall = true;
             } else {
                 humanKeeperHasBall = true;
@@ -106,7 +106,7 @@ public class AILogic : MonoBehaviour {
         }
         if (processor.rightSideGoalKeeper.keeperHoldingBallForThrowIn) {
             keeperHoldingBallForThrow = processor.rightSideGoalKeeper;
-            if (!aiOnAwaySide) {
+            if (!aiOnHomeSide) {
                 aiKeeperHasBall = true;
             } else {
                 humanKeeperHasBall = true;
@@ -139,10 +139,10 @@ public class AILogic : MonoBehaviour {
 
         // The ball counts as loose only when no outfield player and no keeper holds it.
         if (!humanTeamHasBall && !aiHasBall && !aiKeeperHasBall && !humanKeeperHasBall) {
-            pieceOfPlay = true;
+            looseBall = true;
         }
 
-        int verticalSectorBallIsIn = getVerticalSectorBallIsIn(processor.soccerBallControl.currentCol, aiOnAwaySide);
+        int verticalSectorBallIsIn = getVerticalSectorBallIsIn(processor.soccerBallControl.currentCol, aiOnHomeSide);
 
         // Reset positions must be loaded before the distance map and any move that targets
         // resetCol/resetRow.
@@ -159,7 +159,7 @@ public class AILogic : MonoBehaviour {
             // The throw-in type depends on which side the AI is on: -3 when the flag is true, -2
             // otherwise.
             throwInType = BallProcessingModule.AWAY_KEEPER_PLAYER_ID;
-            if (aiOnAwaySide) {
+            if (aiOnHomeSide) {
                 throwInType = BallProcessingModule.HOME_KEEPER_PLAYER_ID;
             }
             throwInPlayerIdToReceive = receivingPlayer.id;
@@ -179,7 +179,7 @@ public class AILogic : MonoBehaviour {
         if (humanTeamHasBall) {
             pieceOfPlayType = AI_TYPE_HUMAN_HAS_BALL;
         }
-        if (pieceOfPlay) {
+        if (looseBall) {
             pieceOfPlayType = AI_TYPE_LOOSE_BALL;
         }
 
@@ -189,7 +189,7 @@ public class AILogic : MonoBehaviour {
                 // Every AI player heads back toward their reset cell, with 1 cell of jitter, while
                 // the keeper waits to throw.
                 foreach (PlayerControl p in aiTeamPlayers) {
-                    MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, p.resetCol, p.resetRow, p.GetMovementRange(), p, 1, true, -1, aiOnAwaySide, -1, -1);
+                    MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, p.resetCol, p.resetRow, p.GetMovementRange(), p, 1, true, -1, aiOnHomeSide, -1, -1);
                     moveIntentions.Add(mi.GetJSONForTransport());
                     if (throwInPlayerIdToReceive == p.id) {
                         throwInColToThrowTo = mi.finalCol;
@@ -205,7 +205,7 @@ public class AILogic : MonoBehaviour {
                     // The two defensive players (ids 4 and 5) return to their reset cells.
                     // Everyone else marks their assigned opponent.
                     if (p.id == 4 || p.id == 5) {
-                        MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, p.resetCol, p.resetRow, p.GetMovementRange(), p, 0, true, -1, aiOnAwaySide, -1, -1);
+                        MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, p.resetCol, p.resetRow, p.GetMovementRange(), p, 0, true, -1, aiOnHomeSide, -1, -1);
                         moveIntentions.Add(mi.GetJSONForTransport());
                     }
                     else {
@@ -249,14 +249,14 @@ public class AILogic : MonoBehaviour {
                     foreach (PlayerControl p in aiTeamPlayers) {
                         if (p.id != playerWithBallObject.id) {
                             if (p.id == passingMoveIntoThisPlayer.id) {
-                                int[] movementCoords = getDestForAttackingPlayer(getHorizontalSectionForRow(p.currentRow), aiOnAwaySide);
-                                MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, movementCoords[0], movementCoords[1], p.GetMovementRange(), p, 4, true, AI_GRID_CENTER_SUPPORT_HOME_COL-1, aiOnAwaySide, -1, -1);
+                                int[] movementCoords = getDestForAttackingPlayer(getHorizontalSectionForRow(p.currentRow), aiOnHomeSide);
+                                MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, movementCoords[0], movementCoords[1], p.GetMovementRange(), p, 4, true, AI_GRID_CENTER_SUPPORT_HOME_COL-1, aiOnHomeSide, -1, -1);
                                 moveIntentions.Add(mi.GetJSONForTransport());
                                 passColToThrowTo = mi.finalCol;
                                 passRowToThrowTo = mi.finalRow;
                             } else if (forwardIsOpen && p.playerType == PlayerControl.PLAYER_TYPE_CENTER) {
                                 MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, playerWithBallObject.currentCol, playerWithBallObject.currentRow, p.GetMovementRange(), p, 
-                                    2, true, AI_GRID_CENTER_SUPPORT_HOME_COL-1, aiOnAwaySide, -1, -1);
+                                    2, true, AI_GRID_CENTER_SUPPORT_HOME_COL-1, aiOnHomeSide, -1, -1);
                                 moveIntentions.Add(mi.GetJSONForTransport());
                             } else {
                                 PlayerControl playerToTrack = bestTrackingCanidateMap[p];
@@ -275,7 +275,7 @@ public class AILogic : MonoBehaviour {
                     // back to their reset cells first.
                     foreach (PlayerControl p in aiTeamPlayers) {
                         if (p.id == 4 || p.id == 5) {
-                            MoveIntention mi = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, p.resetCol, p.resetRow, p.GetMovementRange(), p, 0, true, -1, aiOnAwaySide, -1, -1);
+                            MoveIntention mi = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, p.resetCol, p.resetRow, p.GetMovementRange(), p, 0, true, -1, aiOnHomeSide, -1, -1);
                             moveIntentions.Add(mi.GetJSONForTransport());
                         }
                     }
@@ -285,7 +285,7 @@ public class AILogic : MonoBehaviour {
 
                     // Check to see if player wants to shoot
                     if (playerWithBallObject.getCurrentRow() >= 3 && playerWithBallObject.getCurrentRow() <= 10) {
-                        if (aiOnAwaySide && playerWithBallObject.getCurrentCol() > GridManager.GRID_SIZE_X-playerWithBallObject.GetShootRange()-1
+                        if (aiOnHomeSide && playerWithBallObject.getCurrentCol() > GridManager.GRID_SIZE_X-playerWithBallObject.GetShootRange()-1
                             && playerWithBallObject.getCurrentCol() <= GridManager.GRID_SIZE_X-2)  {
                             // On turn 15, and on every turn from 30 on, any carrier in range
                             // shoots.
@@ -303,14 +303,14 @@ public class AILogic : MonoBehaviour {
                                 }
                                 // Very close to the goal the shot is taken no matter how the roll
                                 // comes out.
-                                if ((aiOnAwaySide && playerWithBallObject.currentCol >= GridManager.GRID_SIZE_X-3)
-                                    || (!aiOnAwaySide && playerWithBallObject.currentCol <= 3)) {
+                                if ((aiOnHomeSide && playerWithBallObject.currentCol >= GridManager.GRID_SIZE_X-3)
+                                    || (!aiOnHomeSide && playerWithBallObject.currentCol <= 3)) {
                                     playerWillShoot = true;
                                 }
                             } 
                         }
 
-                        if (!aiOnAwaySide && playerWithBallObject.getCurrentCol() < playerWithBallObject.GetShootRange() && playerWithBallObject.getCurrentCol() >= 1) {
+                        if (!aiOnHomeSide && playerWithBallObject.getCurrentCol() < playerWithBallObject.GetShootRange() && playerWithBallObject.getCurrentCol() >= 1) {
                             if (processor.turnNumber == 15 || processor.turnNumber >= 30) {
                                 playerWillShoot = true;
                             }
@@ -328,7 +328,7 @@ public class AILogic : MonoBehaviour {
                     if (playerWillShoot) {
                         MoveIntention mi = new MoveIntention();
                         int distanceToGoal = 0;
-                        if (aiOnAwaySide) {
+                        if (aiOnHomeSide) {
                             // Shot distance is measured from the carrier's column to the goal end.
                             distanceToGoal = Mathf.Abs(GridManager.GRID_SIZE_X-playerWithBallObject.getCurrentCol());
                         } else {
@@ -353,7 +353,7 @@ public class AILogic : MonoBehaviour {
                                 if (Random.Range(0,100) <= 45 && adjacentPlayersCount(playerWithBallObject) <= 1) {
                                     shouldPassCenterMid = true;
                                 }
-                                if (getVerticalSectorBallIsIn(playerWithBallObject.currentCol, aiOnAwaySide) == AI_SECTOR_DEFEND) {
+                                if (getVerticalSectorBallIsIn(playerWithBallObject.currentCol, aiOnHomeSide) == AI_SECTOR_DEFEND) {
                                     shouldPassCenterMid = false;
                                 }
                                 if (shouldPassCenterMid) {
@@ -364,10 +364,10 @@ public class AILogic : MonoBehaviour {
                                     // cell for their lane. Id 1 uses the top lane and the others
                                     // use the bottom lane.
                                     int horizontalSector = getHorizontalSectionForAttacker(playerWithBallObject.id);
-                                    int[] dest = getDestForAttackingPlayer(horizontalSector, aiOnAwaySide);
+                                    int[] dest = getDestForAttackingPlayer(horizontalSector, aiOnHomeSide);
 
                                     MoveIntention mi  = aiCreateMoveTowardsGrid(playerWithBallObject.currentCol, playerWithBallObject.currentRow, dest[0], dest[1], 
-                                        playerWithBallObject.GetMovementRange(), playerWithBallObject, 1, true, -1, aiOnAwaySide, -1, -1);
+                                        playerWithBallObject.GetMovementRange(), playerWithBallObject, 1, true, -1, aiOnHomeSide, -1, -1);
                                     moveIntentions.Add(mi.GetJSONForTransport());
                                 }
                                 break;
@@ -389,12 +389,12 @@ public class AILogic : MonoBehaviour {
                                     // stops at least 5 columns short of that goal.
                                     int targetCol = AI_GRID_SHOOT_HOME_COL;
                                     int targetRow = AI_GRID_SHOOT_HOME_ROW;
-                                    if (aiOnAwaySide) {
+                                    if (aiOnHomeSide) {
                                         targetCol = AI_GRID_SHOOT_AWAY_COL;
                                         targetRow = AI_GRID_SHOOT_AWAY_ROW;
                                     }
                                     MoveIntention mi = aiCreateMoveTowardsGrid(playerWithBallObject.currentCol, playerWithBallObject.currentRow, targetCol, 
-                                        targetRow, playerWithBallObject.GetMovementRange(), playerWithBallObject, 3, true, -1, aiOnAwaySide, 5, -1);
+                                        targetRow, playerWithBallObject.GetMovementRange(), playerWithBallObject, 3, true, -1, aiOnHomeSide, 5, -1);
                                     moveIntentions.Add(mi.GetJSONForTransport());
                                 }
                                 break;
@@ -410,36 +410,36 @@ public class AILogic : MonoBehaviour {
                         if (p.id != 4 && p.id != 5 && p.id != playerWithBallObject.id) {
                             if (p.playerType == PlayerControl.PLAYER_TYPE_ATTACKER) {
                                 if (playerWillPass && passingMoveIntoThisPlayer.id == p.id) {
-                                    int[] movementCoords = getDestForAttackingPlayer(getHorizontalSectionForAttacker(p.id), aiOnAwaySide);
+                                    int[] movementCoords = getDestForAttackingPlayer(getHorizontalSectionForAttacker(p.id), aiOnHomeSide);
                                     MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, movementCoords[0], movementCoords[1], p.GetMovementRange(), p, 
-                                        2, true, (playerWithBallObject.GetGroundPassRange()-1), aiOnAwaySide, -1, 1);
+                                        2, true, (playerWithBallObject.GetGroundPassRange()-1), aiOnHomeSide, -1, 1);
                                     moveIntentions.Add(mi.GetJSONForTransport());
                                     passColToThrowTo = mi.finalCol;
                                     passRowToThrowTo = mi.finalRow;
                                 }  else if (!playerWillShoot) {
                                     int horizontalSector = getHorizontalSectionForAttacker(p.id);
-                                    int[] movementCoords = getDestForAttackingPlayer(horizontalSector, aiOnAwaySide);
+                                    int[] movementCoords = getDestForAttackingPlayer(horizontalSector, aiOnHomeSide);
                                     MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, movementCoords[0], 
-                                        movementCoords[1], p.GetMovementRange(), p, 3, true, -1, aiOnAwaySide, -1, -1);
+                                        movementCoords[1], p.GetMovementRange(), p, 3, true, -1, aiOnHomeSide, -1, -1);
                                     moveIntentions.Add(mi.GetJSONForTransport());
                                 }
                             }
                             else {
                                 int targetCol = AI_GRID_SHOOT_HOME_COL;
                                 int targetRow = AI_GRID_SHOOT_HOME_ROW;
-                                if (aiOnAwaySide) {
+                                if (aiOnHomeSide) {
                                     targetCol = AI_GRID_SHOOT_AWAY_COL;
                                     targetRow = AI_GRID_SHOOT_AWAY_ROW;
                                 }
                                 if (playerWillPass && passingMoveIntoThisPlayer.id == p.id) {
                                     MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, targetCol,
-                                        targetRow, p.GetMovementRange(), p, 2, true, (playerWithBallObject.GetGroundPassRange()-1), aiOnAwaySide, 5, 1);
+                                        targetRow, p.GetMovementRange(), p, 2, true, (playerWithBallObject.GetGroundPassRange()-1), aiOnHomeSide, 5, 1);
                                     moveIntentions.Add(mi.GetJSONForTransport()); 
                                     passColToThrowTo = mi.finalCol;
                                     passRowToThrowTo = mi.finalRow;
                                 } else if (!playerWillShoot) {
                                     MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, targetCol, targetRow, p.GetMovementRange(), 
-                                        p, 2, true, -1, aiOnAwaySide, 5, -1);
+                                        p, 2, true, -1, aiOnHomeSide, 5, -1);
                                     moveIntentions.Add(mi.GetJSONForTransport());
                                 }
                             }
@@ -467,7 +467,7 @@ public class AILogic : MonoBehaviour {
                                     otherDefenderTakesBottom = false;
                                     col = AI_GRID_DEFENSIVE_GRID_HOME_BOTTOM_COL;
                                     row = AI_GRID_DEFENSIVE_GRID_HOME_BOTTOM_ROW;
-                                    if (!aiOnAwaySide) {
+                                    if (!aiOnHomeSide) {
                                         col = AI_GRID_DEFENSIVE_GRID_AWAY_BOTTOM_COL;
                                         row = AI_GRID_DEFENSIVE_GRID_AWAY_BOTTOM_ROW;
                                     }
@@ -475,12 +475,12 @@ public class AILogic : MonoBehaviour {
                                     otherDefenderTakesBottom = true;
                                     col = AI_GRID_DEFENSIVE_GRID_HOME_TOP_COL;
                                     row = AI_GRID_DEFENSIVE_GRID_HOME_TOP_ROW;
-                                    if (!aiOnAwaySide) {
+                                    if (!aiOnHomeSide) {
                                         col = AI_GRID_DEFENSIVE_GRID_AWAY_TOP_COL;
                                         row = AI_GRID_DEFENSIVE_GRID_AWAY_TOP_ROW;
                                     }
                                 }
-                                MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, col, row, p.GetMovementRange(), p, 1, true, -1, aiOnAwaySide, -1, -1);
+                                MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, col, row, p.GetMovementRange(), p, 1, true, -1, aiOnHomeSide, -1, -1);
                                 moveIntentions.Add(mi.GetJSONForTransport());
                             } else {
                                 // Create row based on where other defensive mid made it
@@ -489,25 +489,25 @@ public class AILogic : MonoBehaviour {
                                 if (otherDefenderTakesBottom) {
                                     col = AI_GRID_DEFENSIVE_GRID_HOME_BOTTOM_COL;
                                     row = AI_GRID_DEFENSIVE_GRID_HOME_BOTTOM_ROW;
-                                    if (!aiOnAwaySide) {
+                                    if (!aiOnHomeSide) {
                                         col = AI_GRID_DEFENSIVE_GRID_AWAY_BOTTOM_COL;
                                         row = AI_GRID_DEFENSIVE_GRID_AWAY_BOTTOM_ROW;
                                     }
                                 } else {
                                     col = AI_GRID_DEFENSIVE_GRID_HOME_TOP_COL;
                                     row = AI_GRID_DEFENSIVE_GRID_HOME_TOP_ROW;
-                                    if (!aiOnAwaySide) {
+                                    if (!aiOnHomeSide) {
                                         col = AI_GRID_DEFENSIVE_GRID_AWAY_TOP_COL;
                                         row = AI_GRID_DEFENSIVE_GRID_AWAY_TOP_ROW;
                                     }
                                 }
-                                MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, col, row, p.GetMovementRange(), p, 1, true, -1, aiOnAwaySide, -1, -1);
+                                MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, col, row, p.GetMovementRange(), p, 1, true, -1, aiOnHomeSide, -1, -1);
                                 moveIntentions.Add(mi.GetJSONForTransport());
                             }
                         } else {
                             // Outside the defending third the defensive players return to their
                             // reset cells.
-                            MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, p.resetCol, p.resetRow, p.GetMovementRange(), p, 0, true, -1, aiOnAwaySide, -1, -1);
+                            MoveIntention mi  = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, p.resetCol, p.resetRow, p.GetMovementRange(), p, 0, true, -1, aiOnHomeSide, -1, -1);
                             moveIntentions.Add(mi.GetJSONForTransport());
                         }
                     }
@@ -524,7 +524,7 @@ public class AILogic : MonoBehaviour {
                         if (shouldAttackPossessionCenter) {
                             aiPlayerControlCount += 1;
                             MoveIntention mi  = aiCreateMoveTowardsGrid(p.getCurrentCol(), p.getCurrentRow(), playerWithBallObject.currentCol, playerWithBallObject.currentRow, 
-                                p.GetMovementRange(), p, 1, true, 1, aiOnAwaySide, -1, -1);
+                                p.GetMovementRange(), p, 1, true, 1, aiOnHomeSide, -1, -1);
                             moveIntentions.Add(mi.GetJSONForTransport());
                         } else {
                             PlayerControl opponentPlayer = bestTrackingCanidateMap[p];
@@ -533,9 +533,9 @@ public class AILogic : MonoBehaviour {
                             // the far end from the ball, they close on the carrier to within 2
                             // cells instead of marking.
                             if (playersBeingTracked.Contains(opponentPlayer) || (verticalSectorBallIsIn == AI_SECTOR_DEFEND 
-                                && getVerticalSectorBallIsIn(p.currentCol, aiOnAwaySide) == AI_SECTOR_ATTACK) || (verticalSectorBallIsIn == AI_SECTOR_ATTACK && getVerticalSectorBallIsIn(p.currentCol, aiOnAwaySide) == AI_SECTOR_DEFEND)) {
+                                && getVerticalSectorBallIsIn(p.currentCol, aiOnHomeSide) == AI_SECTOR_ATTACK) || (verticalSectorBallIsIn == AI_SECTOR_ATTACK && getVerticalSectorBallIsIn(p.currentCol, aiOnHomeSide) == AI_SECTOR_DEFEND)) {
                                 MoveIntention mi  = aiCreateMoveTowardsGrid(p.getCurrentCol(), p.getCurrentRow(), playerWithBallObject.currentCol, playerWithBallObject.currentRow, 
-                                    p.GetMovementRange(), p, 1, true, 2, aiOnAwaySide, -1, -1);
+                                    p.GetMovementRange(), p, 1, true, 2, aiOnHomeSide, -1, -1);
                                 moveIntentions.Add(mi.GetJSONForTransport());
                             } else {
                                 playersBeingTracked.Add(opponentPlayer);
@@ -582,27 +582,27 @@ public class AILogic : MonoBehaviour {
                 foreach (PlayerControl p in aiTeamPlayers) {
                     if (p.id == closestPlayerId) {
                         MoveIntention mi = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, processor.soccerBallControl.currentCol, processor.soccerBallControl.currentRow, 
-                            p.GetMovementRange(), p, 0, true, -1, aiOnAwaySide, -1, -1);
+                            p.GetMovementRange(), p, 0, true, -1, aiOnHomeSide, -1, -1);
                         moveIntentions.Add(mi.GetJSONForTransport());
                     } else if (p.id == 4 || p.id == 5) {
                         if (p.id == 4) {
                             int col = AI_GRID_DEFENSIVE_GRID_HOME_BOTTOM_COL;
                             int row = AI_GRID_DEFENSIVE_GRID_HOME_BOTTOM_ROW;
-                            if (!aiOnAwaySide) {
+                            if (!aiOnHomeSide) {
                                 col = AI_GRID_DEFENSIVE_GRID_AWAY_BOTTOM_COL;
                                 row = AI_GRID_DEFENSIVE_GRID_AWAY_BOTTOM_ROW;
                             }
-                            MoveIntention mi = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, col, row, p.GetMovementRange(), p, 0, true, -1, aiOnAwaySide, -1, -1);
+                            MoveIntention mi = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, col, row, p.GetMovementRange(), p, 0, true, -1, aiOnHomeSide, -1, -1);
                             moveIntentions.Add(mi.GetJSONForTransport());
                         }
                         if (p.id == 5) {
                             int col = AI_GRID_DEFENSIVE_GRID_HOME_TOP_COL;
                             int row = AI_GRID_DEFENSIVE_GRID_HOME_TOP_ROW;
-                            if (!aiOnAwaySide) {
+                            if (!aiOnHomeSide) {
                                 col = AI_GRID_DEFENSIVE_GRID_AWAY_TOP_COL;
                                 row = AI_GRID_DEFENSIVE_GRID_AWAY_TOP_ROW;
                             }
-                            MoveIntention mi = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, col, row, p.GetMovementRange(), p, 0, true, -1, aiOnAwaySide, -1, -1);
+                            MoveIntention mi = aiCreateMoveTowardsGrid(p.currentCol, p.currentRow, col, row, p.GetMovementRange(), p, 0, true, -1, aiOnHomeSide, -1, -1);
                             moveIntentions.Add(mi.GetJSONForTransport());
                         }
                     } else {
@@ -629,7 +629,7 @@ public class AILogic : MonoBehaviour {
         // The pass or dribble for the carrier is decided last, once the receiver's destination is
         // known.
         if (passingMoveIntoThisPlayer != null) {
-            aiCreateMovePassToPlayer(playerWithBallObject, passColToThrowTo, passRowToThrowTo, moveIntentions, aiOnAwaySide);
+            aiCreateMovePassToPlayer(playerWithBallObject, passColToThrowTo, passRowToThrowTo, moveIntentions, aiOnHomeSide);
         }
 
         JSONObject response = new JSONObject();
