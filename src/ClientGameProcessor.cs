@@ -1918,7 +1918,7 @@ public class ClientGameProcessor : MonoBehaviour {
 		int throwingKeeperId = -1;
 
 		if(throwInKeeper != null){
-			PlayerControl forwardOrTMoveCapable = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_DEFENDER, aiTeamPlayers, null);
+			PlayerControl receivingPlayer = getPlayerOfTYpe(PlayerControl.PLAYER_TYPE_DEFENDER, aiTeamPlayers, null);
 
 			// Keeper codes match the start-up rule: -3 is the home keeper and -2 the away keeper.
 			int throwKickingKeeperId = BallProcessingModule.AWAY_KEEPER_PLAYER_ID;
@@ -1929,7 +1929,7 @@ public class ClientGameProcessor : MonoBehaviour {
 			}
 			kickingKeeperId = throwKickingKeeperId;
 			throwActingPlayerSkill = throwInKeeper.throwingSkill;
-			throwActingPlayerId = forwardOrTMoveCapable.id;
+			throwActingPlayerId = receivingPlayer.id;
 		}
 
 		if(aiDifficulty != AI_LEVEL_TUTORIAL){
