@@ -2259,68 +2259,68 @@ public class ClientGameProcessor : MonoBehaviour {
 			// must keep the target inside gridArray.
 			if(turnNumber == 1){
 				PlayerControl pc = allPlayersMap[1].GetComponent<PlayerControl>();
-				int middle = pc.currentCol - 2;
+				int col = pc.currentCol - 2;
 				int row = pc.currentRow;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				pc = allPlayersMap[2].GetComponent<PlayerControl>();
-				middle = pc.currentCol - 1;
+				col = pc.currentCol - 1;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
-				middle = pc.currentCol + 2;
+				col = pc.currentCol + 2;
 				row = pc.currentRow - 2;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 			}
 			if(turnNumber == 2){
 				PlayerControl pc = allPlayersMap[1].GetComponent<PlayerControl>();
-				int middle = pc.currentCol;
+				int col = pc.currentCol;
 				int row = pc.currentRow + 3;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				pc = allPlayersMap[2].GetComponent<PlayerControl>();
-				middle = pc.currentCol;
+				col = pc.currentCol;
 				row = pc.currentRow - 2;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
-				middle = pc.currentCol - 2;
+				col = pc.currentCol - 2;
 				row = pc.currentRow - 1;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				pc = allPlayersMap[4].GetComponent<PlayerControl>();
-				middle = pc.currentCol - 2;
+				col = pc.currentCol - 2;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				
 				pc = allPlayersMap[5].GetComponent<PlayerControl>();
-				middle = pc.currentCol - 3;
+				col = pc.currentCol - 3;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 			}
@@ -2328,18 +2328,18 @@ public class ClientGameProcessor : MonoBehaviour {
 			
 			if(turnNumber == 3){
 				PlayerControl pc = allPlayersMap[4].GetComponent<PlayerControl>();
-				int middle = pc.currentCol + 4;
+				int col = pc.currentCol + 4;
 				int row = pc.currentRow;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				pc = allPlayersMap[5].GetComponent<PlayerControl>();
-				middle = pc.currentCol + 4;
+				col = pc.currentCol + 4;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 			}
@@ -2347,16 +2347,16 @@ public class ClientGameProcessor : MonoBehaviour {
 			if(turnNumber == 4){
 				PlayerControl pc = allPlayersMap[1].GetComponent<PlayerControl>();
 				
-				int middle = 11;
+				int col = 11;
 				int row = 10;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_GROUND_PASS, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_GROUND_PASS, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
-				middle = pc.currentCol + 1;
+				col = pc.currentCol + 1;
 				row = pc.currentRow +2;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 			}
@@ -2365,28 +2365,28 @@ public class ClientGameProcessor : MonoBehaviour {
 			if(turnNumber == 5){
 				PlayerControl pc = allPlayersMap[1].GetComponent<PlayerControl>();
 				
-				int middle = pc.currentCol - 3;
+				int col = pc.currentCol - 3;
 				int row = pc.currentRow;
-				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				MoveIntention mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				
 				pc = allPlayersMap[2].GetComponent<PlayerControl>();
-				middle = pc.currentCol - 3;
+				col = pc.currentCol - 3;
 				row = pc.currentRow;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 				
 				
 				pc = allPlayersMap[3].GetComponent<PlayerControl>();
-				middle = pc.currentCol - 1;
+				col = pc.currentCol - 1;
 				row = pc.currentRow + 2;
-				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[middle][row].GetComponentInChildren<GridBlock>());
-				mi.finalCol = middle;
+				mi = new MoveIntention(MoveIntention.MOVE_TYPE_MOVE, pc, gridManager.gridArray[col][row].GetComponentInChildren<GridBlock>());
+				mi.finalCol = col;
 				mi.finalRow = row;
 				allMoves.Add(mi.GetJSONForTransport());
 			}
