@@ -169,7 +169,7 @@ public class BallControl : MonoBehaviour {
 		inMotion = true;
 		pendingKick = false;
 
-		processor.effectsManager.showEffect(0, transform.position);
+		processor.effectsManager.showEffect(EffectsManager.EFFECT_KEY_PASS, transform.position);
 
 		showLobEffect();
 
@@ -218,7 +218,7 @@ public class BallControl : MonoBehaviour {
 							processor.inGameMenu.showTickerText("TK_COMMENTARY_INTERCEPT_FIRST", pc.id);
 							
 							// Show "INTERCEPTION" Text
-							processor.effectsManager.showEffect(1, pc.transform.position);
+							processor.effectsManager.showEffect(EffectsManager.EFFECT_KEY_INTERCEPT, pc.transform.position);
 
 							if(inMotion) {
 								if(!GetComponent<Rigidbody>().isKinematic) {
@@ -229,7 +229,7 @@ public class BallControl : MonoBehaviour {
 								inMotion = false;
 							}
 							
-							processor.networkManager.evvarexClient.musicManager.playFX(22);
+							processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_PLAYER_INTERCEPT_SOUND);
 
 							if(possessingPlayer != null) {
 								// The player who just lost the ball cannot immediately take it
@@ -448,7 +448,7 @@ public class BallControl : MonoBehaviour {
 				
 				// A move is stored only if the drag ended over a selectable grid block.
 				if (processor.arePlayerMovesAllowed() && hoveringOverGrid != null) {
-					processor.networkManager.evvarexClient.musicManager.playFX(18);
+					processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_PLAYER_MOVE_DROP);
 						
 					if (throwInScenario) {
 						processor.clientMoveCollector.AddMoveTypeThrowInForPlayer(hoveringOverGrid.gridBlock);
@@ -537,7 +537,7 @@ public class BallControl : MonoBehaviour {
 					
 
 					if (!playedPickupSound)
-						processor.networkManager.evvarexClient.musicManager.playFX(19);
+						processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_BALL_PICKUP);
 					
 					playedPickupSound = true;
 					

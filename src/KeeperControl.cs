@@ -104,29 +104,29 @@ public class KeeperControl : BasicPlayerControl {
                         aiIsRewatching = true;
                     }
 
-                    // Sound 30 is the default; the saved and missed checks below override it, with
+                    // The whew sound is the default; the saved and missed checks below override it, with
                     // missed applied last if both flags are set.
-                    int soundIndex = 30;
+                    int soundIndex = MusicManager.SFX_GOAL_WHEW;
                     if (processor.ballProcessor.currentShotKickWillBeSaved) {
                         if (isSimonOrOtherPlayerIfReplayMode || aiIsRewatching)
-                            soundIndex = 30;
+                            soundIndex = MusicManager.SFX_GOAL_WHEW;
                         else
-                            soundIndex = 29;
+                            soundIndex = MusicManager.SFX_GOAL_NO;
                     }
                     if (processor.ballProcessor.currentShotKickWillBeMissed) {
                         if (isSimonOrOtherPlayerIfReplayMode == true && aiIsRewatching == false)
-                            soundIndex = 30;
+                            soundIndex = MusicManager.SFX_GOAL_WHEW;
                         else
-                            soundIndex = 29;
+                            soundIndex = MusicManager.SFX_GOAL_NO;
                     }
 
                     // A shot neither saved nor missed is a goal; the sound depends on whose keeper
                     // conceded.
                     if (processor.ballProcessor.currentShotKickWillBeSaved == false && processor.ballProcessor.currentShotKickWillBeMissed == false) {
                         if (isSimonOrOtherPlayerIfReplayMode == true && aiIsRewatching == false) {
-                            soundIndex = 29;
+                            soundIndex = MusicManager.SFX_GOAL_NO;
                         } else {
-                            soundIndex = 28;
+                            soundIndex = MusicManager.SFX_GOAL_YES;
                         }
                     }
 

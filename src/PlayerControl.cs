@@ -161,7 +161,7 @@ public class PlayerControl : BasicPlayerControl {
 
             if(hoveringOverGrid != null)
             {
-                this.processor.networkManager.evvarexClient.musicManager.playFX(18);
+                this.processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_PLAYER_MOVE_DROP);
 
                 // Dropping on the player's own square records no move.
                 if(this.hoveringOverGrid.gridBlock.col != this.currentCol ||
@@ -179,7 +179,7 @@ public class PlayerControl : BasicPlayerControl {
                 this.processor.boostManager.disableMarkingModeActiveIfLimitHit();
                 this.hoveringOverPlayer = null;
 
-                this.processor.networkManager.evvarexClient.musicManager.playFX(22);
+                this.processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_PLAYER_INTERCEPT_SOUND);
             }
 
             // These checks scan every collected move, not just this player's. Steps 6 and 10 go
@@ -304,7 +304,7 @@ public class PlayerControl : BasicPlayerControl {
         if (this.processor.checkForInterfaceClick() == true)
             return;
 
-        this.processor.networkManager.evvarexClient.musicManager.playFX(17);
+        this.processor.networkManager.evvarexClient.musicManager.playFX(MusicManager.SFX_PLAYER_MOVE_PICKUP);
 
         // Any press clears this player's marking first.
         if (this.getMarkingPlayer() != null)
@@ -681,17 +681,17 @@ public class PlayerControl : BasicPlayerControl {
                 if (rotationFinished)
                 {
                     this.needsRotation = false;
-                    // After the turn, type 1 or 4 plays a lob, with 4 also switching on slow
-                    // motion; type 2 plays a ground pass.
-                    if (this.processor.ballProcessor.nextAnimType == 1 ||
-                        this.processor.ballProcessor.nextAnimType == 4)
+                    // After the turn, a lob or a shot plays the lob animation, a shot also switching
+                    // on slow motion; a ground kick plays a ground pass.
+                    if (this.processor.ballProcessor.nextAnimType == BallProcessingModule.ANIM_TYPE_LOB ||
+                        this.processor.ballProcessor.nextAnimType == BallProcessingModule.ANIM_TYPE_SHOOT)
                     {
                         this.showLobAnimation();
-                        if (this.processor.ballProcessor.nextAnimType == 4)
+                        if (this.processor.ballProcessor.nextAnimType == BallProcessingModule.ANIM_TYPE_SHOOT)
                             this.processor.setSlowMotion(true);
                     }
 
-                    if (this.processor.ballProcessor.nextAnimType == 2)
+                    if (this.processor.ballProcessor.nextAnimType == BallProcessingModule.ANIM_TYPE_GROUND_KICK)
                     {
                         this.showGroundPassAnimation();
                     }
@@ -984,8 +984,7 @@ public class PlayerControl : BasicPlayerControl {
 	
 	public int GetShootRange()
 	{
-		int range = PlayerControl.SHOOT_RANGE;
-		return range;
+		return PlayerControl.SHOOT_RANGE;
 	}
 
     /// <summary>
