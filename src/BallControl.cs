@@ -472,7 +472,7 @@ public class BallControl : MonoBehaviour {
 					// Each case advances the tutorial only if a ground pass to the named grid block
 					// was stored; cases 4 and 12 step back otherwise, case 22 waits.
 					switch(processor.tutorialGuide.getCurrentStep()) {
-					case 4:
+					case TutorialGuide.STEP_2_PASS_BALL_RELEASE:
 						bool pass11atArchIn = false;
 						foreach (MoveIntention mi in processor.clientMoveCollector.playerMoves.Values) {
 							if (mi.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS && mi.dest == processor.gridManager.gridArray[8][7].GetComponentInChildren<GridBlock>()) {
@@ -486,7 +486,7 @@ public class BallControl : MonoBehaviour {
 							processor.tutorialGuide.stepBack();
 						}
 						break;
-					case 12:
+					case TutorialGuide.STEP_12_RELEASE_BALL:
 						bool theLobBallTutorialAssignment = false;
 						foreach (MoveIntention mi in processor.clientMoveCollector.playerMoves.Values) {
 							if (mi.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS && mi.dest == processor.gridManager.gridArray[14][6].GetComponentInChildren<GridBlock>()) {
@@ -500,7 +500,7 @@ public class BallControl : MonoBehaviour {
 							processor.tutorialGuide.stepBack();
 						}
 						break;
-					case 22:
+					case TutorialGuide.STEP_22_PASS_THE_BALL:
 						bool toCross = false;
 						foreach (MoveIntention mi in processor.clientMoveCollector.playerMoves.Values) {
 							if (mi.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS && mi.dest == processor.gridManager.gridArray[15][6].GetComponentInChildren<GridBlock>()) {
@@ -558,11 +558,11 @@ public class BallControl : MonoBehaviour {
 							bpc = processor.homeGoalKeeper();
 							// Throw-ins use -3 for the home keeper and -2 for the away keeper in
 							// place of a player id.
-							playerId = -3;
+							playerId = BallProcessingModule.HOME_KEEPER_PLAYER_ID;
 
 							if (processor.awayGoalKeeper().keeperHoldingBallForThrowIn) {
 								bpc = processor.awayGoalKeeper();
-								playerId = -2;
+								playerId = BallProcessingModule.AWAY_KEEPER_PLAYER_ID;
 							}
 						} else {
 							playerId = processor.soccerBallControl.possessingPlayer.id;
@@ -583,11 +583,11 @@ public class BallControl : MonoBehaviour {
 						// Tutorial mode actions
 						if (processor.tutorialMode) {
 							switch(processor.tutorialGuide.getCurrentStep()) {
-							case 3:
+							case TutorialGuide.STEP_1_PASS_BALL_DRAG:
 								// advance to next step after pick up ball for first time
 								processor.tutorialGuide.stepForward();
 								break;
-							case 11:
+							case TutorialGuide.STEP_11_PASS_BALL:
 								// advance to next step after pick up ball for first time
 								processor.tutorialGuide.stepForward();
 								break;

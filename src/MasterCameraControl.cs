@@ -290,7 +290,7 @@ public class MasterCameraControl : MonoBehaviour {
 			v2ModeActiveCam.targetFieldOfView = zoomMin;
 		}
 
-        if (processor.tutorialMode && processor.tutorialGuide.getCurrentStep() == 1) {
+        if (processor.tutorialMode && processor.tutorialGuide.getCurrentStep() == TutorialGuide.STEP_002_CAMERA_ZOOM) {
             // Tutorial step 1 advances once the player zooms in below 45.
             if (v2ModeActiveCam.targetFieldOfView < 45) {
                 processor.tutorialGuide.stepForward();
@@ -349,7 +349,7 @@ public class MasterCameraControl : MonoBehaviour {
 
 		}
 
-        if(processor.tutorialMode && processor.tutorialGuide.getCurrentStep() == 0) {
+        if(processor.tutorialMode && processor.tutorialGuide.getCurrentStep() == TutorialGuide.STEP_001_CAMERA_PAN) {
             // Tutorial step 0 advances once the camera has been panned to z of 3 or more; the
             // check reads the position from before this frame's move.
             if(activeCam.transform.position.z >= 3) {

@@ -189,7 +189,7 @@ public class PlayerControl : BasicPlayerControl {
             {
                 switch (this.processor.tutorialGuide.getCurrentStep())
                 {
-                    case 6:
+                    case TutorialGuide.STEP_5_MOVE_PLAYER_TO_GET_BALL:
                         bool alertConditionsMet = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
@@ -209,7 +209,7 @@ public class PlayerControl : BasicPlayerControl {
                         }
 
                         break;
-                    case 10:
+                    case TutorialGuide.STEP_10_RELEASE_PLAYER:
                         bool alertConditionsMetAlsoAgain = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
@@ -229,7 +229,7 @@ public class PlayerControl : BasicPlayerControl {
                         }
 
                         break;
-                    case 17:
+                    case TutorialGuide.STEP_17_STEAL_MOVE_PLAYER_1:
                         bool alertConditionsMetOnceAgain = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
@@ -246,7 +246,7 @@ public class PlayerControl : BasicPlayerControl {
                         }
 
                         break;
-                    case 18:
+                    case TutorialGuide.STEP_18_STEAL_MOVE_PLAYER_2:
                         bool alertConditionsMetOnceMore = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
                         {
@@ -263,7 +263,7 @@ public class PlayerControl : BasicPlayerControl {
                         }
 
                         break;
-                    case 25:
+                    case TutorialGuide.STEP_25_MOVE_PLAYER:
 
                         bool alertConditionsMetOnceFinal = false;
                         foreach (MoveIntention mi in this.processor.clientMoveCollector.playerMoves.Values)
@@ -439,10 +439,10 @@ public class PlayerControl : BasicPlayerControl {
                 {
                     switch (this.processor.tutorialGuide.getCurrentStep())
                     {
-                        case 5:
+                        case TutorialGuide.STEP_4_MOVE_PLAYER_TO_GET_BALL:
                             this.processor.tutorialGuide.stepForward();
                             break;
-                        case 9:
+                        case TutorialGuide.STEP_9_MOVE_PLAYER_FORWARD:
                             if (this.currentCol == 10 && this.currentRow == 6)
                                 this.processor.tutorialGuide.stepForward();
                             break;
