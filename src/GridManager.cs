@@ -43,16 +43,16 @@ public class GridManager : MonoBehaviour {
     public void setMaterialBasedOnTeamColor(int color) {
 
         switch (color) {
-            case 2:
+            case ClientGameProcessor.COLOR_YELLOW:
                 activeHighlightMaterial = selectedManager.processor.yellowTransMaterial;
                 break;
-            case 1:
+            case ClientGameProcessor.COLOR_BLUE:
                 activeHighlightMaterial = selectedManager.processor.blueTransMaterial;
                 break;
-            case 0:
+            case ClientGameProcessor.COLOR_RED:
                 activeHighlightMaterial = selectedManager.processor.redTransMaterial;
                 break;
-			case 3:
+			case ClientGameProcessor.COLOR_TEAL:
 				activeHighlightMaterial = selectedManager.processor.tealTransMaterial;
 				break;
         }

@@ -20,7 +20,7 @@ public class WaypointPathRendererControl : BasicWaypointPathRendererControl {
 		
 		// Colour 5 uses the checkered material; any other value gets a solid texture from the
 		// processor.
-		if(color == 5)
+		if(color == ClientGameProcessor.CHECKERED_COLOR)
 		{
 			cylinderLine.GetComponent<Renderer>().material = checkeredMaterial;
 			cylinderPoint.GetComponent<Renderer>().material = checkeredMaterial;
@@ -83,12 +83,12 @@ public class WaypointPathRendererControl : BasicWaypointPathRendererControl {
 				if(playerControl.moveType == MoveIntention.MOVE_TYPE_LOB_PASS || playerControl.moveType == MoveIntention.MOVE_TYPE_GROUND_PASS)
 				{
 					// Move types 1 and 3 always draw in colour 4 instead of team colour.
-					newColor = 4;
+					newColor = ClientGameProcessor.COLOR_WHITE;
 				}
 				if(playerControl.moveType == MoveIntention.MOVE_TYPE_MARK)
 				{
 					cylHeight = 0.1f;
-					newColor = 5;
+					newColor = ClientGameProcessor.CHECKERED_COLOR;
 				}
 				
 				Vector3 cylinderStart = this.gameObject.transform.position;
@@ -112,7 +112,7 @@ public class WaypointPathRendererControl : BasicWaypointPathRendererControl {
 				{
 					// For drag types 1 and 3 the line starts at the ball instead of the player.
 					cylinderStart = playerControl.processor.soccerBallControl.transform.position;
-					newColor = 4;
+					newColor = ClientGameProcessor.COLOR_WHITE;
 				}
 				
 				if(playerControl.draggingLineMoveType == MoveIntention.MOVE_TYPE_KEEPER_THROW_IN)
