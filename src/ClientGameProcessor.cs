@@ -801,7 +801,7 @@ public class ClientGameProcessor : MonoBehaviour {
 			turnTimerControl.inc = 0.25f;
 		}
 		if(isResumableGame && !soloGame){ //compensate time for the resumed player, as the turn has been on already for an unknown amount of time
-			turnTimerControl.inc = 0.1f;
+			turnTimerControl.inc = TurnTimerControl.INC_RESUMABLE;
 		}
 
 		boostManager.selectingDelayedPlayer = false;
