@@ -29,6 +29,7 @@ public JSONObject pendingAiMessage;
 public void connectToServer(bool forceConnection){
 		if (tc != null) {
 			tc.Close();
+			ns = null;
 		}
 		tc = new System.Net.Sockets.TcpClient(EvvarexClient.activeIp, 12358);
 		ns = tc.GetStream();

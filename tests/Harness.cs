@@ -28,7 +28,7 @@ static class Harness
 	public static void Until(Func<bool> done, float gameSeconds = 60)
 	{
 		Assert.True(EngineLoop.RunUntil(() => {
-			if (Scene.networkManager.streamToServer?.BaseStream is NetworkStream stream) stream.Socket.Poll(5_000_000, SelectMode.SelectRead);
+			if (Scene.networkManager.streamToServer?.BaseStream is NetworkStream stream && stream.CanRead) stream.Socket.Poll(5_000_000, SelectMode.SelectRead);
 			return done();
 		}, gameSeconds));
 	}

@@ -151,5 +151,14 @@ public class MenuTests
 		Harness.UntilMenu(1);
 		Assert.Equal("Late", Scene.client.teamName);
 		Assert.Equal(GridManager.GRID_SIZE_X * GridManager.GRID_SIZE_Y, Scene.processor.gridManager.gridBag.GetComponentsInChildren<GridBlock>().Length);
+
+		// The server stops during the session: a click that sends opens the error page, and RETRY connects again once it is back.
+		server.Stop();
+		Harness.Press(Menu.settingsButton);
+		Harness.UntilMenu(16);
+		using Running restarted = Server.Start();
+		lock (restarted.State) restarted.State.CreateAccount("6601", "6601", "Late");
+		Harness.Press(Menu.retryButton);
+		Harness.UntilMenu(1);
 	}
 }
